@@ -1,0 +1,11 @@
+using LiveCharts.Wpf;
+
+namespace IBMiMonitoringFacilityCheck
+{
+    public class ColumnSeriesCreator
+    {
+        public ColumnSeriesCreator(ColumnSeries barChart)
+        {
+        }
+    }
+}
