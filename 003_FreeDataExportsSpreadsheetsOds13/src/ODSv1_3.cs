@@ -229,6 +229,7 @@ namespace FreeDataExports.Spreadsheets.Ods1_3
         /// </summary>
         private void InitializeDocumentVariables()
         {
+            CellCount = 0;
             for (int w = 0; w < this.Worksheets.Count; w++)
             {
                 for(int r = 0; r < Worksheets[w].Rows.Count; r++)
