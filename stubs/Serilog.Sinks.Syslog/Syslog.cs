@@ -62,9 +62,10 @@ namespace Serilog.Sinks.Syslog
 
         private static int Severity(LogEventLevel level)
         {
+            // Fatal is sent as Emergency (the console offers the level as "Fatal/Emergency").
             switch (level)
             {
-                case LogEventLevel.Fatal: return 2;
+                case LogEventLevel.Fatal: return 0;
                 case LogEventLevel.Error: return 3;
                 case LogEventLevel.Warning: return 4;
                 case LogEventLevel.Information: return 6;
