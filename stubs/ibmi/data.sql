@@ -95,8 +95,8 @@ insert into qsys2.sysdiskstat values
 (33, 5, '4326', 549755813888, 423052214272, 23.05, 'ACTIVE');
 
 insert into qsys2.journal_info values
-('QSYS', 'QAUDJRN', 'AUDLIB', 'AUDRCV0003', '*ACTIVE', 3, 2500000000),
-('PRODLIB', 'PRODJRN', 'PRODLIB', 'PRODRCV012', '*ACTIVE', 1, 150000000);
+('QSYS', 'QAUDJRN', 'AUDLIB', 'AUDRCV0003', '*ACTIVE', 3, 2500000),
+('PRODLIB', 'PRODJRN', 'PRODLIB', 'PRODRCV012', '*ACTIVE', 1, 150000);
 
 insert into standin.object_statistics (objlib, objname, objtype, objowner, objdefiner, objcreated, objsize, objtext,
   objlongname, last_used_timestamp, days_used_count, objattribute, objlongschema, text, sql_object_type) values

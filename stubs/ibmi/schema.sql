@@ -180,7 +180,7 @@ create table qsys2.system_status_info (
 
 create table qsys2.license_info (
   product_id varchar(7),
-  feature_id varchar(4),
+  feature_id integer,
   release_level varchar(6),
   product_text varchar(50),
   usage_limit integer,
