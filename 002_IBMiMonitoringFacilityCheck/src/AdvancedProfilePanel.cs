@@ -352,7 +352,7 @@ namespace IBMiMonitoringFacilityCheck
                 {
                     Utility.IBMiConnection = null;
                     Utility.IBMiConnection = Utility.connectJdbcAS400(MainFormUtils.dataSourceLogin,
-                        MainFormUtils.usernameLogin, MainFormUtils.passwordLogin);
+                        MainFormUtils.usernameLogin, MainFormUtils.passwordLogin, false, false);
                     if (Utility.IBMiConnection != null)
                     {
                         MainFormUtils.jobIdentifier = Utility.IBMiConnection.getServerJobIdentifier();
@@ -549,7 +549,7 @@ namespace IBMiMonitoringFacilityCheck
                 {
                     Utility.IBMiConnection = null;
                     Utility.IBMiConnection = Utility.connectJdbcAS400(MainFormUtils.dataSourceLogin,
-                        MainFormUtils.usernameLogin, MainFormUtils.passwordLogin);
+                        MainFormUtils.usernameLogin, MainFormUtils.passwordLogin, false, false);
                     if (Utility.IBMiConnection != null)
                     {
                         MainFormUtils.jobIdentifier = Utility.IBMiConnection.getServerJobIdentifier();

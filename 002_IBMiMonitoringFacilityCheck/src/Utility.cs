@@ -676,7 +676,7 @@ The user also needs this special authority on profile
                     //immetto intestazioni tabella
                     foreach (DataGridViewColumn column in dataGrid.Columns)
                     {
-                        if (column.Visible) if (column.ValueType != null) worksheet1.AddCell(column.HeaderText, convertTypeToDataType(column.ValueType)); else worksheet1.AddCell(column.HeaderText, DataType.String);
+                        if (column.Visible) worksheet1.AddCell(column.HeaderText, DataType.String);
                     }
                     //immetto record tabella
                     foreach (DataGridViewRow row in dataGrid.Rows)
@@ -719,15 +719,13 @@ The user also needs this special authority on profile
         }
 
         /// <summary>
-        /// Maps a CLR type name to an ODS data type, falling back to String. The switch reads
-        /// columnType.GetType().Name, which is the runtime type of the Type object itself rather
-        /// than the name of the column type.
+        /// Maps a CLR type name to an ODS data type, falling back to String.
         /// </summary>
         public static DataType convertTypeToDataType(Type columnType)
         {
             try
             {
-                switch (columnType.GetType().Name)
+                switch (columnType.Name)
                 {
                     case "String":
                         return DataType.String;
@@ -1477,6 +1475,25 @@ The user also needs this special authority on profile
                     }
 
                     return tbActiveConnection;
+                }
+
+                else if (sectionSelected.Equals("checkPtfGroupInfo"))
+                {
+                    // The raw GROUP_PTF_INFO rows (select *), one text column per result column.
+                    DataTable tbPtfGroupInfo = new DataTable("tbPtfGroupInfo");
+                    ResultSetMetaData metaData = rowset.getMetaData();
+                    for (int i = 1; i <= metaData.getColumnCount(); i++)
+                        tbPtfGroupInfo.Columns.Add(metaData.getColumnName(i), System.Type.GetType("System.String"));
+
+                    while (rowset.next())
+                    {
+                        DataRow row = tbPtfGroupInfo.NewRow();
+                        for (int i = 1; i <= metaData.getColumnCount(); i++)
+                            row[i - 1] = rowset.getString(i);
+                        tbPtfGroupInfo.Rows.Add(row);
+                    }
+
+                    return tbPtfGroupInfo;
                 }
 
                 #endregion

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace IBMiMonitoringFacilityCheck
+{
+    public partial class ExclusionFiltersHomePanel : UserControl
+    {
+        public ExclusionFiltersHomePanel()
+        {
+            InitializeComponent();
+        }
+    }
+}

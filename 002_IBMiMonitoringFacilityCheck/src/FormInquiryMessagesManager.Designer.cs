@@ -1,0 +1,116 @@
+namespace IBMiMonitoringFacilityCheck
+{
+    partial class FormInquiryMessagesManager
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.labelCurrentServer = new System.Windows.Forms.Label();
+            this.btnClose = new System.Windows.Forms.Button();
+            this.btnReply = new System.Windows.Forms.Button();
+            this.loadingLabel = new System.Windows.Forms.Label();
+            this.dataGridInquiryMessages = new System.Windows.Forms.DataGridView();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridInquiryMessages)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // labelCurrentServer
+            // 
+            this.labelCurrentServer.AutoSize = true;
+            this.labelCurrentServer.BackColor = System.Drawing.Color.Silver;
+            this.labelCurrentServer.Font = new System.Drawing.Font("Century Gothic", 11F);
+            this.labelCurrentServer.Location = new System.Drawing.Point(18, 9);
+            this.labelCurrentServer.Name = "labelCurrentServer";
+            this.labelCurrentServer.Text = "currentServer";
+            // 
+            // btnClose
+            // 
+            this.btnClose.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(91)))), ((int)(((byte)(91)))));
+            this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnClose.Font = new System.Drawing.Font("Century Gothic", 8.25F);
+            this.btnClose.ForeColor = System.Drawing.Color.White;
+            this.btnClose.Location = new System.Drawing.Point(17, 39);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(100, 31);
+            this.btnClose.Text = "CLOSE";
+            this.btnClose.UseVisualStyleBackColor = false;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // loadingLabel
+            // 
+            this.loadingLabel.AutoSize = true;
+            this.loadingLabel.Font = new System.Drawing.Font("Century Gothic", 11F);
+            this.loadingLabel.Location = new System.Drawing.Point(250, 45);
+            this.loadingLabel.Name = "loadingLabel";
+            this.loadingLabel.Text = "LOADING...";
+            this.loadingLabel.Visible = false;
+            // 
+            // dataGridInquiryMessages
+            // 
+            this.dataGridInquiryMessages.AllowUserToAddRows = false;
+            this.dataGridInquiryMessages.AllowUserToDeleteRows = false;
+            this.dataGridInquiryMessages.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.dataGridInquiryMessages.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
+            this.dataGridInquiryMessages.BackgroundColor = System.Drawing.Color.White;
+            this.dataGridInquiryMessages.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridInquiryMessages.Location = new System.Drawing.Point(16, 89);
+            this.dataGridInquiryMessages.Name = "dataGridInquiryMessages";
+            this.dataGridInquiryMessages.ReadOnly = true;
+            this.dataGridInquiryMessages.Size = new System.Drawing.Size(968, 581);
+            this.dataGridInquiryMessages.Visible = false;
+            this.dataGridInquiryMessages.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridInquiryMessages_CellClick);
+            //
+            // btnReply
+            //
+            this.btnReply.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(84)))), ((int)(((byte)(80)))), ((int)(((byte)(136)))));
+            this.btnReply.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnReply.Font = new System.Drawing.Font("Century Gothic", 8.25F);
+            this.btnReply.ForeColor = System.Drawing.Color.White;
+            this.btnReply.Location = new System.Drawing.Point(130, 39);
+            this.btnReply.Name = "btnReply";
+            this.btnReply.Size = new System.Drawing.Size(100, 31);
+            this.btnReply.Text = "REPLY";
+            this.btnReply.UseVisualStyleBackColor = false;
+            this.btnReply.Click += new System.EventHandler(this.btnReply_Click);
+            // 
+            // FormInquiryMessagesManager
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.Silver;
+            this.ClientSize = new System.Drawing.Size(1000, 690);
+            this.Controls.Add(this.dataGridInquiryMessages);
+            this.Controls.Add(this.loadingLabel);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.labelCurrentServer);
+            this.Controls.Add(this.btnReply);
+            this.Name = "FormInquiryMessagesManager";
+            this.Load += new System.EventHandler(this.FormInquiryMessagesManager_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridInquiryMessages)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label labelCurrentServer;
+        private System.Windows.Forms.Button btnClose;
+        private System.Windows.Forms.Label loadingLabel;
+        public System.Windows.Forms.DataGridView dataGridInquiryMessages;
+        private System.Windows.Forms.Button btnReply;
+    }
+}

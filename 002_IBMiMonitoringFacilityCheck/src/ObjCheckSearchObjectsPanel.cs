@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace IBMiMonitoringFacilityCheck
+{
+    public partial class ObjCheckSearchObjectsPanel : UserControl
+    {
+        public ObjCheckSearchObjectsPanel()
+        {
+            InitializeComponent();
+        }
+    }
+}
