@@ -1,5 +1,6 @@
--- Stand-in for the Db2 for i built-in functions the project's SQL calls and PostgreSQL lacks
--- (or has with another meaning), and for the SYSIBM.SYSDUMMY1 one-row table.
+-- Stand-in for the Db2 for i built-in functions the project's SQL calls and PostgreSQL lacks,
+-- and for the SYSIBM.SYSDUMMY1 one-row table. (X'..' constants and TRANSLATE's argument order
+-- are rewritten by the driver, stubs/jt400/src/Db2SqlRewriter.cs.)
 -- They live in schema public, on every session's search path.
 
 create or replace function public.ucase(s text) returns text
@@ -46,9 +47,6 @@ $$;
 create or replace function public.varchar_format(ts timestamp, fmt text) returns text
 language sql stable as $$ select to_char(ts, replace(replace(fmt, 'NNNNNN', 'US'), 'FF6', 'US')) $$;
 
-create or replace function public.varchar_format(ts timestamptz, fmt text) returns text
-language sql stable as $$ select to_char(ts, replace(replace(fmt, 'NNNNNN', 'US'), 'FF6', 'US')) $$;
-
 create or replace function public.timestamp_format(s text, fmt text) returns timestamp
 language sql stable as $$ select to_timestamp(s, replace(replace(fmt, 'NNNNNN', 'US'), 'FF6', 'US'))::timestamp $$;
 
@@ -81,9 +79,6 @@ begin
 end
 $$;
 
-create or replace function public.timestampdiff(unit integer, duration interval) returns bigint
-language sql immutable as $$ select public.timestampdiff(unit, duration::text) $$;
-
 create or replace function public.year(ts timestamp) returns integer
 language sql immutable as $$ select extract(year from ts)::integer $$;
 create or replace function public.month(ts timestamp) returns integer
@@ -98,27 +93,7 @@ create or replace function public.second(ts timestamp) returns integer
 language sql immutable as $$ select floor(extract(second from ts))::integer $$;
 
 -- RTRIM of a number trims its character form.
-create or replace function public.rtrim(n bigint) returns text
-language sql immutable as $$ select n::text $$;
 create or replace function public.rtrim(n integer) returns text
 language sql immutable as $$ select n::text $$;
-
--- X'..' constants are bit strings here; Db2 reads them as bytes. TRANSLATE(s, to, from[, pad])
--- in Db2's argument order: each byte of "from" becomes the byte at the same place in "to",
--- padded with blanks.
-create or replace function public.hex_chars(b bit varying) returns text
-language sql immutable as $$
-  select coalesce(string_agg(chr(substring(b from i * 8 + 1 for 8)::integer), '' order by i), '')
-  from generate_series(0, length(b) / 8 - 1) i
-$$;
-
-create or replace function public.translate(s text, to_bytes bit varying, from_bytes bit varying) returns text
-language sql immutable as $$
-  select pg_catalog.translate(s, public.hex_chars(from_bytes),
-    rpad(public.hex_chars(to_bytes), length(public.hex_chars(from_bytes)), ' '))
-$$;
-
-create or replace function public.replace(s text, search bit varying, replacement text) returns text
-language sql immutable as $$ select pg_catalog.replace(s, public.hex_chars(search), replacement) $$;
 
 create or replace view sysibm.sysdummy1 as select 'Y'::char(1) as ibmreqd;
