@@ -160,11 +160,11 @@ insert into standin.history_log_info (message_id, message_type, severity, messag
 ('CPF2234', 'DIAGNOSTIC', 20, localtimestamp - interval '10 minutes', 'QUSER', '045711/QUSER/QZDASOINIT', 'QSYGETPH', 'Password not correct for user profile OPERATORE.', 'Cause . . . . . :   The password is not correct.');
 
 insert into qsys2.message_queue_info values
-('QSYS', 'QSYSOPR', 'CPA0701', 'INQUIRY', 'CPF4101 received by NIGHTLYCL at 300. (C D I R)', 99, localtimestamp - interval '2 hours 57 minutes', 'PRODUSR', '045678/PRODUSR/NIGHTLY', 'Cause . . . . . :   Control language (CL) program NIGHTLYCL in library PRODLIB detected an error at statement number 300.'),
-('QSYS', 'QSYSOPR', 'CPF0907', 'INQUIRY', 'Serious storage condition may exist. Press HELP.', 80, localtimestamp - interval '90 minutes', 'QSYS', '000000/QSYS/SCPF', 'Cause . . . . . :   The amount of storage used in the system auxiliary storage pool has reached the threshold value.'),
-('QSYS', 'QSYSOPR', 'CPF1269', 'INFORMATIONAL', 'Program start request received on communications device QPADEV0002 was rejected with reason codes 704, 0.', 40, localtimestamp - interval '45 minutes', 'QUSER', '045711/QUSER/QZDASOINIT', 'Cause . . . . . :   The program start request was rejected.'),
-('QSYS', 'QSYSOPR', 'CPI0953', 'INFORMATIONAL', 'ASP storage limit threshold reached.', 30, localtimestamp - interval '30 minutes', 'QSYS', '000000/QSYS/SCPF', null),
-('QUSRSYS', 'MROSSI', 'CPF3394', 'INFORMATIONAL', 'Spooled file QPJOBLOG number 2 deleted.', 0, localtimestamp - interval '15 minutes', 'MROSSI', '045700/MROSSI/QPADEV0001', null);
+('QSYS', 'QSYSOPR', 'CPA0701', 'INQUIRY', 'CPF4101 received by NIGHTLYCL at 300. (C D I R)', 99, localtimestamp - interval '2 hours 57 minutes', 'PRODUSR', '045678/PRODUSR/NIGHTLY', 'Cause . . . . . :   Control language (CL) program NIGHTLYCL in library PRODLIB detected an error at statement number 300.', '\x00000A21'),
+('QSYS', 'QSYSOPR', 'CPF0907', 'INQUIRY', 'Serious storage condition may exist. Press HELP.', 80, localtimestamp - interval '90 minutes', 'QSYS', '000000/QSYS/SCPF', 'Cause . . . . . :   The amount of storage used in the system auxiliary storage pool has reached the threshold value.', '\x00000B04'),
+('QSYS', 'QSYSOPR', 'CPF1269', 'INFORMATIONAL', 'Program start request received on communications device QPADEV0002 was rejected with reason codes 704, 0.', 40, localtimestamp - interval '45 minutes', 'QUSER', '045711/QUSER/QZDASOINIT', 'Cause . . . . . :   The program start request was rejected.', '\x00000C10'),
+('QSYS', 'QSYSOPR', 'CPI0953', 'INFORMATIONAL', 'ASP storage limit threshold reached.', 30, localtimestamp - interval '30 minutes', 'QSYS', '000000/QSYS/SCPF', null, '\x00000C52'),
+('QUSRSYS', 'MROSSI', 'CPF3394', 'INFORMATIONAL', 'Spooled file QPJOBLOG number 2 deleted.', 0, localtimestamp - interval '15 minutes', 'MROSSI', '045700/MROSSI/QPADEV0001', null, '\x00000011');
 
 insert into qsys2.group_ptf_info values
 (localtimestamp - interval '1 day', 'SF99750', 'CUMULATIVE PTF PACKAGE C4115750', 4115, 'V7R5M0', 'INSTALLED'),

@@ -96,4 +96,7 @@ language sql immutable as $$ select floor(extract(second from ts))::integer $$;
 create or replace function public.rtrim(n integer) returns text
 language sql immutable as $$ select n::text $$;
 
+create or replace function public.hex(b bytea) returns text
+language sql immutable as $$ select upper(encode(b, 'hex')) $$;
+
 create or replace view sysibm.sysdummy1 as select 'Y'::char(1) as ibmreqd;

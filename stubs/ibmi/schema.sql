@@ -229,7 +229,8 @@ create table qsys2.message_queue_info (
   message_timestamp timestamp,
   from_user varchar(10),
   from_job varchar(28),
-  message_second_level_text varchar(4096)
+  message_second_level_text varchar(4096),
+  message_key bytea
 );
 
 -- Db2 order (select * in PtfVersionPanel's fallback).
@@ -495,6 +496,13 @@ create table standin.history_log_info (
   message_timestamp timestamp, from_user varchar(10), from_job varchar(28), from_program varchar(256),
   message_text varchar(1024), message_second_level_text varchar(4096)
 );
+
+-- Objects by owning profile (path_name is for IFS objects, none here).
+create view qsys2.object_ownership as
+  select o.objowner as authorization_name, o.objtype as object_type, o.objlib as object_library,
+         o.objname as object_name, o.objattribute as object_attribute, null::varchar(5000) as path_name,
+         o.objtext as text_description
+  from standin.object_statistics o;
 
 -- ---------------------------------------------------------------- table functions
 
