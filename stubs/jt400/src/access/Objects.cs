@@ -175,7 +175,7 @@ namespace com.ibm.as400.access
         {
             List<object> objects = new List<object>();
             foreach (object[] row in StandInQuery.Rows(system,
-                "select objname, objcreated from qsys2.object_statistics(@library, @type) x where @name = '*ALL' or objname = @name order by objname",
+                "select objname, objcreated from qsys2.object_statistics(@library, @type, @name) x order by objname",
                 "library", library, "type", type, "name", name))
                 objects.Add(new ObjectDescription((string)row[0], (DateTime)row[1]));
             return new java.util.ListEnumeration(objects);

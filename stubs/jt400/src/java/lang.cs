@@ -28,7 +28,7 @@ namespace java.util
     {
         private readonly long millis;
         public Date() : this(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds()) { }
-        public Date(long millis) { this.millis = millis; }
+        internal Date(long millis) { this.millis = millis; }
         internal Date(DateTime local) : this(new DateTimeOffset(DateTime.SpecifyKind(local, DateTimeKind.Local)).ToUnixTimeMilliseconds()) { }
         public long getTime() { return millis; }
         internal DateTime toLocal() { return DateTimeOffset.FromUnixTimeMilliseconds(millis).LocalDateTime; }
