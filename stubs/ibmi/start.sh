@@ -2,10 +2,10 @@
 # Starts the IBM i stand-in: a local PostgreSQL (Debian package) on 127.0.0.1:5432 with role
 # `ibmi` (password ibmi) and database `ibmi`, then (re)loads schema.sql, functions.sql,
 # standin.sql and data.sql, so every run starts from the same rows. Safe to run again.
-# Extra data: IBMI_STANDIN_DATA="file.sql ..." loads those files after data.sql.
+# Other rows can be loaded afterwards: PGPASSWORD=ibmi psql -h 127.0.0.1 -U ibmi -d ibmi -f rows.sql
 set -e
 cd "$(dirname "$0")"
-PGPORT="${IBMI_STANDIN_PORT:-5432}"
+PGPORT=5432
 
 as_postgres() {
   if [ "$(id -un)" = postgres ]; then "$@"; else runuser -u postgres -- "$@"; fi
@@ -24,7 +24,7 @@ select 'create database ibmi owner ibmi' where not exists (select 1 from pg_data
 SQL
 
 args=(-c "drop schema if exists qsys2, systools, sysibm, sysibmadm, qusrsys, qgpl, standin, public cascade; create schema public;")
-for f in schema.sql functions.sql standin.sql data.sql ${IBMI_STANDIN_DATA:-}; do
+for f in schema.sql functions.sql standin.sql data.sql; do
   if [ -f "$f" ]; then args+=(-f "$f"); fi
 done
 PGOPTIONS="-c client_min_messages=warning" PGPASSWORD=ibmi \
