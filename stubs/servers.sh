@@ -7,7 +7,7 @@ cd "$(dirname "$0")"
 export IBMIMF_MAILDIR="${IBMIMF_MAILDIR:-/tmp/ibmimf-mail}"
 SMTP_PORT="${IBMIMF_SMTP_PORT:-2525}"
 S3_PORT="${IBMIMF_S3_PORT:-5005}"
-mkdir -p "$IBMIMF_MAILDIR"
+mkdir -p "$IBMIMF_MAILDIR"/new "$IBMIMF_MAILDIR"/cur "$IBMIMF_MAILDIR"/tmp
 [ -f ibmi/start.sh ] && bash ibmi/start.sh
 if ! (exec 3<>/dev/tcp/127.0.0.1/$SMTP_PORT) 2>/dev/null; then
   nohup /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:$SMTP_PORT -c aiosmtpd.handlers.Mailbox "$IBMIMF_MAILDIR" >/tmp/ibmimf-smtp.log 2>&1 &
