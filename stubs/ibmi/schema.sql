@@ -155,7 +155,7 @@ create table qsys2.asp_info (
   total_capacity_available bigint
 );
 
--- Also the row of the table functions SYSTEM_STATUS and SYSTEM_ACTIVITY_INFO's neighbour.
+-- One row; the table function SYSTEM_STATUS returns it too.
 create table qsys2.system_status_info (
   total_jobs_in_system integer,
   active_jobs_in_system integer,
