@@ -3,6 +3,7 @@
 // writing the IBM i stand-in database: tables of schema standin, and QSYS2.OBJECT_STATISTICS.
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using Npgsql;
 
 namespace com.ibm.as400.access
@@ -148,7 +149,8 @@ namespace com.ibm.as400.access
         public string[] getFileExtensions() { return ((string)row[7]).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries); }
     }
 
-    /// <summary>A message queue; replies are recorded in standin.message_replies.</summary>
+    /// <summary>A message queue by its IFS path (/QSYS.LIB/LIB.LIB/QUEUE.MSGQ). A reply is recorded in
+    /// standin.message_replies; one that removes the message deletes it from QSYS2.MESSAGE_QUEUE_INFO.</summary>
     public class MessageQueue
     {
         private readonly AS400 system;
@@ -158,8 +160,12 @@ namespace com.ibm.as400.access
 
         public void reply(byte[] messageKey, string replyText, bool remove)
         {
+            Match queue = Regex.Match(path, @"^/QSYS\.LIB/(?:([^/]+)\.LIB/)?([^/]+)\.MSGQ$", RegexOptions.IgnoreCase);
             StandInQuery.Rows(system, "insert into standin.message_replies (queue_path, message_key, reply, remove) values (@path, @key, @reply, @remove)",
                 "path", path, "key", messageKey, "reply", replyText ?? "", "remove", remove);
+            if (remove)
+                StandInQuery.Rows(system, "delete from qsys2.message_queue_info where message_queue_library = @library and message_queue_name = @queue and message_key = @key",
+                    "library", queue.Groups[1].Success ? queue.Groups[1].Value.ToUpperInvariant() : "QSYS", "queue", queue.Groups[2].Value.ToUpperInvariant(), "key", messageKey);
         }
     }
 
