@@ -921,13 +921,13 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                             }
                         }
 
-                        // Rows still at exist=0 are removed at this point. Rows restored by the
+                        // This partition's rows still at exist=0 are removed at this point. Rows restored by the
                         // re-check have exist=1 and survive.
                         while ((sQLiteTransaction = Utility.isDBLocked(connSQLLite, currentLpar)) == null)
                         {
                         }
                         //mando la cancellazione degli oggetti che in precedenza erano presenti ma in questo giro non beccati
-                        query = @"DELETE FROM objectsize WHERE exist=0";
+                        query = @"DELETE FROM objectsize WHERE exist=0 and fk_lpar=$fk_LPAR";
                         cmdSQLLite.CommandText = query;
                         LogWriter.writeLogMessage(query, (new StackTrace()).GetFrame(0).GetMethod().Name, "INFO", "CheckSystemObjects QUERY to DELETE object no more present", null, currentLpar);
                         rowsHandled=cmdSQLLite.ExecuteNonQuery();
@@ -947,7 +947,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                     else 
                         LogWriter.writeLogMessage("Primo giro, nessun controllo", (new StackTrace()).GetFrame(0).GetMethod().Name, "INFO", "", null, currentLpar);
 
-                    // This runs on first and later runs alike. Every row is cleared to exist=0 so
+                    // This runs on first and later runs alike. Every row of this partition is cleared to exist=0 so
                     // the next scan marks only the objects it actually sees. This must stay after
                     // the DELETE above.
                     while ((sQLiteTransaction = Utility.isDBLocked(connSQLLite, currentLpar)) == null)
@@ -955,7 +955,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                     }
                     //a prescindere dal tipo di giro di controllo oggetti per i new objects inserisco 0 sul campo exist, in modo da tracciare solo
                     //gli oggetti che sono presenti o non hanno più i canoni richiesti in memory
-                    queryUpdateExistent = @"UPDATE objectsize SET exist=0 WHERE exist=1";
+                    queryUpdateExistent = @"UPDATE objectsize SET exist=0 WHERE exist=1 and fk_lpar=$fk_LPAR";
                     cmdSQLLite.CommandText = queryUpdateExistent;
                     cmdSQLLite.ExecuteNonQuery();
                     LogWriter.writeLogMessage(queryUpdateExistent, (new StackTrace()).GetFrame(0).GetMethod().Name, "INFO", "CheckSystemObjects", null, currentLpar);

@@ -746,7 +746,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                     filename = filename.Replace("#EMPTY#", "");
 
                 // Save the PDF to the output file
-                string fullPath = System.AppDomain.CurrentDomain.BaseDirectory + "SecurityMonitoringReport\\" + filename;
+                string fullPath = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "SecurityMonitoringReport\\" + filename);
                 LogWriter.writeLogMessage("Start create PDF: " + fullPath, new System.Diagnostics.StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", collectionType + " Events Report", null, lpar);
                 document.Save(fullPath);
                 LogWriter.writeLogMessage("End file PDF: " + fullPath, new System.Diagnostics.StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", collectionType + " Events Report", null, lpar);

@@ -78,7 +78,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                     LogWriter.writeLogMessage("Inizio pulizia dei Report PDF più vecchi di " + maintenanceDaysReportPDF + " giorni", new StackTrace().GetFrame(0).GetMethod().Name, "INFO", "Manutenzione Reports PDF in locale");
 
                     String PrefixReportsPDF = ConfigurationManager.AppSettings["PrefixReportsPDF"].ToString();
-                    string pathToWrite = AppDomain.CurrentDomain.BaseDirectory + "SecurityMonitoringReport\\";
+                    string pathToWrite = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SecurityMonitoringReport\\");
                     string[] fileList = Directory.GetFiles(pathToWrite, PrefixReportsPDF + "*.pdf");
 
                     foreach (string file in fileList)

@@ -88,7 +88,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                 // The minimum log level is read from NLog.config by hand and then applied to a
                 // file target built in code.
                 XmlDocument doc = new XmlDocument();
-                doc.Load(AppDomain.CurrentDomain.BaseDirectory + "NLog.config");
+                doc.Load(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NLog.config"));
                 XmlNodeList gridColumnSequenceNodes = doc.GetElementsByTagName("logger");
                 String debugLevel = "";
                 foreach (XmlNode item in gridColumnSequenceNodes)
@@ -163,12 +163,12 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
 
                 Utility.connectionStringLicenseKeys = ConfigurationManager.AppSettings["connectionStringSqLite"].ToString();
                 // The #appstartpath# placeholder in the configured connection strings is replaced
-                // with the service's base directory; the same is done for the other two databases.
-                Utility.connectionStringLicenseKeys = Utility.connectionStringLicenseKeys.Replace("#appstartpath#", AppDomain.CurrentDomain.BaseDirectory);
+                // with the service's base directory (with its trailing separator, which mono-service leaves out); the same is done for the other two databases.
+                Utility.connectionStringLicenseKeys = Utility.connectionStringLicenseKeys.Replace("#appstartpath#", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar);
                 Utility.connectionStringDbSecurity = ConfigurationManager.AppSettings["connectionStringSecuritySqLite"].ToString();
-                Utility.connectionStringDbSecurity = Utility.connectionStringDbSecurity.Replace("#appstartpath#", AppDomain.CurrentDomain.BaseDirectory);
+                Utility.connectionStringDbSecurity = Utility.connectionStringDbSecurity.Replace("#appstartpath#", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar);
                 Utility.connectionStringDbObjectAnalysis = ConfigurationManager.AppSettings["connectionStringObjectAnalysisSqLite"].ToString();
-                Utility.connectionStringDbObjectAnalysis = Utility.connectionStringDbObjectAnalysis.Replace("#appstartpath#", AppDomain.CurrentDomain.BaseDirectory);
+                Utility.connectionStringDbObjectAnalysis = Utility.connectionStringDbObjectAnalysis.Replace("#appstartpath#", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar);
                 sqlLiteConnection = new SQLiteConnection(Utility.connectionStringLicenseKeys);
                 sqlLiteConnection.Open();
                 cmdQuerySqlLite = new SQLiteCommand(sqlLiteConnection);
@@ -2002,7 +2002,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            this.ServiceName = "Service1";
+            this.ServiceName = "IBMiMonitoringFacilityCheckSecurity";
         }
         #endregion
 

@@ -48,7 +48,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                 if(Ex.Message.Contains("SQL0204"))
                 {
                     //Test if QSYS2nnnnn can be replaced by QSYS2
-                    if (Regex.IsMatch(query, @"QSYS2.....") == true)
+                    if (Regex.IsMatch(query, @"QSYS2.....\.") == true)
                     {
                         query = query.Replace(Regex.Match(query, @"QSYS2.....").Value, "QSYS2");
                         LogWriter.writeLogMessage(query, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", "Query switch da QSYS2nnnnn a QSYS2", null, "");
@@ -248,8 +248,8 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
         /// </summary>
         public static string Decode(string S)
         {
-            String key = "KEY_PLACEHOLDER1";
-            String iv = "IV_PLACEHOLDER01";
+            String key = "KEY_PLACEHOLDER_";
+            String iv = "IV_PLACEHOLDER__";
             String Key = key;
             String IV = iv;
 
