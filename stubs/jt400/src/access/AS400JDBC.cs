@@ -13,7 +13,7 @@ namespace com.ibm.as400.access
     {
         public bool acceptsURL(string url) { return url != null && url.StartsWith("jdbc:as400:", StringComparison.OrdinalIgnoreCase); }
 
-        /// <summary>URL jdbc:as400://system[;property=value]…; queryTimeout (seconds) is the one property used.</summary>
+        /// <summary>URL jdbc:as400://system[;property=value]…: every system is the stand-in; queryTimeout (seconds) is the one property used.</summary>
         public Connection connect(string url, string user, string password)
         {
             string[] parts = url.Substring("jdbc:as400:".Length).TrimStart('/').Split(';');
@@ -24,21 +24,19 @@ namespace com.ibm.as400.access
                 if (pair.Length == 2 && pair[0].Replace(" ", "").Equals("queryTimeout", StringComparison.OrdinalIgnoreCase))
                     int.TryParse(pair[1].Trim(), out queryTimeout);
             }
-            return new AS400JDBCConnection(parts[0].Trim(), AS400.signOn(user, password), (user ?? "").Trim().ToUpperInvariant(), queryTimeout);
+            return new AS400JDBCConnection(AS400.signOn(user, password), queryTimeout);
         }
     }
 
     public class AS400JDBCConnection : Connection
     {
         private readonly NpgsqlConnection connection;
-        private readonly string systemName, user, jobIdentifier;
+        private readonly string jobIdentifier;
         private readonly int queryTimeout;
 
-        internal AS400JDBCConnection(string systemName, NpgsqlConnection connection, string user, int queryTimeout)
+        internal AS400JDBCConnection(NpgsqlConnection connection, int queryTimeout)
         {
-            this.systemName = systemName;
             this.connection = connection;
-            this.user = user;
             this.queryTimeout = queryTimeout;
             // The server job: name QZDASOINIT, user QUSER, number from the backend process id.
             jobIdentifier = "QZDASOINIT" + "QUSER".PadRight(10) + (connection.ProcessID % 1000000).ToString("D6");

@@ -190,7 +190,7 @@ namespace com.ibm.as400.access
 
     public class ObjectDescription
     {
-        public const int CREATION_DATE = 305, NAME = 10000;
+        private const int CREATION_DATE = 305, NAME = 10000;
         private readonly string name;
         private readonly DateTime created;
 

@@ -7,12 +7,10 @@ namespace java.lang
 {
     public sealed class Boolean
     {
-        public static readonly Boolean TRUE = new Boolean(true);
         public static readonly Boolean FALSE = new Boolean(false);
         private readonly bool value;
-        public Boolean(bool value) { this.value = value; }
+        private Boolean(bool value) { this.value = value; }
         public bool booleanValue() { return value; }
-        public override string ToString() { return value ? "true" : "false"; }
     }
 
     public static class Math
