@@ -1,5 +1,4 @@
 using LiveCharts;
-using LiveCharts.Configurations;
 using LiveCharts.WinForms;
 using LiveCharts.Wpf;
 using System.Drawing;

@@ -1,4 +1,3 @@
-using IBMiMonitoringFacilityCheck.utility;
 using System;
 using System.Windows.Forms;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Data;
-using AltoHttp;
 using System.Reflection;
 using MimeKit;
 using System.Globalization;

@@ -1,6 +1,5 @@
 using com.ibm.as400.access;
 using LiveCharts;
-using LiveCharts.Configurations;
 using LiveCharts.Wpf;
 using System;
 using System.Diagnostics;

@@ -11,11 +11,8 @@ using System.Diagnostics;
 using MailKit;
 using LiveCharts.WinForms;
 using LiveCharts;
-using LiveCharts.Defaults;
-using LiveCharts.Configurations;
 using NLog;
 using NLog.Fluent;
-using LiveCharts.Helpers;
 using static IBMiMonitoringFacilityCheck.InteractiveQueryForm;
 using IBMiMonitoringFacilityCheck.Properties;
 

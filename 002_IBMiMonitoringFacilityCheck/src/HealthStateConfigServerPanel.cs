@@ -1,4 +1,4 @@
-using ibmiaccess;
+using IBMiMonitoringFacilityCheck.Enum;
 using System;
 using System.Data;
 using System.Drawing;

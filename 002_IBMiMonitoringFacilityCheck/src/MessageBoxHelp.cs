@@ -1,4 +1,3 @@
-using IBMiMonitoringFacilityCheck.AdoNetDataSet;
 using IBMiMonitoringFacilityCheck.Enum;
 using Microsoft.Win32;
 using System;

@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using LiveCharts.WinForms;
-using LiveCharts.Helpers;
 using com.ibm.as400.access;
 
 namespace IBMiMonitoringFacilityCheck

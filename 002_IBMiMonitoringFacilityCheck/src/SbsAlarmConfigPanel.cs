@@ -1,3 +1,4 @@
+using IBMiMonitoringFacilityCheck.Enum;
 using System;
 using System.Collections.Generic;
 using System.Data;

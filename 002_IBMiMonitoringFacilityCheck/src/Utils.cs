@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using System.Configuration;
 using System.Collections.Generic;
 using java.util;
-using java.util.zip;
-using java.io;
 using java.util.concurrent;
-using java.rmi.server;
 using LiveCharts;
 using LiveCharts.Wpf;
 using System.Data.SQLite;
@@ -107,30 +104,30 @@ namespace IBMiMonitoringFacilityCheck
         /// Each flag belongs to the form field of the same name below; the flag records that the
         /// dialog was closed, so its form reference cannot be reused and a new instance is needed.
         /// </summary>
-        public static bool formPerformanceClosed = false,
-               formJobKillClosed = false,
-               formSbsKillClosed = false,
-               formSbsStartClosed = false,
-               formJobHeldClosed = false,
-               formJobReleaseClosed = false,
-               formFilesFieldsClosed = false,
-               formJobLogClosed = false,
-               formJobDetailsClosed = false,
-               formInquiryMessageClosed = false,
-               formNetworkUseClosed = false,
-               formAdvancedNetworkClosed = false,
-               formWritersManagerClosed = false,
-               formObjectStatsTopNDetailsClosed = false,
-               formStartEndDeviceLocalWrtClosed = false,
-               formStartEndRemoteQueueClosed = false,
-               formChangeStatusAdvancedProfileClosed = false,
-               formChangePasswordStatusAdvancedProfileClosed = false,
-               formEnableOnNetServerAdvancedProfileClosed = false,
-               formGestionePartizioniClosed = false,
-               formGestioneMailClosed = false,
-               formProfileObjectsOwnershipClosed = false,
-               formCommandEnableAuditJournalClosed = false,
-               formNetServerActiveSessionsClosed = false;
+        public static bool formPerformanceClosed = true,
+               formJobKillClosed = true,
+               formSbsKillClosed = true,
+               formSbsStartClosed = true,
+               formJobHeldClosed = true,
+               formJobReleaseClosed = true,
+               formFilesFieldsClosed = true,
+               formJobLogClosed = true,
+               formJobDetailsClosed = true,
+               formInquiryMessageClosed = true,
+               formNetworkUseClosed = true,
+               formAdvancedNetworkClosed = true,
+               formWritersManagerClosed = true,
+               formObjectStatsTopNDetailsClosed = true,
+               formStartEndDeviceLocalWrtClosed = true,
+               formStartEndRemoteQueueClosed = true,
+               formChangeStatusAdvancedProfileClosed = true,
+               formChangePasswordStatusAdvancedProfileClosed = true,
+               formEnableOnNetServerAdvancedProfileClosed = true,
+               formGestionePartizioniClosed = true,
+               formGestioneMailClosed = true,
+               formProfileObjectsOwnershipClosed = true,
+               formCommandEnableAuditJournalClosed = true,
+               formNetServerActiveSessionsClosed = true;
 
 
         public static string SysValQsrlnbr = string.Empty,
@@ -268,7 +265,7 @@ namespace IBMiMonitoringFacilityCheck
         /**************************/
         /* IBM i Version control*/
         /***************************/
-        public static bool formServerVersionClosed = false;
+        public static bool formServerVersionClosed = true;
 
         /// <summary>
         /// The Swap flag holds a second copy of the admin-only setting, so the value can be
@@ -297,8 +294,8 @@ namespace IBMiMonitoringFacilityCheck
         public static FormChangeStatusScheduledTasks         formChangeStatusScheduledTasks;
 
 
-        public static bool                                   formChangeStatusScheduledTasksClosed = false,
-                                                             formScheduledTaskStartClosed = false;
+        public static bool                                   formChangeStatusScheduledTasksClosed = true,
+                                                             formScheduledTaskStartClosed = true;
     }
 
     /// <summary>
