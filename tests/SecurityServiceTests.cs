@@ -1,3 +1,4 @@
+extern alias sec007;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -8,7 +9,7 @@ using System.Reflection;
 using Amazon.Runtime;
 using Amazon.S3;
 using PdfSharpCore.Pdf.IO;
-using ServiceIBMiMFCheckSecurityMonitoring;
+using sec007::ServiceIBMiMFCheckSecurityMonitoring;
 using Xunit;
 
 namespace Tests
