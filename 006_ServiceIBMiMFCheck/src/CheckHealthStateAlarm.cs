@@ -900,7 +900,7 @@ namespace ServiceIBMiMFCheck
                                                                                         configAlarmSplit[4] + "§?§" + configAlarmSplit[5] + "§?§" +
                                                                                         configAlarmSplit[6] + "§?§" + configAlarmSplit[7] + "§?§" +
                                                                                         configAlarmSplit[8] + "§?§" + tempMsgTimestamp[max_index] + "§?§" +
-                                                                                        param01 + "§?§" + param02 + "§?§" + param03 + "§?§" + param04;
+                                                                                        param01 + "§?§" + param02 + "§?§" + param03 + "§?§" + param04 + "§?§" + idCalendar;
 
                                     if (notificationType.Equals("MAIL"))
                                         SendMailCriticalMessage.sendAlertMail(partition, username, alarmName,
@@ -1020,7 +1020,7 @@ namespace ServiceIBMiMFCheck
                                                                                         configAlarmSplit[4] + "§?§" + configAlarmSplit[5] + "§?§" +
                                                                                         configAlarmSplit[6] + "§?§" + configAlarmSplit[7] + "§?§" +
                                                                                         configAlarmSplit[8] + "§?§" + tempMessageTimestamp[max_index] + "§?§" +
-                                                                                        param01 + "§?§" + param02 + "§?§" + param03 + "§?§" + param04;
+                                                                                        param01 + "§?§" + param02 + "§?§" + param03 + "§?§" + param04 + "§?§" + idCalendar;
 
                                     if (notificationType.Equals("MAIL"))
                                         SendMailCriticalMessage.sendAlertMail(partition, username, alarmName,

@@ -1,6 +1,4 @@
 using NLog;
-using ServiceIBMiMFCheck.DAO;
-using ServiceIBMiMFCheck.UTILITY;
 using System;
 using System.Linq;
 using System.Timers;
@@ -16,9 +14,9 @@ namespace ServiceIBMiMFCheck
         /// </summary>
         public static void checkExceptionCaught(Exception ex, string method, string tagTimerToRestart = "", bool onStart = false, string server = "", ServiceBase service = null, string user = "", string mailRecipientList = "")
         {
-            // Once a connection failure has set alreadyWrittenLogConnectionException, no exception
-            // is logged here at all.
-            if (!IBMiMonitoringFacilityCheck.alreadyWrittenLogConnectionException && (!ex.Message.Contains("Communication link failure") || !ex.Message.Contains("The connection does not exist") || !ex.Message.Contains("The application requester cannot establish")))
+            // Once a connection failure has set alreadyWrittenLogConnectionException, further
+            // connection failures are not logged again.
+            if (!IBMiMonitoringFacilityCheck.alreadyWrittenLogConnectionException || (!ex.Message.Contains("Communication link failure") && !ex.Message.Contains("The connection does not exist") && !ex.Message.Contains("The application requester cannot establish")))
             {
                 if (server != "")
                     LogWriter.writeLogMessage("", method, "INFO", "", ex, server);

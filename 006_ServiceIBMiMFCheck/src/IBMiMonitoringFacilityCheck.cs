@@ -65,7 +65,7 @@ namespace ServiceIBMiMFCheck
             {
                 alreadyWrittenLogConnectionException = false;
                 XmlDocument doc = new XmlDocument();
-                doc.Load(AppDomain.CurrentDomain.BaseDirectory + "NLog.config");
+                doc.Load(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NLog.config"));
                 XmlNodeList nodeLstLogger = doc.GetElementsByTagName("logger");
                 string minLogLevel = "";
                 foreach (XmlNode node in nodeLstLogger)
@@ -122,7 +122,7 @@ namespace ServiceIBMiMFCheck
                 listTimerAlarmThread = new List<System.Timers.Timer>();
 
                 Utility.connectionStringLicenseKeys = ConfigurationManager.AppSettings["connectionStringSqLite"].ToString();
-                Utility.connectionStringLicenseKeys = Utility.connectionStringLicenseKeys.Replace("#appstartpath#", AppDomain.CurrentDomain.BaseDirectory);
+                Utility.connectionStringLicenseKeys = Utility.connectionStringLicenseKeys.Replace("#appstartpath#", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + System.IO.Path.DirectorySeparatorChar);
                 sqlLiteConnection = new SQLiteConnection(Utility.connectionStringLicenseKeys);
 
                 sqlLiteConnection.Open();

@@ -1,5 +1,4 @@
 using NLog;
-using ServiceIBMiMFCheck.UTILITY;
 using System;
 
 namespace ServiceIBMiMFCheck

@@ -1,6 +1,4 @@
 using NLog;
-using ServiceIBMiMFCheck.DAO;
-using ServiceIBMiMFCheck.UTILITY;
 using System;
 using System.Diagnostics;
 
