@@ -160,7 +160,7 @@ namespace Tests
             Assert.Contains(mails, m => m.Contains("DELETED OBJECTS") && m.Contains("GONELIB/GONEOBJ"));
             Assert.Contains(mails, m => m.Contains("WARNING SIZE OBJECTS"));
             Assert.Equal(stored, Count(oa, "select count(*) from ObjectSize where fk_LPAR=@p0", Lpar));
-            Assert.Equal("01", string.Concat(Count(oa, "select exist from ObjectSize where OBJNAME='B'"), Count(oa, "select exist from ObjectSize where OBJNAME='C'")));
+            Assert.Equal("0,1", Sql(oa, "select group_concat(exist) from (select exist from ObjectSize where fk_LPAR='OTHER' order by OBJNAME)"));
         }
 
         // Daily through the report timer's path, with the PDF attached; weekly directly, without.
