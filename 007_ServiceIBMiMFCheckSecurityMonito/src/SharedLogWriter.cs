@@ -1,5 +1,2 @@
-// 007 compiles 006's LogWriter.cs (linked in the csproj): it lives in namespace ServiceIBMiMFCheck
-// and imports ServiceIBMiMFCheck.UTILITY.
+// 007 compiles 006's LogWriter.cs (linked in the csproj), which lives in namespace ServiceIBMiMFCheck.
 global using ServiceIBMiMFCheck;
-
-namespace ServiceIBMiMFCheck.UTILITY { }
