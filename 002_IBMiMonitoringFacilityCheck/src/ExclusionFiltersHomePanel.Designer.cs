@@ -17,7 +17,15 @@ namespace IBMiMonitoringFacilityCheck
 
         private void InitializeComponent()
         {
+            this.btnIpFilter = new System.Windows.Forms.Button();
+            this.btnUsersFilter = new System.Windows.Forms.Button();
+            this.btnIpUsersFilter = new System.Windows.Forms.Button();
+            this.btnJobIpUsersFilter = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            MenuButtons.Place(this, this.btnIpFilter, "IP ADDRESSES EXCLUSION FILTER", 0, this.btnIpFilter_Click);
+            MenuButtons.Place(this, this.btnUsersFilter, "USERS EXCLUSION FILTER", 1, this.btnUsersFilter_Click);
+            MenuButtons.Place(this, this.btnIpUsersFilter, "IP-USERS EXCLUSION FILTER", 2, this.btnIpUsersFilter_Click);
+            MenuButtons.Place(this, this.btnJobIpUsersFilter, "JOB-IP-USERS EXCLUSION FILTER", 3, this.btnJobIpUsersFilter_Click);
             // 
             // ExclusionFiltersHomePanel
             // 
@@ -33,5 +41,9 @@ namespace IBMiMonitoringFacilityCheck
 
         #endregion
 
+        public System.Windows.Forms.Button btnIpFilter;
+        public System.Windows.Forms.Button btnUsersFilter;
+        public System.Windows.Forms.Button btnIpUsersFilter;
+        public System.Windows.Forms.Button btnJobIpUsersFilter;
     }
 }

@@ -17,7 +17,17 @@ namespace IBMiMonitoringFacilityCheck
 
         private void InitializeComponent()
         {
+            this.btnSysbasAlarm = new System.Windows.Forms.Button();
+            this.btnIASPAlarm = new System.Windows.Forms.Button();
+            this.btnCpuAlarm = new System.Windows.Forms.Button();
+            this.btnTempStorageAlarm = new System.Windows.Forms.Button();
+            this.btnPingAlarm = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            MenuButtons.Place(this, this.btnSysbasAlarm, "SYSBAS ALARM", 0, this.btnSysbasAlarm_Click);
+            MenuButtons.Place(this, this.btnIASPAlarm, "IASP ALARM", 1, this.btnIASPAlarm_Click);
+            MenuButtons.Place(this, this.btnCpuAlarm, "CPU ALARM", 2, this.btnCpuAlarm_Click);
+            MenuButtons.Place(this, this.btnTempStorageAlarm, "TEMPORARY STORAGE ALARM", 3, this.btnTempStorageAlarm_Click);
+            MenuButtons.Place(this, this.btnPingAlarm, "PING ALARM", 4, this.btnPingAlarm_Click);
             // 
             // HealthStateAlarmHomePanel
             // 
@@ -33,5 +43,10 @@ namespace IBMiMonitoringFacilityCheck
 
         #endregion
 
+        public System.Windows.Forms.Button btnSysbasAlarm;
+        public System.Windows.Forms.Button btnIASPAlarm;
+        public System.Windows.Forms.Button btnCpuAlarm;
+        public System.Windows.Forms.Button btnTempStorageAlarm;
+        public System.Windows.Forms.Button btnPingAlarm;
     }
 }

@@ -256,7 +256,7 @@ namespace IBMiMonitoringFacilityCheck
                             comboBoxActionType.SelectedItem = "MAIL";
                             txtBoxMailRecipient.Text = Utility.formServer.defaultMailTxtBoxMailList;
                             txtBoxCalendarsAssociated.Text = "";
-                            HealthStateAlarmHomePanel.idCalendarListJoinTempStorage = null;
+                            HealthStateAlarmHomePanel.idCalendarListJoinPING = null;
 
                             Utility.formServer.idConfigAlarmPing = 0;
 

@@ -745,11 +745,11 @@ namespace IBMiMonitoringFacilityCheck
             {
                 // One call per grid, each writing a file named after its section and the page
                 // number.
-                Utility.createExcelTable(dataGridUserAccessEvents, "UserAccess", "IBMiCheck-UserAccess_page" + MainFormUtils.CurrentPageIndex + ".xlsx");
-                Utility.createExcelTable(dataGridSwapAccessEvents, "UserAccessSwap", "IBMiCheck-UserAccessSwap_page" + MainFormUtils.CurrentPageIndex + ".xlsx");
-                Utility.createExcelTable(dataGridFailedLogEvents, "FailedLogon", "IBMiCheck-FailedLogon_page" + MainFormUtils.CurrentPageIndex + ".xlsx");
-                Utility.createExcelTable(dataGridFailedNetLogEvents, "FailedLogonNetServer", "IBMiCheck-FailedLogonNetServer_page" + MainFormUtils.CurrentPageIndex + ".xlsx");
-                Utility.createExcelTable(dataGridSystemValuesChanges, "SystemValuesChanges", "IBMiCheck-SystemValuesChanges_page" + MainFormUtils.CurrentPageIndex + ".xlsx");
+                Utility.createExcelTable(dataGridUserAccessEvents, "UserAccess", "IBMiCheck-UserAccess_page" + MainFormUtils.currentPageIndexSecurityMonitoring + ".xlsx");
+                Utility.createExcelTable(dataGridSwapAccessEvents, "UserAccessSwap", "IBMiCheck-UserAccessSwap_page" + MainFormUtils.currentPageIndexSecurityMonitoring + ".xlsx");
+                Utility.createExcelTable(dataGridFailedLogEvents, "FailedLogon", "IBMiCheck-FailedLogon_page" + MainFormUtils.currentPageIndexSecurityMonitoring + ".xlsx");
+                Utility.createExcelTable(dataGridFailedNetLogEvents, "FailedLogonNetServer", "IBMiCheck-FailedLogonNetServer_page" + MainFormUtils.currentPageIndexSecurityMonitoring + ".xlsx");
+                Utility.createExcelTable(dataGridSystemValuesChanges, "SystemValuesChanges", "IBMiCheck-SystemValuesChanges_page" + MainFormUtils.currentPageIndexSecurityMonitoring + ".xlsx");
             }
             catch (Exception ex)
             {
@@ -761,10 +761,11 @@ namespace IBMiMonitoringFacilityCheck
         {
             try
             {
-                Utility.createOdsTable(dataGridUserAccessEvents, "UserAccess", "IBMiCheck-UserAccess_page" + MainFormUtils.CurrentPageIndex + ".ods");
-                Utility.createOdsTable(dataGridSwapAccessEvents, "UserAccessSwap", "IBMiCheck-UserAccessSwap_page" + MainFormUtils.CurrentPageIndex + ".ods");
-                Utility.createOdsTable(dataGridFailedLogEvents, "FailedLogon", "IBMiCheck-FailedLogon_page" + MainFormUtils.CurrentPageIndex + ".ods");
-                Utility.createOdsTable(dataGridFailedNetLogEvents, "FailedLogonNetServer", "IBMiCheck-FailedLogonNetServer_page" + MainFormUtils.CurrentPageIndex + ".ods");
+                Utility.createOdsTable(dataGridUserAccessEvents, "UserAccess", "IBMiCheck-UserAccess_page" + MainFormUtils.currentPageIndexSecurityMonitoring + ".ods");
+                Utility.createOdsTable(dataGridSwapAccessEvents, "UserAccessSwap", "IBMiCheck-UserAccessSwap_page" + MainFormUtils.currentPageIndexSecurityMonitoring + ".ods");
+                Utility.createOdsTable(dataGridFailedLogEvents, "FailedLogon", "IBMiCheck-FailedLogon_page" + MainFormUtils.currentPageIndexSecurityMonitoring + ".ods");
+                Utility.createOdsTable(dataGridFailedNetLogEvents, "FailedLogonNetServer", "IBMiCheck-FailedLogonNetServer_page" + MainFormUtils.currentPageIndexSecurityMonitoring + ".ods");
+                Utility.createOdsTable(dataGridSystemValuesChanges, "SystemValuesChanges", "IBMiCheck-SystemValuesChanges_page" + MainFormUtils.currentPageIndexSecurityMonitoring + ".ods");
             }
             catch (Exception ex)
             {

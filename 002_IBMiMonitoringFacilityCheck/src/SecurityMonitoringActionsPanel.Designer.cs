@@ -17,26 +17,17 @@ namespace IBMiMonitoringFacilityCheck
 
         private void InitializeComponent()
         {
+            this.btnExamineEvents = new System.Windows.Forms.Button();
             this.btnExclusionFilters = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            // 
-            // btnExclusionFilters
-            // 
-            this.btnExclusionFilters.Location = new System.Drawing.Point(20, 20);
-            this.btnExclusionFilters.Name = "btnExclusionFilters";
-            this.btnExclusionFilters.Size = new System.Drawing.Size(160, 31);
-            this.btnExclusionFilters.Text = "EXCLUSION FILTERS";
-            this.btnExclusionFilters.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(91)))), ((int)(((byte)(91)))));
-            this.btnExclusionFilters.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnExclusionFilters.ForeColor = System.Drawing.Color.White;
-            this.btnExclusionFilters.UseVisualStyleBackColor = false;
+            MenuButtons.Place(this, this.btnExamineEvents, "EXAMINE EVENTS", 0, this.btnExamineEvents_Click);
+            MenuButtons.Place(this, this.btnExclusionFilters, "EXCLUSION FILTERS", 1, this.btnExclusionFilters_Click);
             // 
             // SecurityMonitoringActionsPanel
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Silver;
-            this.Controls.Add(this.btnExclusionFilters);
             this.Name = "SecurityMonitoringActionsPanel";
             this.Size = new System.Drawing.Size(1200, 650);
             this.ResumeLayout(false);
@@ -46,6 +37,7 @@ namespace IBMiMonitoringFacilityCheck
 
         #endregion
 
+        public System.Windows.Forms.Button btnExamineEvents;
         public System.Windows.Forms.Button btnExclusionFilters;
     }
 }
