@@ -72,5 +72,64 @@ namespace Tests
                 sessions.Close();
             });
         }
+
+        [Fact]
+        public void PerformanceGaugesAndThreshold()
+        {
+            Do(() =>
+            {
+                MainFormUtils.formPerformanceClosed = true;
+                Click("PERFORMANCE");
+                var form = MainFormUtils.formCurrentPerformanceChart;
+                var gauges = new[] { "averageCpuChart", "systemAspChart", "permanentAddressChart", "temporaryAddressChart", "iaspUsedChart" }.Select(g => (LiveCharts.WinForms.AngularGauge)Field(form, g)).ToList();
+                Assert.Equal("18.4|62.35|0|0.02|23", string.Join("|", gauges.Select(g => g.Value)));
+                Assert.Equal("total jobs: 412", ((Label)Field(form, "labelTotalJobs")).Text);
+                ((TextBox)Field(form, "txtBoxThreshold")).Text = "70";
+                Call(form, "buttonSaveThreshold_Click");
+            });
+            using (var c = new System.Data.SQLite.SQLiteConnection(MainFormUtils.connectionStringSqliteDB))
+            {
+                c.Open();
+                Assert.Equal(70L, new System.Data.SQLite.SQLiteCommand("select performaceThreshold from LPAR where LPAR='ibmistandin'", c).ExecuteScalar());
+            }
+            Do(() => Assert.Equal(70, ((LiveCharts.WinForms.AngularGauge)Field(MainFormUtils.formCurrentPerformanceChart, "systemAspChart")).Sections[0].ToValue));
+        }
+
+        [Fact]
+        public void SystemInformationCopiedToClipboard()
+        {
+            Do(() =>
+            {
+                Clipboard.Clear();
+                Click("SYSTEM INFORMATION");
+                var form = Application.OpenForms.OfType<FormSystemInfo>().Last();
+                Call(form, "buttonCopyTxtSystemInfo_Click");
+                form.Close();
+                string text = Clipboard.GetText();
+                Assert.Contains("Total Space Used (Active and Inactive): 1276 GB (base 2)", text);
+                Assert.Contains("Name of the system (host_name): IBMISTANDIN", text);
+            });
+            Assert.Contains("Copied to clipboard!", Messages);
+        }
+
+        [Fact]
+        public void PtfGroupsComparedWithFeed()
+        {
+            string feed = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ptf-feed.xml");
+            System.IO.File.WriteAllText(feed, "<xml>" + string.Concat(new[] { "R750 SF99750 4120", "R750 SF99950 5", "R750 SF99952 12", "R750 SF99960 31", "R750 SF99951 7", "R740 SF99740 9" }
+                .Select(p => p.Split(' ')).Select(p => $"<psp><release>{p[0]}</release><number>{p[1]}</number><title>Group {p[1]}</title><level>{p[2]}</level><date>11/30/2026</date></psp>")) + "</xml>");
+            Do(() =>
+            {
+                Utility.linkLastIBMPTFCheck = new Uri(feed).AbsoluteUri;
+                MainFormUtils.releaseLevel = "V7R5M0"; // as the login reads it from ENV_SYS_INFO
+                Click("PTF VERSIONS AND LEVELS");
+                var panel = Main.ptfVersionControlPanel;
+                Call(panel, "buttonSearchPtfVersion_Click");
+                panel.checkBtnNoPresent.Checked = true;
+                Assert.Equal("SF99750 4115 4120|SF99950 5 5|SF99952 12 12|SF99960 30 31| 0 7", string.Join("|", panel.dataGridPtf.Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["PTF GROUP NAME"].Value + " " + r.Cells["PTF GROUP LEVEL INSTALLED"].Value + " " + r.Cells["PTF GROUP LEVEL AVAILABLE"].Value)));
+                panel.checkBtnNoPresent.Checked = false;
+            });
+        }
     }
 }
