@@ -131,5 +131,38 @@ namespace Tests
                 panel.checkBtnNoPresent.Checked = false;
             });
         }
+
+        [Fact]
+        public void ProfilesWithDefaultPassword()
+        {
+            int last = LastCommand();
+            Do(() =>
+            {
+                Click("PROFILE WITH DEFAULT PASSWORD");
+                var panel = Main.profileDefaultPasswordPanel;
+                Call(panel, "buttonSearchAdvUsers_Click");
+                Assert.Equal("QPGMR *DISABLED|TESTUSR *ENABLED", string.Join("|", panel.dataGridUserSecurity.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PROFILE"].Value + " " + r.Cells["STATUS"].Value)));
+                Assert.Equal("There are 2 profiles with default password, whose 1 are enabled, 0 have *ALLOBJ", ((TextBox)Field(panel, "txtUserSecurity")).Text);
+            });
+            Assert.Contains("ANZDFTPWD", Commands(last));
+        }
+
+        [Fact]
+        public void FilesAndFieldsSchema()
+        {
+            Do(() =>
+            {
+                Click("FILES AND FIELDS SCHEMA");
+                var panel = Section<FilesFieldSchemaPanel>();
+                panel.comboBoxLibName.Text = "qusr*";
+                Call(panel, "buttonSearchFilesFields_Click");
+                Assert.Equal("QASECPWD", Column(panel.dataGridFilesFields, "TABLE_NAME"));
+                MainFormUtils.formFilesFieldsClosed = true;
+                ClickCell(panel, "dataGridFilesFields", "dataGridFilesFields_CellClick", "TABLE_NAME", "TABLE_NAME", "QASECPWD");
+                var form = MainFormUtils.formFilesFieldsSchema;
+                Assert.Equal("DFUSRP|DFPTXT|DFSTAB|DFPEXB", Column((DataGridView)Field(form, "dataGridFilesFieldsSearched"), "NAME"));
+                form.Close();
+            });
+        }
     }
 }
