@@ -2,7 +2,8 @@
 // console uses for its two services; Mono's throws NotImplementedException on Linux. The services run
 // under mono-service as the README starts them (-d:<program folder> -l:<lock file>): a service is
 // installed when its program is beside the console, running while its lock file names a live process;
-// Start runs mono-service, Stop sends SIGTERM (mono-service then calls OnStop and removes the lock).
+// Start runs mono-service (after removing a stale lock), Stop sends SIGTERM (mono-service then calls
+// OnStop and removes the lock).
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -68,6 +69,8 @@ namespace System.ServiceProcess
 
         public void Start()
         {
+            // mono-service does not start while a lock file is left by a process that is gone.
+            if (Status == ServiceControllerStatus.Stopped) File.Delete(Service[2]);
             ProcessStartInfo start = new ProcessStartInfo("mono-service", "-d:" + Folder + " -l:" + Service[2] + " " + Service[1]) { UseShellExecute = false };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             Process.Start(start).WaitForExit();
