@@ -1,5 +1,5 @@
 // Stands in for jt400 as IKVM compiled it: the java.lang, java.util, java.util.concurrent, java.text,
-// java.io, java.math, java.util.zip and java.rmi.server members the code calls.
+// java.io and java.math members the code calls.
 using System;
 using System.Collections.Generic;
 
@@ -98,14 +98,4 @@ namespace java.math
         internal BigDecimal(decimal value) { this.value = value; }
         public override string ToString() { return value.ToString(System.Globalization.CultureInfo.InvariantCulture); }
     }
-}
-
-namespace java.util.zip
-{
-    public class ZipException : System.IO.IOException { }
-}
-
-namespace java.rmi.server
-{
-    public class ServerNotActiveException : Exception { }
 }
