@@ -94,7 +94,9 @@ namespace IBMiMonitoringFacilityCheck
                 return;
             }
             DataGridViewRow row = dataGridInquiryMessages.CurrentRow;
-            queuePath = "/QSYS.LIB/" + row.Cells["MESSAGE_QUEUE_LIBRARY"].Value.ToString().Trim() + ".LIB/" + row.Cells["MESSAGE_QUEUE_NAME"].Value.ToString().Trim() + ".MSGQ";
+            // Integrated file system path of the queue: objects of QSYS sit directly under /QSYS.LIB.
+            string library = row.Cells["MESSAGE_QUEUE_LIBRARY"].Value.ToString().Trim();
+            queuePath = "/QSYS.LIB/" + (library.Equals("QSYS") ? "" : library + ".LIB/") + row.Cells["MESSAGE_QUEUE_NAME"].Value.ToString().Trim() + ".MSGQ";
             string keyHex = row.Cells["MESSAGE_KEY"].Value.ToString().Trim();
             messageKeyInquiry = new List<byte>();
             for (int i = 0; i + 1 < keyHex.Length; i += 2)

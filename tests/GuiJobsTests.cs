@@ -1,0 +1,199 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Windows.Forms;
+using IBMiMonitoringFacilityCheck;
+using Xunit;
+using static Tests.GuiJobs;
+
+namespace Tests
+{
+    /// <summary>
+    /// The console's professional jobs (issue 6) run through FormMain's panels and dialogs on the
+    /// IBM i stand-in: grid rows, the CL commands it received, the files written.
+    /// </summary>
+    [Collection("GUI")]
+    public class GuiJobsTests
+    {
+        const string Nightly = "045678/PRODUSR/NIGHTLY", Invoices = "045679/PRODUSR/INVOICES";
+
+        static JobStatusPanel JobStatus()
+        {
+            Do(() => Call(Main, "showSection", Main.panelJobStatus));
+            var panel = Get(() => Main.jobStatusControlPanel);
+            Do(() => panel.searchJobStatus(false));
+            return panel;
+        }
+
+        static string Cell(DataGridView grid, string column, string keyColumn, string key)
+        {
+            return Convert.ToString(grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[keyColumn].Value).Trim() == key).Cells[column].Value).Trim();
+        }
+
+        [Fact]
+        public void JobStatusGridAndEndJob()
+        {
+            var panel = JobStatus();
+            Assert.Equal("MSGW", Get(() => Cell(panel.dataGridJobStatus, "JOB STATUS", "COMPLETE JOB", Nightly)));
+            int last = LastCommand();
+            Do(() =>
+            {
+                MainFormUtils.formJobKillClosed = true;
+                ClickCell(panel, "dataGridJobStatus", "dataGridJobStatus_CellClick", "EndJob", "COMPLETE JOB", Invoices);
+                Call(MainFormUtils.formKillJobUnlockObj, "buttonCheckCommand_Click");
+                Call(MainFormUtils.formKillJobUnlockObj, "buttonLaunchCommand_Click");
+            });
+            Assert.Contains("ENDJOB JOB(" + Invoices + ") OPTION(*CNTRLD) DELAY(30) SPLFILE(*NO)", Commands(last));
+        }
+
+        [Fact]
+        public void EndJobWithEmptyDelayIsRejected()
+        {
+            var panel = JobStatus();
+            int last = LastCommand();
+            Do(() =>
+            {
+                MainFormUtils.formJobKillClosed = true;
+                ClickCell(panel, "dataGridJobStatus", "dataGridJobStatus_CellClick", "EndJob", "COMPLETE JOB", Invoices);
+                var form = MainFormUtils.formKillJobUnlockObj;
+                ((TextBox)Field(form, "txtBoxDelay")).Text = "";
+                Call(form, "buttonCheckCommand_Click");
+                Assert.False(((Button)Field(form, "buttonLaunchCommand")).Visible);
+                form.Close();
+            });
+            Assert.Contains(Messages, m => m.StartsWith("Delay field is empty"));
+            Assert.DoesNotContain(Commands(last), c => c.StartsWith("ENDJOB JOB(" + Invoices));
+        }
+
+        [Fact]
+        public void JobLogOfTheJob()
+        {
+            var panel = JobStatus();
+            Do(() =>
+            {
+                MainFormUtils.formJobLogClosed = true;
+                ClickCell(panel, "dataGridJobStatus", "dataGridJobStatus_CellClick", "JobLog", "COMPLETE JOB", Nightly);
+            });
+            WaitFor(() => MainFormUtils.formJobLog.dataGridJobLog.Rows.Count == 4);
+            Do(() =>
+            {
+                Assert.Equal("CPA0701", MainFormUtils.formJobLog.dataGridJobLog["MESSAGE ID", 3].Value);
+                Assert.Equal(Nightly, FormJobLog.jobSearched);
+                MainFormUtils.formJobLog.Close();
+            });
+        }
+
+        [Fact]
+        public void ReplyToInquiryMessage()
+        {
+            var panel = JobStatus();
+            Do(() =>
+            {
+                MainFormUtils.formInquiryMessageClosed = true;
+                ClickCell(panel, "dataGridJobStatus", "dataGridJobStatus_CellClick", "MessageWait", "COMPLETE JOB", Nightly);
+                var form = MainFormUtils.formInquiryMessagesManager;
+                Assert.Equal("CPA0701", Cell(form.dataGridInquiryMessages, "MESSAGE_ID", "MESSAGE_ID", "CPA0701"));
+                form.dataGridInquiryMessages.CurrentCell = form.dataGridInquiryMessages["MESSAGE_ID", 0];
+                Call(form, "btnReply_Click");
+                form.Close();
+            });
+            Assert.Contains("/QSYS.LIB/QSYSOPR.MSGQ C", StandIn("select queue_path || ' ' || reply from standin.message_replies"));
+        }
+
+        [Fact(Skip = "file dialog under Mono: in progress")]
+        public void ExportJobStatusToXlsxAndOds()
+        {
+            var panel = JobStatus();
+            string dir = Path.Combine(Path.GetTempPath(), "guijobs-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            foreach (var (handler, file, part) in new[] { ("btnTableExportExcel_Click", "jobs.xlsx", "xl/sharedStrings.xml"), ("btnTableExportOds_Click", "jobs.ods", "content.xml") })
+            {
+                SavePath = Path.Combine(dir, file);
+                Do(() => Call(panel, handler));
+                using (var zip = ZipFile.OpenRead(Path.Combine(dir, file)))
+                using (var reader = new StreamReader(zip.GetEntry(part).Open()))
+                    Assert.Contains(Invoices, reader.ReadToEnd());
+            }
+        }
+
+        [Fact]
+        public void WritersManagerStartsOrEndsWriter()
+        {
+            int last = LastCommand();
+            Do(() =>
+            {
+                MainFormUtils.formWritersManagerClosed = true;
+                Call(Main, "buttonWritersManager_Click");
+                var manager = MainFormUtils.formWritersManager;
+                Call(manager, "btnLocalWriters_Click");
+                var writers = (LocalWritersPanel)manager.panelLocalWriters.Controls[0];
+                Assert.Equal("PRT02", Cell(writers.dataGridLocalWriters, "OBJNAME", "OBJNAME", "PRT02"));
+                MainFormUtils.formStartEndDeviceLocalWrtClosed = true;
+                ClickCell(writers, "dataGridLocalWriters", "dataGridLocalWriters_CellClick", "StartEndDevice", "OBJNAME", "PRT02");
+                Call(MainFormUtils.formStartEndDeviceLocalWriter, "buttonCheckCommand_Click");
+                Call(MainFormUtils.formStartEndDeviceLocalWriter, "buttonLaunchCommand_Click");
+                manager.Close();
+            });
+            Assert.Contains(Commands(last), c => c.StartsWith("STRPRTWTR DEV(PRT02)") || c.StartsWith("ENDWTR WTR(PRT02)"));
+        }
+
+        [Fact]
+        public void SubmitScheduledTask()
+        {
+            int last = LastCommand();
+            Do(() =>
+            {
+                Call(Main, "showSection", Main.panelScheduledTask);
+                var panel = Section<ScheduledTaskPanel>();
+                Call(panel, "buttonSearchScheduledTask_Click");
+                var grid = (DataGridView)Field(panel, "dataGridScheduledTask");
+                string job = Convert.ToString(grid["SCHEDULED_JOB_NAME", 0].Value).Trim();
+                MainFormUtils.formScheduledTaskStartClosed = true;
+                ClickCell(panel, "dataGridScheduledTask", "dataGridScheduledTask_CellClick", "RunTask", "SCHEDULED_JOB_NAME", job);
+                Call(MainFormUtils.formScheduledTaskStart, "buttonCheckCommand_Click");
+                Call(MainFormUtils.formScheduledTaskStart, "buttonLaunchCommand_Click");
+            });
+            Assert.Contains(Commands(last), c => c.StartsWith("SBMJOB CMD("));
+        }
+
+        [Fact]
+        public void DisableProfileAndNotTheLoggedOne()
+        {
+            try
+            {
+                foreach (string user in new[] { "TESTUSR", "IBMIMF" })
+                    Do(() =>
+                    {
+                        var panel = Section<AdvancedProfilePanel>();
+                        Call(Main, "showSection", panel.Parent);
+                        panel.searchAdvUsers();
+                        MainFormUtils.formChangeStatusAdvancedProfileClosed = true;
+                        ClickCell(panel, "dataGridAdvancedUser", "dataGridAdvancedUser_CellClick", "ChangeStatus", "AUTHORIZATION NAME", user);
+                        var form = MainFormUtils.formChangeStatusAdvancedProfile;
+                        Call(form, "buttonCheckCommand_Click");
+                        Call(form, "buttonLaunchCommand_Click");
+                        form?.Close();
+                    });
+                Assert.Equal(new[] { "*ENABLED", "*DISABLED" }, StandIn("select status from qsys2.user_info where authorization_name in ('IBMIMF', 'TESTUSR') order by 1 desc"));
+                Assert.Contains(Messages, m => m.StartsWith("You are trying to disable the user"));
+            }
+            finally { StandIn("update qsys2.user_info set status = '*ENABLED' where authorization_name = 'TESTUSR' returning status"); }
+        }
+
+        [Fact]
+        public void AuditJournalUserAccess()
+        {
+            Do(() =>
+            {
+                var panel = Section<AuditJournalScanPanel>();
+                Call(Main, "showSection", panel.Parent);
+                ((RadioButton)Field(panel, "radioTwentyFourHour")).Checked = true;
+                Call(panel, "buttonUserAccess_Click");
+                var grid = (DataGridView)Field(panel, "dataGridAuditScan");
+                Assert.NotEqual(0, grid.Rows.Count);
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("Access", r.Cells["ACCESSTYPE"].Value));
+            });
+        }
+    }
+}
