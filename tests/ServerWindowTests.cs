@@ -20,6 +20,7 @@ namespace Tests
     {
         static readonly string Dir = Path.Combine(Path.GetTempPath(), "ibmimf-server-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
         readonly string[] saved;
+        readonly string cwd = Environment.CurrentDirectory; // a save dialog moves it to the saved file's folder
         FormServerVersion f;
         static readonly List<string> LogPopups = new List<string>();
         static System.Windows.Forms.Timer popupCloser;
@@ -70,6 +71,7 @@ namespace Tests
 
         public void Dispose()
         {
+            Environment.CurrentDirectory = cwd;
             Do(() =>
             {
                 f.Close();
