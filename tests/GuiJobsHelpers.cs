@@ -98,6 +98,11 @@ namespace Tests
                 }
                 else if (form is FormReplyWaitingMsg && form.Visible)
                     Call(form, "sendReplyWaitingMsg_Click");
+                else if (form is MessageBoxOpenLogFile)
+                {
+                    lock (Messages) Messages.Add("error: " + Field(form, "exceptionMsg"));
+                    form.Close();
+                }
                 else if (form is MessageBoxSaveExport)
                     form.Close();
                 else if (form.GetType().Name == "DialogForm" && SavePath != null)

@@ -101,10 +101,11 @@ namespace Tests
             Assert.Contains("/QSYS.LIB/QSYSOPR.MSGQ C", StandIn("select queue_path || ' ' || reply from standin.message_replies"));
         }
 
-        [Fact(Skip = "file dialog under Mono: in progress")]
+        [Fact]
         public void ExportJobStatusToXlsxAndOds()
         {
             var panel = JobStatus();
+            int before = Messages.Count;
             string dir = Path.Combine(Path.GetTempPath(), "guijobs-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             foreach (var (handler, file, part) in new[] { ("btnTableExportExcel_Click", "jobs.xlsx", "xl/sharedStrings.xml"), ("btnTableExportOds_Click", "jobs.ods", "content.xml") })
@@ -115,6 +116,7 @@ namespace Tests
                 using (var reader = new StreamReader(zip.GetEntry(part).Open()))
                     Assert.Contains(Invoices, reader.ReadToEnd());
             }
+            Assert.DoesNotContain(Messages.Skip(before), m => m.StartsWith("error: "));
         }
 
         [Fact]

@@ -222,7 +222,11 @@ namespace IBMiMonitoringFacilityCheck
 
 
 
-        public static Thread threadBackgroundQuery;
+        /// <summary>
+        /// The exports test IsAlive before they run: an unstarted thread until a background query
+        /// replaces it.
+        /// </summary>
+        public static Thread threadBackgroundQuery = new Thread(() => { });
 
         /// <summary>
         /// Set together with backgroundWorkerException; the security monitoring flow has its own
