@@ -103,6 +103,11 @@ namespace Tests
                     lock (Messages) Messages.Add("error: " + Field(form, "exceptionMsg"));
                     form.Close();
                 }
+                else if (form is FormNewRelease && form.Visible)
+                {
+                    lock (Messages) Messages.Add("release: " + ((TextBox)Field(form, "textBoxReleaseNotes")).Text);
+                    form.Close();
+                }
                 else if (form is MessageBoxSaveExport)
                     form.Close();
                 else if (form.GetType().Name == "DialogForm" && SavePath != null)

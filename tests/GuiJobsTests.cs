@@ -138,6 +138,7 @@ namespace Tests
                 manager.Close();
             });
             Assert.Contains(Commands(last), c => c.StartsWith("STRPRTWTR DEV(PRT02)") || c.StartsWith("ENDWTR WTR(PRT02)"));
+            Assert.Contains(FormWritersManager.commandJobKillConnection, Commands(last));
         }
 
         [Fact]
@@ -155,8 +156,46 @@ namespace Tests
                 ClickCell(panel, "dataGridScheduledTask", "dataGridScheduledTask_CellClick", "RunTask", "SCHEDULED_JOB_NAME", job);
                 Call(MainFormUtils.formScheduledTaskStart, "buttonCheckCommand_Click");
                 Call(MainFormUtils.formScheduledTaskStart, "buttonLaunchCommand_Click");
+                MainFormUtils.formChangeStatusScheduledTasksClosed = true;
+                ClickCell(panel, "dataGridScheduledTask", "dataGridScheduledTask_CellClick", "ChangeStatus", "SCHEDULED_JOB_NAME", "DAILYSAV");
+                Call(MainFormUtils.formChangeStatusScheduledTasks, "buttonCheckCommand_Click");
+                Call(MainFormUtils.formChangeStatusScheduledTasks, "buttonLaunchCommand_Click");
             });
             Assert.Contains(Commands(last), c => c.StartsWith("SBMJOB CMD("));
+            Assert.Contains("HLDJOBSCDE JOB(DAILYSAV) ENTRYNBR(000001)", Commands(last));
+            Assert.Contains("DAILYSAV is now in HELD status", Messages);
+        }
+
+        [Fact]
+        public void ObjectsOwnedByProfile()
+        {
+            Do(() =>
+            {
+                var panel = Section<AdvancedProfilePanel>();
+                Call(Main, "showSection", panel.Parent);
+                panel.searchAdvUsers();
+                MainFormUtils.formProfileObjectsOwnershipClosed = true;
+                ClickCell(panel, "dataGridAdvancedUser", "dataGridAdvancedUser_CellClick", "CheckObjectOwnership", "AUTHORIZATION NAME", "QPGMR");
+                var form = MainFormUtils.formProfileObjectsOwnership;
+                Assert.Equal(4, form.dataGridObjectsOwned.Rows.Count);
+                Assert.All(form.dataGridObjectsOwned.Rows.Cast<DataGridViewRow>(), r => Assert.NotEqual("", r.Cells["OBJECT_NAME"].Value));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void NewVersionCheckShowsTheRelease()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "readme-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllLines(file, new[] { "IBMiMF Check", "v 9.0.0.0", "New: job log" });
+            Do(() =>
+            {
+                Utility.linkVersioningCheck = new Uri(file).AbsoluteUri;
+                var help = new MessageBoxHelp();
+                help.Show();
+                Call(help, "linkNewVersion_LinkClicked", help, null);
+            });
+            Assert.Contains("release: IBMiMF Check" + Environment.NewLine + "v 9.0.0.0" + Environment.NewLine + "New: job log", Messages);
         }
 
         [Fact]

@@ -500,7 +500,7 @@ namespace IBMiMonitoringFacilityCheck
                                 MainFormUtils.formProfileObjectsOwnershipClosed = false;
                                 Screen screen = Screen.FromPoint(Cursor.Position);
                                 MainFormUtils.formProfileObjectsOwnership.Location = screen.Bounds.Location;
-                                if (FormJobDetails.isConnectionExceptionJobDetails)
+                                if (FormProfileObjectsOwnership.isConnectionException)
                                     MainFormUtils.formProfileObjectsOwnershipClosed = true;
                             }
                             else
@@ -518,7 +518,7 @@ namespace IBMiMonitoringFacilityCheck
                                     MainFormUtils.formProfileObjectsOwnershipClosed = false;
                                     Screen screen = Screen.FromPoint(Cursor.Position);
                                     MainFormUtils.formProfileObjectsOwnership.Location = screen.Bounds.Location;
-                                    if (FormJobDetails.isConnectionExceptionJobDetails)
+                                    if (FormProfileObjectsOwnership.isConnectionException)
                                         MainFormUtils.formProfileObjectsOwnershipClosed = true;
                                 }
                             }

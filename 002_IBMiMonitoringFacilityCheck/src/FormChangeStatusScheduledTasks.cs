@@ -73,6 +73,7 @@ namespace IBMiMonitoringFacilityCheck
                 // command. If neither matches, command stays empty.
                 if (currentTaskStatus.ToLower().Contains("scheduled"))
                 {
+                    isTaskToHeld = true;
                     command = "HLDJOBSCDE JOB(#TASK#) ENTRYNBR(#ENTRYTASK#)";
                     // The entry number is zero-padded to six digits, so "42" becomes "000042".
                     // Longer values pass through unchanged.
@@ -84,6 +85,7 @@ namespace IBMiMonitoringFacilityCheck
                 }
                 if(currentTaskStatus.ToLower().Contains("held"))
                 {
+                    isTaskToHeld = false;
                     command = "RLSJOBSCDE JOB(#TASK#) ENTRYNBR(#ENTRYTASK#)";
                     command = command.Replace("#TASK#", taskToChangeStat).Replace("#ENTRYTASK#", entryTaskToChangeStat.PadLeft(6, '0'));
 

@@ -56,6 +56,18 @@ namespace IBMiMonitoringFacilityCheck
             showHome();
         }
 
+        /// <summary>
+        /// Ends the server job of the form's connection, or logs out when the connection was lost.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (isConnectionException)
+                Utility.formMain.logoutRestartForm(true, false);
+            else
+                Utility.launchAs400Command(commandJobKillConnection);
+        }
+
         private void showHome()
         {
             labelCurrentSection.Text = "WRITERS MANAGER";
