@@ -142,6 +142,55 @@ namespace Tests
         }
 
         [Fact]
+        public void JobDetailsHoldAndRelease()
+        {
+            var panel = JobStatus();
+            int last = LastCommand();
+            Do(() =>
+            {
+                MainFormUtils.formJobDetailsClosed = MainFormUtils.formJobHeldClosed = MainFormUtils.formJobReleaseClosed = true;
+                ClickCell(panel, "dataGridJobStatus", "dataGridJobStatus_CellClick", "JobDetails", "COMPLETE JOB", Invoices);
+                var details = (DataGridView)Field(MainFormUtils.formJobDetails, "dataGridData");
+                Assert.Equal("RUN", Cell(details, "VALUE", "FIELD NAME", "V_ACTIVE_JOB_STATUS"));
+                MainFormUtils.formJobDetails.Close();
+                ClickCell(panel, "dataGridJobStatus", "dataGridJobStatus_CellClick", "HeldJob", "COMPLETE JOB", Invoices);
+                Call(MainFormUtils.formHeldUnlockObj, "buttonCheckCommand_Click");
+                Call(MainFormUtils.formHeldUnlockObj, "buttonLaunchCommand_Click");
+                ClickCell(panel, "dataGridJobStatus", "dataGridJobStatus_CellClick", "ReleaseJob", "COMPLETE JOB", Invoices);
+                Call(MainFormUtils.formReleaseUnlockObj, "buttonCheckCommand_Click");
+                Call(MainFormUtils.formReleaseUnlockObj, "buttonLaunchCommand_Click");
+            });
+            var commands = Commands(last);
+            Assert.Contains("HLDJOB JOB(" + Invoices + ") SPLFILE(*NO)", commands);
+            Assert.Contains(commands, c => c.StartsWith("RLSJOB JOB(" + Invoices + ")"));
+        }
+
+        [Fact]
+        public void SpooledFileOfWriterSavedAsText()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "spool-" + Guid.NewGuid().ToString("N") + ".txt");
+            Do(() =>
+            {
+                MainFormUtils.formWritersManagerClosed = true;
+                Call(Main, "buttonWritersManager_Click");
+                var manager = MainFormUtils.formWritersManager;
+                Call(manager, "btnLocalWriters_Click");
+                var writers = (LocalWritersPanel)manager.panelLocalWriters.Controls[0];
+                ClickCell(writers, "dataGridLocalWriters", "dataGridLocalWriters_CellClick", "SpooledFile", "OBJNAME", "PRT01");
+                Assert.Equal("PRINTER DEVICE - SPOOLED FILE", manager.labelCurrentSection.Text);
+                LocalWritersPanel.formViewSpoolClosed = true;
+                ClickCell(writers, "dataGridSpooledFile", "dataGridSpooledFile_CellClick", "ViewSpool", "JOB NAME", Invoices);
+                SavePath = file;
+                Call(LocalWritersPanel.formViewSpoolWrtManager, "jobLogFullDownload_Click");
+                LocalWritersPanel.formViewSpoolWrtManager.Close();
+                Call(manager, "buttonBack_Click");
+                Assert.True(writers.dataGridLocalWriters.Visible);
+                manager.Close();
+            });
+            Assert.Equal("ACME SPA", File.ReadAllLines(file)[2].Substring(10, 8));
+        }
+
+        [Fact]
         public void SubmitScheduledTask()
         {
             int last = LastCommand();
