@@ -22,8 +22,6 @@ namespace Tests
         readonly string[] saved;
         readonly string cwd = Environment.CurrentDirectory; // a save dialog moves it to the saved file's folder
         FormServerVersion f;
-        static readonly List<string> LogPopups = new List<string>();
-        static System.Windows.Forms.Timer popupCloser;
 
         public ServerWindowTests()
         {
@@ -40,25 +38,11 @@ namespace Tests
                 MainFormUtils.connectionStringSqliteDB = "Data Source=" + Path.Combine(Dir, "CheckDB.db");
                 MainFormUtils.connectionStringSecuritySqliteDB = "Data Source=" + Path.Combine(Dir, "CheckDBSecurity.db");
                 MainFormUtils.connectionStringObjectAnalysisSqliteDB = "Data Source=" + Path.Combine(Dir, "CheckDBObjectAnalysis.db");
-                if (popupCloser == null)
-                {
-                    // Closes the "open log file" popups (ExceptionManager's generic error) like a user.
-                    popupCloser = new System.Windows.Forms.Timer { Interval = 150 };
-                    popupCloser.Tick += (s, e) =>
-                    {
-                        foreach (var box in Application.OpenForms.OfType<MessageBoxOpenLogFile>().ToList())
-                        {
-                            lock (LogPopups) LogPopups.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)));
-                            box.Close();
-                        }
-                    };
-                    popupCloser.Start();
-                }
                 MainFormUtils.licenseServerIsInserted = true; // the flag CheckLicense sets for a server licence
                 if (MainFormUtils.formServerVersionClosed) Main.homePanel.buttonServerVersion_Click(null, EventArgs.Empty);
                 f = Utility.formServer;
                 // Mono has no Service Control Manager: the window's Load stops at the service switches
-                // (ServiceController.GetServices throws NotImplementedException, shown in the log popup)
+                // (ServiceController.GetServices throws NotImplementedException, shown in the error popup)
                 // before it reads the action types and the default recipient. Do that part of Load here.
                 if (f.healthStateConfigServerControlPanel.comboBoxActionType.Items.Count == 0)
                 {
