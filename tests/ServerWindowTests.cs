@@ -104,12 +104,14 @@ namespace Tests
                     Call(p, "btnUpdateHealthState_Click");
                 });
                 Assert.Equal(name.Replace(" ", "") + "|80|60|3|1|ops@example.com|2|", Alarms(type));
+                Assert.EndsWith("ALARM - CONFIGURED", Get(() => ((Button)Field(f.healthStateAlarmHomePanel, button)).Text));
                 Do(() => Call(f.healthStateAlarmHomePanel, button + "_Click"));
                 Assert.Equal("80|ops@example.com", Get(() => p.txtBoxThreshold.Text + "|" + p.txtBoxMailRecipient.Text));
                 Do(() => { p.txtBoxThreshold.Text = "90"; Call(p, "btnUpdateHealthState_Click"); });
                 Assert.Equal(name.Replace(" ", "") + "|90", Alarms(type, "AlarmName,Var01"));
                 Do(() => { Call(f.healthStateAlarmHomePanel, button + "_Click"); Call(p, "btnDeleteHealthState_Click"); });
                 Assert.Equal("", Alarms(type));
+                Assert.EndsWith("ALARM", Get(() => ((Button)Field(f.healthStateAlarmHomePanel, button)).Text));
             }
         }
 
