@@ -216,6 +216,51 @@ namespace Tests
         }
 
         [Fact]
+        public void StartSubsystemAndJobQueues()
+        {
+            var panel = JobStatus();
+            int last = LastCommand();
+            Do(() =>
+            {
+                MainFormUtils.formSbsStartClosed = true;
+                panel.comboBoxLibName.Text = "QSYS";
+                panel.textBoxSbsToStart.Text = "qbatch";
+                Call(panel, "buttonStartSbs_Click");
+                Call(MainFormUtils.formStartSbs, "buttonCheckCommand_Click");
+                Call(MainFormUtils.formStartSbs, "buttonLaunchCommand_Click");
+                var queues = Section<JobQueuesPanel>();
+                Call(Main, "showSection", queues.Parent);
+                Call(queues, "buttonSearchJobQueues_Click");
+                Assert.Equal("PRODJOBQ|QBATCH|QINTER|QSYSNOMAX", string.Join("|", queues.dataGridJobQueues.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["JOB_QUEUE_NAME"].Value)));
+            });
+            Assert.Contains("STRSBS SBSD(QSYS/QBATCH)", Commands(last));
+        }
+
+        [Fact]
+        public void PasswordExpiredAndNetServerEnable()
+        {
+            int last = LastCommand();
+            try
+            {
+                Do(() =>
+                {
+                    var panel = Section<AdvancedProfilePanel>();
+                    Call(Main, "showSection", panel.Parent);
+                    panel.searchAdvUsers();
+                    MainFormUtils.formChangePasswordStatusAdvancedProfileClosed = MainFormUtils.formEnableOnNetServerAdvancedProfileClosed = true;
+                    ClickCell(panel, "dataGridAdvancedUser", "dataGridAdvancedUser_CellClick", "SetPasswordToExpired", "AUTHORIZATION NAME", "MROSSI");
+                    Call(MainFormUtils.formChangePasswordStatusAdvancedProfile, "buttonCheckCommand_Click");
+                    Call(MainFormUtils.formChangePasswordStatusAdvancedProfile, "buttonLaunchCommand_Click");
+                    ClickCell(panel, "dataGridAdvancedUser", "dataGridAdvancedUser_CellClick", "EnableOnNetServer", "AUTHORIZATION NAME", "OPERATORE");
+                    Call(MainFormUtils.formEnableOnNetServerAdvancedProfile, "buttonLaunchCommand_Click");
+                });
+                Assert.Equal("YES", StandIn("select set_password_to_expire from qsys2.user_info where authorization_name = 'MROSSI'")[0]);
+                Assert.Contains(Commands(last), c => c.StartsWith("CALL PGM(QSYS/QZLSCHSI) PARM('    OPERATORE' "));
+            }
+            finally { StandIn("update qsys2.user_info set set_password_to_expire = 'NO' where authorization_name = 'MROSSI' returning 1"); }
+        }
+
+        [Fact]
         public void ObjectsOwnedByProfile()
         {
             Do(() =>
