@@ -202,7 +202,8 @@ namespace IBMiMonitoringFacilityCheck
             MainFormUtils.dataSourceLogin = dataSource;
             MainFormUtils.usernameLogin = user;
             MainFormUtils.passwordLogin = password;
-            MainFormUtils.currentPartition = dataSource.ToLower();
+            // A saved partition keeps the name of its LPAR row; a new one is saved in lower case.
+            MainFormUtils.currentPartition = savedIndex >= 0 ? MainFormUtils.partitionList[savedIndex] : dataSource.ToLower();
             MainFormUtils.idIASP = savedIndex >= 0 ? MainFormUtils.idIASPLPARList[savedIndex] : "";
             MainFormUtils.lparDescription = savedIndex >= 0 ? MainFormUtils.descriptionList[savedIndex] : "";
 
@@ -398,7 +399,8 @@ namespace IBMiMonitoringFacilityCheck
             if (MainFormUtils.formPerformanceClosed)
             {
                 MainFormUtils.formCurrentPerformanceChart = new FormPerformance();
-                MainFormUtils.formCurrentPerformanceChart.FormClosed += (s, a) => MainFormUtils.formPerformanceClosed = true;
+                // A save of the threshold closes the window to redraw it (isCloseRefresh): it opens again.
+                MainFormUtils.formCurrentPerformanceChart.FormClosed += (s, a) => { MainFormUtils.formPerformanceClosed = true; if (FormPerformance.isCloseRefresh) buttonPerformance_Click(s, a); };
                 MainFormUtils.formCurrentPerformanceChart.Show();
                 MainFormUtils.formPerformanceClosed = false;
             }
