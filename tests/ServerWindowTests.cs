@@ -124,13 +124,13 @@ namespace Tests
             Home("btnGeneralSettings");
             Do(() =>
             {
-                p.txtBoxUserPartition.Text = "IBMIMF"; p.txtBoxPwdConfig.Text = "ibmimf"; p.txtBoxIASPConfig.Text = "";
+                p.txtBoxUserPartition.Text = "IBMIMF"; p.txtBoxPwdConfig.Text = "ibmimf"; p.txtBoxIASPConfig.Text = "33"; // checked against the stand-in's QSYS2.ASP_INFO
                 Call(p, "testCredentialGeneralSettings_Click");
             });
             Assert.Equal("IBM i User Test passed successfully!", Get(() => p.labelChangedSettings.Text));
             Do(() => Call(p, "btnUpdateSettingPartition_Click"));
             string[] row = Rows("CheckDB.db", "select user,pwdCrypt,idIASP from ConfigurationServer where LPAR='" + Lpar + "'").Single().Split('|');
-            Assert.Equal("IBMIMF", row[0]);
+            Assert.Equal("IBMIMF|00033", row[0] + "|" + row[2]);
             Assert.NotEqual("ibmimf", row[1]);
             Assert.Equal("ibmimf", CryptorEngine.Decode(row[1]));
             Do(() => { p.txtBoxPwdConfig.Text = ""; p.loadConfig(); });
