@@ -45,6 +45,13 @@ namespace Tests
                 Call(MainFormUtils.formKillJobUnlockObj, "buttonLaunchCommand_Click");
             });
             Assert.Contains("ENDJOB JOB(" + Invoices + ") OPTION(*CNTRLD) DELAY(30) SPLFILE(*NO)", Commands(last));
+            Do(() =>
+            {
+                panel.checkBoxMsgw.Checked = true;
+                panel.searchJobStatus(false);
+                Assert.Equal(new[] { Nightly }, panel.dataGridJobStatus.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["COMPLETE JOB"].Value.ToString().Trim()));
+                panel.checkBoxMsgw.Checked = false;
+            });
         }
 
         [Fact]
@@ -191,6 +198,25 @@ namespace Tests
         }
 
         [Fact]
+        public void RemoteOutputQueueStartOrEnd()
+        {
+            int last = LastCommand();
+            Do(() =>
+            {
+                MainFormUtils.formWritersManagerClosed = MainFormUtils.formStartEndRemoteQueueClosed = true;
+                Call(Main, "buttonWritersManager_Click");
+                var manager = MainFormUtils.formWritersManager;
+                Call(manager, "btnRemoteQueue_Click");
+                var queues = (RemoteOutQueuePanel)manager.panelRemoteQueue.Controls[0];
+                ClickCell(queues, "dataGridRemoteQueue", "dataGridRemoteQueue_CellClick", "StartEndQueue", "OBJNAME", "RMTQ1");
+                Call(MainFormUtils.formStartEndRemoteQueue, "buttonCheckCommand_Click");
+                Call(MainFormUtils.formStartEndRemoteQueue, "buttonLaunchCommand_Click");
+                manager.Close();
+            });
+            Assert.Contains(Commands(last), c => c.StartsWith("ENDWTR WTR(RMTQ1)") || c.StartsWith("STRRMTWTR OUTQ(QGPL/RMTQ1)"));
+        }
+
+        [Fact]
         public void SubmitScheduledTask()
         {
             int last = LastCommand();
@@ -324,9 +350,13 @@ namespace Tests
                 var panel = Section<AuditJournalScanPanel>();
                 Call(Main, "showSection", panel.Parent);
                 ((RadioButton)Field(panel, "radioTwentyFourHour")).Checked = true;
-                Call(panel, "buttonUserAccess_Click");
                 var grid = (DataGridView)Field(panel, "dataGridAuditScan");
-                Assert.NotEqual(0, grid.Rows.Count);
+                foreach (string button in new[] { "buttonWrongAccess_Click", "buttonSystemVariableChange_Click", "buttonUserAccessSwap_Click", "buttonProfileManagement_Click", "buttonFileChange_Click", "buttonUserAccess_Click" })
+                {
+                    grid.DataSource = null;
+                    Call(panel, button);
+                    Assert.True(grid.Rows.Count > 0, button);
+                }
                 Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("Access", r.Cells["ACCESSTYPE"].Value));
             });
         }
