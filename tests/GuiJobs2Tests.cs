@@ -14,6 +14,24 @@ namespace Tests
     [Collection("GUI")]
     public class GuiJobs2Tests
     {
+        /// <summary>Closes the log-file popups of failed jobs (their texts kept in Messages), so a failing job ends its test rather than blocking it.</summary>
+        static GuiJobs2Tests()
+        {
+            Do(() =>
+            {
+                var timer = new Timer { Interval = 150 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var popup in Application.OpenForms.OfType<MessageBoxOpenLogFile>().ToList())
+                    {
+                        lock (Messages) Messages.Add(((TextBox)Field(popup, "textBoxFileOpenLog")).Text);
+                        popup.Close();
+                    }
+                };
+                timer.Start();
+            });
+        }
+
         /// <summary>Clicks the professional home's button (raises its Click as the hidden home can't be clicked).</summary>
         static void Click(string text) { Call(Main.panelProfessionalHome.Controls.OfType<Button>().First(b => b.Text == text), "OnClick", EventArgs.Empty); }
 
@@ -163,6 +181,40 @@ namespace Tests
                 Assert.Equal("DFUSRP|DFPTXT|DFSTAB|DFPEXB", Column((DataGridView)Field(form, "dataGridFilesFieldsSearched"), "NAME"));
                 form.Close();
             });
+        }
+
+        [Fact]
+        public void CommandsEnableAuditJournal()
+        {
+            int last = LastCommand();
+            Do(() =>
+            {
+                MainFormUtils.formCommandEnableAuditJournalClosed = true;
+                Click("ENABLE AUDIT JOURNAL");
+                Call(MainFormUtils.formCommandEnableAuditJournal, "buttonLaunchCommand_Click");
+            });
+            Assert.Equal(new[] { "CRTJRNRCV JRNRCV(QSYS/QAURCV0001)", "CRTJRN JRN(QSYS/QAUDJRN)", "CHGSYSVAL SYSVAL(QAUDCTL)", "CHGSYSVAL SYSVAL(QAUDLVL)" },
+                Commands(last).Where(c => c.StartsWith("CRTJRN") || c.StartsWith("CHGSYSVAL")).Select(c => c.Substring(0, c.IndexOf(')') + 1)));
+            Assert.Contains("Commands executed successfully", Messages);
+            Assert.True(FormCommandEnableAuditJournal.isRefreshTable);
+        }
+
+        [Fact]
+        public void SystemSecurityReport()
+        {
+            // The report is made beside the program (Application.StartupPath), here the test host's folder.
+            string dir = System.IO.Path.Combine(Application.StartupPath, "SecurityReport"), template = System.IO.Path.Combine(dir, "templateSystem.html");
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SecurityReport", "templateSystem.html"), template, true);
+            try
+            {
+                Do(() => Click("SYSTEM SECURITY REPORT"));
+                string report = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(dir, "IBMISTANDIN_system_*.html").Single());
+                Assert.Contains("<h1>System Security Report - IBMISTANDIN</h1>", report);
+                Assert.Contains("<td style='width:auto'>HOME</td><td style='width:auto'>/home</td><td style='width:auto'>Read and Write</td>", report);
+                Assert.Contains("<td style='width:auto'>QSECURITY</td><td style='width:auto'>40</td><td style='width:auto'>50</td>", report);
+            }
+            finally { System.IO.Directory.Delete(dir, true); }
         }
     }
 }
