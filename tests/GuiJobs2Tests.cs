@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using IBMiMonitoringFacilityCheck;
@@ -8,30 +9,12 @@ using static Tests.GuiJobs;
 namespace Tests
 {
     /// <summary>
-    /// The console's network, performance, system, PTF, profile, schema, audit and help jobs (issue 6)
+    /// The console's network, performance, system, PTF, profile, schema and audit jobs (issue 6)
     /// run from FormMain's buttons and sections on the IBM i stand-in.
     /// </summary>
     [Collection("GUI")]
     public class GuiJobs2Tests
     {
-        /// <summary>Closes the log-file popups of failed jobs (their texts kept in Messages), so a failing job ends its test rather than blocking it.</summary>
-        static GuiJobs2Tests()
-        {
-            Do(() =>
-            {
-                var timer = new Timer { Interval = 150 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var popup in Application.OpenForms.OfType<MessageBoxOpenLogFile>().ToList())
-                    {
-                        lock (Messages) Messages.Add(((TextBox)Field(popup, "textBoxFileOpenLog")).Text);
-                        popup.Close();
-                    }
-                };
-                timer.Start();
-            });
-        }
-
         /// <summary>Clicks the professional home's button (raises its Click as the hidden home can't be clicked).</summary>
         static void Click(string text) { Call(Main.panelProfessionalHome.Controls.OfType<Button>().First(b => b.Text == text), "OnClick", EventArgs.Empty); }
 
@@ -133,8 +116,8 @@ namespace Tests
         [Fact]
         public void PtfGroupsComparedWithFeed()
         {
-            string feed = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ptf-feed.xml");
-            System.IO.File.WriteAllText(feed, "<xml>" + string.Concat(new[] { "R750 SF99750 4120", "R750 SF99950 5", "R750 SF99952 12", "R750 SF99960 31", "R750 SF99951 7", "R740 SF99740 9" }
+            string feed = Path.Combine(Path.GetTempPath(), "ptf-feed.xml");
+            File.WriteAllText(feed, "<xml>" + string.Concat(new[] { "R750 SF99750 4120", "R750 SF99950 5", "R750 SF99952 12", "R750 SF99960 31", "R750 SF99951 7", "R740 SF99740 9" }
                 .Select(p => p.Split(' ')).Select(p => $"<psp><release>{p[0]}</release><number>{p[1]}</number><title>Group {p[1]}</title><level>{p[2]}</level><date>11/30/2026</date></psp>")) + "</xml>");
             Do(() =>
             {
@@ -203,18 +186,18 @@ namespace Tests
         public void SystemSecurityReport()
         {
             // The report is made beside the program (Application.StartupPath), here the test host's folder.
-            string dir = System.IO.Path.Combine(Application.StartupPath, "SecurityReport"), template = System.IO.Path.Combine(dir, "templateSystem.html");
-            System.IO.Directory.CreateDirectory(dir);
-            System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SecurityReport", "templateSystem.html"), template, true);
+            string dir = Path.Combine(Application.StartupPath, "SecurityReport"), template = Path.Combine(dir, "templateSystem.html");
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SecurityReport", "templateSystem.html"), template, true);
             try
             {
                 Do(() => Click("SYSTEM SECURITY REPORT"));
-                string report = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(dir, "IBMISTANDIN_system_*.html").Single());
+                string report = File.ReadAllText(Directory.GetFiles(dir, "IBMISTANDIN_system_*.html").Single());
                 Assert.Contains("<h1>System Security Report - IBMISTANDIN</h1>", report);
                 Assert.Contains("<td style='width:auto'>HOME</td><td style='width:auto'>/home</td><td style='width:auto'>Read and Write</td>", report);
                 Assert.Contains("<td style='width:auto'>QSECURITY</td><td style='width:auto'>40</td><td style='width:auto'>50</td>", report);
             }
-            finally { System.IO.Directory.Delete(dir, true); }
+            finally { Directory.Delete(dir, true); }
         }
     }
 }
