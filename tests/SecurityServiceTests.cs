@@ -121,18 +121,27 @@ namespace Tests
             }
         }
 
-        // The stand-in's QAUDJRN is active and QAUDCTL has *AUDLVL *OBJAUD, but QAUDLVL lacks
-        // *JOBDTA: the partition is not taken for security monitoring.
+        // The stand-in's QAUDJRN is active, QAUDCTL has *AUDLVL *OBJAUD and QAUDLVL *JOBDTA: the
+        // partition is taken for security monitoring; without *JOBDTA it is not.
         [Fact]
-        public void AuditCheckRefusesPartitionWithoutUserAccessAuditing()
+        public void AuditCheckTakesPartitionOnlyWithUserAccessAuditing()
         {
             SecurityMonitoring.listLparToCheckSecurity = new List<string>();
             SecurityMonitoring.listLparToCheckSecurityDateFormat = new List<string>();
             SecurityMonitoring.IBMiConnection = SecurityMonitoring.connectJdbcAS400(Lpar, "IBMIMF", "ibmimf");
             Assert.Equal("*ACTIVE", AuditJournalCheckClass.checkAuditStatus("IASP1")[4]);
-            Assert.Equal(new[] { "notuseraccess" }, AuditJournalCheckClass.checkAuditConfig(""));
-            Assert.False(AuditJournalServiceCheck.isAuditJournalConfigured(Lpar, "", true, "DMY"));
-            Assert.Empty(SecurityMonitoring.listLparToCheckSecurity);
+            Assert.True(AuditJournalServiceCheck.isAuditJournalConfigured(Lpar, "", true, "DMY"));
+            Assert.Equal(new[] { Lpar }, SecurityMonitoring.listLparToCheckSecurity);
+            const string levels = "update qsys2.system_value_info set current_character_value = replace(current_character_value, '{0}', '{1}') where system_value_name = 'QAUDLVL' returning 1";
+            GuiJobs.StandIn(string.Format(levels, "*JOBDTA", "*JOBXXX"));
+            try
+            {
+                SecurityMonitoring.listLparToCheckSecurity.Clear();
+                Assert.Equal(new[] { "notuseraccess" }, AuditJournalCheckClass.checkAuditConfig(""));
+                Assert.False(AuditJournalServiceCheck.isAuditJournalConfigured(Lpar, "", true, "DMY"));
+                Assert.Empty(SecurityMonitoring.listLparToCheckSecurity);
+            }
+            finally { GuiJobs.StandIn(string.Format(levels, "*JOBXXX", "*JOBDTA")); }
             SecurityMonitoring.IBMiConnection.close();
         }
 

@@ -10,7 +10,7 @@ insert into qsys2.system_value_info (system_value_name, current_numeric_value, c
 ('QDATSEP', null, '/'),
 ('QTIMSEP', null, ':'),
 ('QAUDCTL', null, '*AUDLVL   *OBJAUD'),
-('QAUDLVL', null, '*AUTFAIL  *CREATE   *DELETE   *SECURITY *SAVRST   *SYSMGT'),
+('QAUDLVL', null, '*AUTFAIL  *CREATE   *DELETE   *JOBDTA   *SECURITY *SAVRST   *SYSMGT'),
 ('QAUDLVL2', null, '*NONE'),
 ('QAUDENDACN', null, '*NOTIFY'),
 ('QAUDFRCLVL', 0, null),
