@@ -192,7 +192,7 @@ namespace Tests
             try
             {
                 Do(() => Click("SYSTEM SECURITY REPORT"));
-                string report = File.ReadAllText(Directory.GetFiles(dir, "IBMISTANDIN_system_*.html").Single());
+                string report = File.ReadAllText(Directory.GetFiles(dir, "*_system_*.html").Single());
                 Assert.Contains("<h1>System Security Report - IBMISTANDIN</h1>", report);
                 Assert.Contains("<td style='width:auto'>HOME</td><td style='width:auto'>/home</td><td style='width:auto'>Read and Write</td>", report);
                 Assert.Contains("<td style='width:auto'>QSECURITY</td><td style='width:auto'>40</td><td style='width:auto'>50</td>", report);
