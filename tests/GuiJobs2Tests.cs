@@ -74,9 +74,20 @@ namespace Tests
             });
         }
 
+        static object Lpar(string sql)
+        {
+            using (var c = new System.Data.SQLite.SQLiteConnection(MainFormUtils.connectionStringSqliteDB))
+            {
+                c.Open();
+                return new System.Data.SQLite.SQLiteCommand(sql, c).ExecuteScalar();
+            }
+        }
+
         [Fact]
         public void PerformanceGaugesAndThreshold()
         {
+            Do(() => { });
+            Lpar("insert into LPAR(LPAR) select 'ibmistandin' where not exists (select 1 from LPAR where LPAR='ibmistandin')"); // the login's row
             Do(() =>
             {
                 MainFormUtils.formPerformanceClosed = true;
@@ -88,11 +99,7 @@ namespace Tests
                 ((TextBox)Field(form, "txtBoxThreshold")).Text = "70";
                 Call(form, "buttonSaveThreshold_Click");
             });
-            using (var c = new System.Data.SQLite.SQLiteConnection(MainFormUtils.connectionStringSqliteDB))
-            {
-                c.Open();
-                Assert.Equal(70L, new System.Data.SQLite.SQLiteCommand("select performaceThreshold from LPAR where LPAR='ibmistandin'", c).ExecuteScalar());
-            }
+            Assert.Equal(70L, Lpar("select performaceThreshold from LPAR where LPAR='ibmistandin'"));
             Do(() => Assert.Equal(70, ((LiveCharts.WinForms.AngularGauge)Field(MainFormUtils.formCurrentPerformanceChart, "systemAspChart")).Sections[0].ToValue));
         }
 
