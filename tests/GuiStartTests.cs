@@ -70,8 +70,15 @@ namespace Tests
             Assert.Equal((long)MainFormUtils.id_currentPartition, Convert.ToInt64(Lpar("id_LPAR")));
             Assert.Equal("IBMIMF|ibmimf|1", Lpar("user") + "|" + CryptorEngine.Decode((string)Lpar("pwdCrypt")) + "|" + Lpar("NumUsed"));
 
-            Restore(); // the saved partition this time: same row, one more use
+            Assert.Equal(80, MainFormUtils.alertPerformanceThreshold); // none saved: the configured one
+            using (var c = new SQLiteConnection(MainFormUtils.connectionStringSqliteDB))
+            {
+                c.Open();
+                new SQLiteCommand("update LPAR set performaceThreshold=65 where lower(LPAR)='ibmistandin'", c).ExecuteNonQuery();
+            }
+            Restore(); // the saved partition this time: same row, one more use, its saved threshold
             Assert.Equal("2", Lpar("NumUsed").ToString());
+            Assert.Equal(65, MainFormUtils.alertPerformanceThreshold);
         }
 
         [Fact]

@@ -300,6 +300,11 @@ namespace IBMiMonitoringFacilityCheck
             MainFormUtils.cmdQuerySqlLite.Parameters.AddWithValue("@lastUsed", lastUsed);
             MainFormUtils.cmdQuerySqlLite.ExecuteNonQuery();
             if (savedIndex < 0) MainFormUtils.id_currentPartition = (int)MainFormUtils.sqlLiteConnection.LastInsertRowId;
+            // The performance threshold saved for this partition, else the configured one.
+            MainFormUtils.cmdQuerySqlLite.CommandText = "SELECT performaceThreshold FROM LPAR WHERE id_LPAR=@idPartition";
+            MainFormUtils.cmdQuerySqlLite.Parameters.AddWithValue("@idPartition", MainFormUtils.id_currentPartition);
+            int threshold = Convert.ToInt32(MainFormUtils.cmdQuerySqlLite.ExecuteScalar());
+            MainFormUtils.alertPerformanceThreshold = threshold > 0 ? threshold : double.Parse(ConfigurationManager.AppSettings["alertPerformanceThreshold"]);
             MainFormUtils.cmdQuerySqlLite.Dispose();
             MainFormUtils.sqlLiteConnection.Close();
         }
