@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -35,6 +36,7 @@ namespace Tests
         public void JobStatusGridAndEndJob()
         {
             var panel = JobStatus();
+            Assert.Equal(4, Get(() => panel.comboBoxSubsystemJobStatus.Items.Count));
             Assert.Equal("MSGW", Get(() => Cell(panel.dataGridJobStatus, "JOB STATUS", "COMPLETE JOB", Nightly)));
             int last = LastCommand();
             Do(() =>
@@ -52,6 +54,30 @@ namespace Tests
                 Assert.Equal(new[] { Nightly }, panel.dataGridJobStatus.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["COMPLETE JOB"].Value.ToString().Trim()));
                 panel.checkBoxMsgw.Checked = false;
             });
+        }
+
+        // The timed refresh (a WPF DispatcherTimer, run by FormMain's loop) searches again by itself.
+        [Fact]
+        public void JobStatusRefreshesByItsTimer()
+        {
+            var panel = JobStatus();
+            const string status = "update standin.active_job_info set job_status = '{0}' where job_name = '" + Invoices + "' returning 1";
+            StandIn(string.Format(status, "LCKW"));
+            try
+            {
+                Do(() =>
+                {
+                    panel.radio30JobStatus.Checked = true;
+                    JobStatusPanel.timerRefreshJobStatus.Interval = TimeSpan.FromMilliseconds(200);
+                });
+                Thread.Sleep(2000);
+                Assert.Equal("LCKW", Get(() => Cell(panel.dataGridJobStatus, "JOB STATUS", "COMPLETE JOB", Invoices)));
+            }
+            finally
+            {
+                Do(() => panel.radioNoRefreshJobStatus.Checked = true);
+                StandIn(string.Format(status, "RUN"));
+            }
         }
 
         [Fact]
