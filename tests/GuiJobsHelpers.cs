@@ -49,23 +49,26 @@ namespace Tests
         }
 
         /// <summary>
-        /// Apart from the thread's lambda: Mono runs Utility's type initializer when it compiles a
-        /// method that uses Utility, and that initializer needs FormMain already open.
+        /// Logs in from FormMain's login panel (the saved partition IBMISTANDIN when there is one),
+        /// as a user does; the ping of the name fails and the message box's first button retries
+        /// without it. Apart from the thread's lambda: Mono runs Utility's type initializer when it
+        /// compiles a method that uses Utility, and that initializer needs FormMain already open.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static void LogInStandIn()
         {
-            MainFormUtils.dataSourceLogin = "IBMISTANDIN";
-            MainFormUtils.currentPartition = "ibmistandin";
-            MainFormUtils.usernameLogin = "IBMIMF";
-            MainFormUtils.passwordLogin = "ibmimf";
-            MainFormUtils.idIASP = MainFormUtils.lparDescription = "";
-            Utility.IBMiConnection = Utility.connectJdbcAS400("IBMISTANDIN", "IBMIMF", "ibmimf", false, false);
-            Utility.statement = Utility.IBMiConnection.createStatement();
+            var saved = (ComboBox)Field(Main, "comboBoxLPAR");
+            int index = saved.Items.Cast<string>().ToList().FindIndex(p => p.ToLower() == "ibmistandin");
+            if (index >= 0) saved.SelectedIndex = index;
+            else
+            {
+                if (saved.Visible) Call(Main, "linkNewLPAR_LinkClicked", Main, null);
+                ((TextBox)Field(Main, "textBoxLPAR")).Text = "IBMISTANDIN";
+                ((TextBox)Field(Main, "textBoxUser")).Text = "IBMIMF";
+            }
+            ((TextBox)Field(Main, "textBoxPassword")).Text = "ibmimf";
+            Call(Main, "buttonLogin_Click");
             MainFormUtils.licenseProfessionalIsInserted = true;
-            // Under Mono the sections' Load runs when FormMain is shown, before any login: build
-            // them again now, as a logout does, so their Load reads the stand-in.
-            Call(Main, "createSections");
         }
 
         /// <summary>Runs the action on the UI thread.</summary>
