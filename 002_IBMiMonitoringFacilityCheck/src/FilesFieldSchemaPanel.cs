@@ -34,9 +34,9 @@ namespace IBMiMonitoringFacilityCheck
             // without querying the server again.
             if (MainFormUtils.librariesList.Count == 0)
             {
-                Utility.queryLibraries = Utility.checkIASP(MainFormUtils.idIASP, Utility.queryLibraries);
-                LogWriter.writeLogMessage(Utility.queryLibraries, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", "", null);
-                Utility.rowset = Utility.executeQueryCheckQSYS2(Utility.queryLibraries, null);
+                String queryLibraries = Utility.checkIASP(MainFormUtils.idIASP, Utility.queryLibraries);
+                LogWriter.writeLogMessage(queryLibraries, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", "", null);
+                Utility.rowset = Utility.executeQueryCheckQSYS2(queryLibraries, null);
                 while (Utility.rowset.next())
                 {
                     MainFormUtils.librariesList.Add(Utility.rowset.getString("OBJNAME").Trim());

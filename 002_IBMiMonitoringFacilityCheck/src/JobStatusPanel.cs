@@ -40,9 +40,9 @@ namespace IBMiMonitoringFacilityCheck
             {
                 // checkIASP receives the query with its #IASP# marker before the query is logged
                 // and run.
-                Utility.queryLibraries = Utility.checkIASP(MainFormUtils.idIASP, Utility.queryLibraries);
-                LogWriter.writeLogMessage(Utility.queryLibraries, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG");
-                Utility.rowset = Utility.executeQueryCheckQSYS2(Utility.queryLibraries, null);
+                String queryLibraries = Utility.checkIASP(MainFormUtils.idIASP, Utility.queryLibraries);
+                LogWriter.writeLogMessage(queryLibraries, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG");
+                Utility.rowset = Utility.executeQueryCheckQSYS2(queryLibraries, null);
                 while (Utility.rowset.next())
                 {
                     MainFormUtils.librariesList.Add(Utility.rowset.getString("OBJNAME").Trim());
