@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Linq;
 using System.ServiceProcess;
 using System.Windows.Forms;
+using System.Windows.Threading;
 using NLog;
 
 namespace IBMiMonitoringFacilityCheck
@@ -32,6 +33,11 @@ namespace IBMiMonitoringFacilityCheck
         public FormMain()
         {
             InitializeComponent();
+            // The refresh timers (DispatcherTimer) tick on this thread's WPF dispatcher: the Windows Forms
+            // loop runs its queue, as a WPF host would.
+            Timer dispatcherPump = new Timer { Interval = 250 };
+            dispatcherPump.Tick += (s, a) => { DispatcherFrame frame = new DispatcherFrame(); Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Background, new Action(() => frame.Continue = false)); Dispatcher.PushFrame(frame); };
+            dispatcherPump.Start();
         }
 
         private void FormMain_Load(object sender, EventArgs e)
@@ -405,7 +411,14 @@ namespace IBMiMonitoringFacilityCheck
             {
                 MainFormUtils.formCurrentPerformanceChart = new FormPerformance();
                 // A save of the threshold closes the window to redraw it (isCloseRefresh): it opens again.
-                MainFormUtils.formCurrentPerformanceChart.FormClosed += (s, a) => { MainFormUtils.formPerformanceClosed = true; if (FormPerformance.isCloseRefresh) buttonPerformance_Click(s, a); };
+                MainFormUtils.formCurrentPerformanceChart.FormClosed += (s, a) =>
+                {
+                    MainFormUtils.formPerformanceClosed = true;
+                    if (FormPerformance.timerChartPro != null) FormPerformance.timerChartPro.Stop();
+                    if (FormPerformance.isConnectionException) { logoutRestartForm(true); return; }
+                    Utility.launchAs400Command(FormPerformance.commandJobKillConnection);
+                    if (FormPerformance.isCloseRefresh) buttonPerformance_Click(s, a);
+                };
                 MainFormUtils.formCurrentPerformanceChart.Show();
                 MainFormUtils.formPerformanceClosed = false;
             }
@@ -417,7 +430,13 @@ namespace IBMiMonitoringFacilityCheck
             if (MainFormUtils.formNetworkUseClosed)
             {
                 MainFormUtils.formNetworkUse = new FormNetworkUse();
-                MainFormUtils.formNetworkUse.FormClosed += (s, a) => MainFormUtils.formNetworkUseClosed = true;
+                MainFormUtils.formNetworkUse.FormClosed += (s, a) =>
+                {
+                    MainFormUtils.formNetworkUseClosed = true;
+                    if (FormNetworkUse.timerChartNetworkUse != null) FormNetworkUse.timerChartNetworkUse.Stop();
+                    if (FormNetworkUse.isConnectionException) logoutRestartForm(true);
+                    else Utility.launchAs400Command(FormNetworkUse.commandJobKillConnection);
+                };
                 MainFormUtils.formNetworkUse.Show();
                 MainFormUtils.formNetworkUseClosed = false;
             }
