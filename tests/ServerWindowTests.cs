@@ -16,7 +16,7 @@ namespace Tests
     /// home's server button with the server licence flag set, on copies of the three SQLite DBs.
     /// </summary>
     [Collection("GUI")]
-    public class ServerWindowTests : IDisposable
+    public partial class ServerWindowTests : IDisposable
     {
         static readonly string Dir = Path.Combine(Path.GetTempPath(), "ibmimf-server-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
         readonly string[] saved;

@@ -14,6 +14,7 @@ namespace IBMiMonitoringFacilityCheck
         public SecurityMonitoringHomePanel()
         {
             InitializeComponent();
+            btnReports.Click += btnReports_Click;
         }
 
         private void openSection(String section, Panel panel)
@@ -53,6 +54,12 @@ namespace IBMiMonitoringFacilityCheck
         private void btnSystemValuesChanges_Click(object sender, EventArgs e)
         {
             openEvents("SYSTEM VALUES CHANGES EVENTS - HOME", false);
+        }
+
+        private void btnReports_Click(object sender, EventArgs e)
+        {
+            Utility.formServer.securityMonitoringReportsControlPanel.selectDataSecurityReportsTable();
+            openSection("SECURITY MONITORING - REPORTS", Utility.formServer.panelSecurityMonitoringReports);
         }
 
         private void btnEventsMaintenance_Click(object sender, EventArgs e)
