@@ -258,7 +258,7 @@ namespace Tests
             Assert.Contains("STARTING IBMiMF_CHECK SERVICE", text);
             Assert.Contains("TITLE: no LPAR with Server license", text);
             Assert.Equal(0, domain.GetData("timers"));
-            AppDomain.Unload(domain);
+            // The domain stays loaded: under Mono, unloading it while the GUI tests' thread runs ends the test host.
         }
 
         static void StartService()

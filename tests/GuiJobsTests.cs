@@ -70,7 +70,7 @@ namespace Tests
                     panel.radio30JobStatus.Checked = true;
                     JobStatusPanel.timerRefreshJobStatus.Interval = TimeSpan.FromMilliseconds(200);
                 });
-                Thread.Sleep(2000);
+                for (int i = 0; i < 40 && Get(() => Cell(panel.dataGridJobStatus, "JOB STATUS", "COMPLETE JOB", Invoices)) != "LCKW"; i++) Thread.Sleep(250);
                 Assert.Equal("LCKW", Get(() => Cell(panel.dataGridJobStatus, "JOB STATUS", "COMPLETE JOB", Invoices)));
             }
             finally

@@ -242,7 +242,7 @@ namespace Tests
             Assert.Contains("STARTING IBMiMF_CHECK SERVICE", text);
             Assert.Contains("No valid licenses for Check Server", text);
             Assert.Equal(0, domain.GetData("timers"));
-            AppDomain.Unload(domain);
+            // The domain stays loaded: under Mono, unloading it while the GUI tests' thread runs ends the test host.
         }
 
         static void StartService()
