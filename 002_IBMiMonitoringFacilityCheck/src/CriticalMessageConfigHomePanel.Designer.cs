@@ -17,7 +17,11 @@ namespace IBMiMonitoringFacilityCheck
 
         private void InitializeComponent()
         {
+            this.btnMsgQueueAlarms = new System.Windows.Forms.Button();
+            this.btnHistoryLogAlarms = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            MenuButtons.Place(this, this.btnMsgQueueAlarms, "MESSAGE QUEUE ALARMS", 0, this.btnMsgQueueAlarms_Click);
+            MenuButtons.Place(this, this.btnHistoryLogAlarms, "HISTORY LOG ALARMS", 1, this.btnHistoryLogAlarms_Click);
             // 
             // CriticalMessageConfigHomePanel
             // 
@@ -32,6 +36,9 @@ namespace IBMiMonitoringFacilityCheck
         }
 
         #endregion
+
+        public System.Windows.Forms.Button btnMsgQueueAlarms;
+        public System.Windows.Forms.Button btnHistoryLogAlarms;
 
     }
 }

@@ -137,6 +137,7 @@ namespace IBMiMonitoringFacilityCheck
             this.criticalMessageConfigHomeControlPanel = new CriticalMessageConfigHomePanel();
             this.criticalMessageConfigHomeControlPanel.Dock = DockStyle.Fill;
             panelCriticalMessagesHome.Controls.Add(this.criticalMessageConfigHomeControlPanel);
+            this.criticalMessageConfigHomeControlPanel.addServerHomeButton(this.serverVersionHomeControlPanel);
 
             this.msgQueueHstConfigServerControlPanel = new MsgQueueConfigServerPanel();
             this.msgQueueHstConfigServerControlPanel.Dock = DockStyle.Fill;

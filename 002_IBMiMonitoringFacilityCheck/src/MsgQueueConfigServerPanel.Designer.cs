@@ -50,230 +50,71 @@ namespace IBMiMonitoringFacilityCheck
             this.buttonUndoMsgQHstConfig = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // dataGridMsgQAlarmTable
+            // dataGridMsgQAlarmTable, dataGridHstAlarm: at the same place, the section shows one of them
             // 
-            this.dataGridMsgQAlarmTable.Location = new System.Drawing.Point(20, 20);
+            foreach (System.Windows.Forms.DataGridView grid in new[] { this.dataGridMsgQAlarmTable, this.dataGridHstAlarm })
+            {
+                grid.AllowUserToAddRows = false;
+                grid.AllowUserToDeleteRows = false;
+                grid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                | System.Windows.Forms.AnchorStyles.Left)
+                | System.Windows.Forms.AnchorStyles.Right)));
+                grid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+                grid.BackgroundColor = System.Drawing.Color.White;
+                grid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+                grid.Location = new System.Drawing.Point(15, 98);
+                grid.Margin = new System.Windows.Forms.Padding(4);
+                grid.ReadOnly = true;
+                grid.RowHeadersWidth = 51;
+                grid.Size = new System.Drawing.Size(1104, 433);
+                grid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridMsgQHstAlarm_CellClick);
+                grid.CellMouseEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridMsgQHstAlarm_CellMouseEnter);
+                grid.CellMouseLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridMsgQHstAlarm_CellMouseLeave);
+                grid.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dataGridMsgQHstAlarm_DataBindingComplete);
+            }
             this.dataGridMsgQAlarmTable.Name = "dataGridMsgQAlarmTable";
-            this.dataGridMsgQAlarmTable.Size = new System.Drawing.Size(900, 300);
-            this.dataGridMsgQAlarmTable.AllowUserToAddRows = false;
-            this.dataGridMsgQAlarmTable.ReadOnly = true;
-            // 
-            // dataGridHstAlarm
-            // 
-            this.dataGridHstAlarm.Location = new System.Drawing.Point(20, 330);
             this.dataGridHstAlarm.Name = "dataGridHstAlarm";
-            this.dataGridHstAlarm.Size = new System.Drawing.Size(900, 300);
-            this.dataGridHstAlarm.AllowUserToAddRows = false;
-            this.dataGridHstAlarm.ReadOnly = true;
             // 
-            // btnAddMsgQHstAlarm
+            // buttons, gold as the other alarm panels' buttons
             // 
-            this.btnAddMsgQHstAlarm.Location = new System.Drawing.Point(340, 20);
-            this.btnAddMsgQHstAlarm.Name = "btnAddMsgQHstAlarm";
-            this.btnAddMsgQHstAlarm.Size = new System.Drawing.Size(160, 31);
-            this.btnAddMsgQHstAlarm.Text = "ADD ALARM";
-            this.btnAddMsgQHstAlarm.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(91)))), ((int)(((byte)(91)))));
-            this.btnAddMsgQHstAlarm.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnAddMsgQHstAlarm.ForeColor = System.Drawing.Color.White;
-            this.btnAddMsgQHstAlarm.UseVisualStyleBackColor = false;
-            // 
-            // btnAutoGenerateMSGQAlarms
-            // 
-            this.btnAutoGenerateMSGQAlarms.Location = new System.Drawing.Point(340, 61);
-            this.btnAutoGenerateMSGQAlarms.Name = "btnAutoGenerateMSGQAlarms";
-            this.btnAutoGenerateMSGQAlarms.Size = new System.Drawing.Size(160, 31);
-            this.btnAutoGenerateMSGQAlarms.Text = "AUTO GENERATE ALARMS";
-            this.btnAutoGenerateMSGQAlarms.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(91)))), ((int)(((byte)(91)))));
-            this.btnAutoGenerateMSGQAlarms.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnAutoGenerateMSGQAlarms.ForeColor = System.Drawing.Color.White;
-            this.btnAutoGenerateMSGQAlarms.UseVisualStyleBackColor = false;
+            placeButton(this.btnAddMsgQHstAlarm, "btnAddMsgQHstAlarm", "NEW", 934, 53, this.btnAddMsgQHstAlarm_Click);
+            placeButton(this.btnAutoGenerateMSGQAlarms, "btnAutoGenerateMSGQAlarms", "AUTO GENERATE ALARMS", 15, 53, null);
+            this.btnAutoGenerateMSGQAlarms.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left;
+            this.btnAutoGenerateMSGQAlarms.Size = new System.Drawing.Size(260, 38);
+            placeButton(this.buttonAssociateCalendar, "buttonAssociateCalendar", "ASSOCIATE", 643, 325, this.buttonAssociateCalendar_Click);
+            placeButton(this.btnUpdateMsgQHstConfig, "btnUpdateMsgQHstConfig", "SAVE", 643, 420, this.btnUpdateMsgQHstConfig_Click);
+            placeButton(this.buttonUndoMsgQHstConfig, "buttonUndoMsgQHstConfig", "UNDO", 850, 420, this.buttonUndoMsgQHstConfig_Click);
+            foreach (System.Windows.Forms.Button button in new[] { this.buttonAssociateCalendar, this.btnUpdateMsgQHstConfig, this.buttonUndoMsgQHstConfig })
+            {
+                button.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left;
+                button.Visible = false;
+            }
             // 
             // panelAutoGenerateAlarms
             // 
-            this.panelAutoGenerateAlarms.Location = new System.Drawing.Point(340, 102);
+            this.panelAutoGenerateAlarms.Location = new System.Drawing.Point(15, 98);
             this.panelAutoGenerateAlarms.Name = "panelAutoGenerateAlarms";
-            this.panelAutoGenerateAlarms.Size = new System.Drawing.Size(300, 40);
+            this.panelAutoGenerateAlarms.Size = new System.Drawing.Size(1104, 433);
+            this.panelAutoGenerateAlarms.Visible = false;
             // 
-            // labelAlarmNameMsgQ
+            // fields of the alarm being added or changed: two columns, hidden until NEW or UPDATE
             // 
-            this.labelAlarmNameMsgQ.Location = new System.Drawing.Point(340, 152);
-            this.labelAlarmNameMsgQ.Name = "labelAlarmNameMsgQ";
-            this.labelAlarmNameMsgQ.Size = new System.Drawing.Size(250, 23);
-            this.labelAlarmNameMsgQ.Text = "ALARM NAME";
-            // 
-            // txtBoxAlarmNameMsgQ
-            // 
-            this.txtBoxAlarmNameMsgQ.Location = new System.Drawing.Point(340, 185);
-            this.txtBoxAlarmNameMsgQ.Name = "txtBoxAlarmNameMsgQ";
-            this.txtBoxAlarmNameMsgQ.Size = new System.Drawing.Size(250, 23);
-            // 
-            // crossMissingAlarmNameMsgQHst
-            // 
-            this.crossMissingAlarmNameMsgQHst.Location = new System.Drawing.Point(340, 218);
-            this.crossMissingAlarmNameMsgQHst.Name = "crossMissingAlarmNameMsgQHst";
-            this.crossMissingAlarmNameMsgQHst.Size = new System.Drawing.Size(20, 20);
-            // 
-            // labelMessagesSeverityMsgQ
-            // 
-            this.labelMessagesSeverityMsgQ.Location = new System.Drawing.Point(340, 248);
-            this.labelMessagesSeverityMsgQ.Name = "labelMessagesSeverityMsgQ";
-            this.labelMessagesSeverityMsgQ.Size = new System.Drawing.Size(250, 23);
-            this.labelMessagesSeverityMsgQ.Text = "MESSAGES SEVERITY";
-            // 
-            // txtBoxMessagesSeverityMsgQ
-            // 
-            this.txtBoxMessagesSeverityMsgQ.Location = new System.Drawing.Point(340, 281);
-            this.txtBoxMessagesSeverityMsgQ.Name = "txtBoxMessagesSeverityMsgQ";
-            this.txtBoxMessagesSeverityMsgQ.Size = new System.Drawing.Size(250, 23);
-            // 
-            // labelSecondsCycleMsgQ
-            // 
-            this.labelSecondsCycleMsgQ.Location = new System.Drawing.Point(340, 314);
-            this.labelSecondsCycleMsgQ.Name = "labelSecondsCycleMsgQ";
-            this.labelSecondsCycleMsgQ.Size = new System.Drawing.Size(250, 23);
-            this.labelSecondsCycleMsgQ.Text = "SECONDS CYCLE";
-            // 
-            // txtBoxSecondsCycleMsgQ
-            // 
-            this.txtBoxSecondsCycleMsgQ.Location = new System.Drawing.Point(340, 347);
-            this.txtBoxSecondsCycleMsgQ.Name = "txtBoxSecondsCycleMsgQ";
-            this.txtBoxSecondsCycleMsgQ.Size = new System.Drawing.Size(250, 23);
-            // 
-            // crossMissingSecondsCycleMsgQHst
-            // 
-            this.crossMissingSecondsCycleMsgQHst.Location = new System.Drawing.Point(340, 380);
-            this.crossMissingSecondsCycleMsgQHst.Name = "crossMissingSecondsCycleMsgQHst";
-            this.crossMissingSecondsCycleMsgQHst.Size = new System.Drawing.Size(20, 20);
-            // 
-            // labelMsgId
-            // 
-            this.labelMsgId.Location = new System.Drawing.Point(340, 410);
-            this.labelMsgId.Name = "labelMsgId";
-            this.labelMsgId.Size = new System.Drawing.Size(250, 23);
-            this.labelMsgId.Text = "MESSAGE ID";
-            // 
-            // txtBoxMsgId
-            // 
-            this.txtBoxMsgId.Location = new System.Drawing.Point(340, 443);
-            this.txtBoxMsgId.Name = "txtBoxMsgId";
-            this.txtBoxMsgId.Size = new System.Drawing.Size(250, 23);
-            // 
-            // labelMsgText
-            // 
-            this.labelMsgText.Location = new System.Drawing.Point(340, 476);
-            this.labelMsgText.Name = "labelMsgText";
-            this.labelMsgText.Size = new System.Drawing.Size(250, 23);
-            this.labelMsgText.Text = "MESSAGE TEXT";
-            // 
-            // txtBoxMsgText
-            // 
-            this.txtBoxMsgText.Location = new System.Drawing.Point(340, 509);
-            this.txtBoxMsgText.Name = "txtBoxMsgText";
-            this.txtBoxMsgText.Size = new System.Drawing.Size(250, 23);
-            // 
-            // labelMsgQLibrary
-            // 
-            this.labelMsgQLibrary.Location = new System.Drawing.Point(340, 542);
-            this.labelMsgQLibrary.Name = "labelMsgQLibrary";
-            this.labelMsgQLibrary.Size = new System.Drawing.Size(250, 23);
-            this.labelMsgQLibrary.Text = "MESSAGE QUEUE LIBRARY";
-            // 
-            // txtBoxMsgQLibrary
-            // 
-            this.txtBoxMsgQLibrary.Location = new System.Drawing.Point(340, 575);
-            this.txtBoxMsgQLibrary.Name = "txtBoxMsgQLibrary";
-            this.txtBoxMsgQLibrary.Size = new System.Drawing.Size(250, 23);
-            // 
-            // labelMessageQueueName
-            // 
-            this.labelMessageQueueName.Location = new System.Drawing.Point(340, 608);
-            this.labelMessageQueueName.Name = "labelMessageQueueName";
-            this.labelMessageQueueName.Size = new System.Drawing.Size(250, 23);
-            this.labelMessageQueueName.Text = "MESSAGE QUEUE NAME";
-            // 
-            // txtBoxMsgQName
-            // 
-            this.txtBoxMsgQName.Location = new System.Drawing.Point(660, 20);
-            this.txtBoxMsgQName.Name = "txtBoxMsgQName";
-            this.txtBoxMsgQName.Size = new System.Drawing.Size(250, 23);
-            // 
-            // labelActionType
-            // 
-            this.labelActionType.Location = new System.Drawing.Point(660, 53);
-            this.labelActionType.Name = "labelActionType";
-            this.labelActionType.Size = new System.Drawing.Size(250, 23);
-            this.labelActionType.Text = "ACTION TYPE";
-            // 
-            // comboBoxActionType
-            // 
-            this.comboBoxActionType.Location = new System.Drawing.Point(660, 86);
-            this.comboBoxActionType.Name = "comboBoxActionType";
-            this.comboBoxActionType.Size = new System.Drawing.Size(250, 23);
-            // 
-            // labelListMail
-            // 
-            this.labelListMail.Location = new System.Drawing.Point(660, 119);
-            this.labelListMail.Name = "labelListMail";
-            this.labelListMail.Size = new System.Drawing.Size(250, 23);
-            this.labelListMail.Text = "MAIL RECIPIENTS";
-            // 
-            // txtBoxMailRecipient
-            // 
-            this.txtBoxMailRecipient.Location = new System.Drawing.Point(660, 152);
-            this.txtBoxMailRecipient.Name = "txtBoxMailRecipient";
-            this.txtBoxMailRecipient.Size = new System.Drawing.Size(250, 23);
-            // 
-            // crossMissingMail
-            // 
-            this.crossMissingMail.Location = new System.Drawing.Point(660, 185);
-            this.crossMissingMail.Name = "crossMissingMail";
-            this.crossMissingMail.Size = new System.Drawing.Size(20, 20);
-            // 
-            // labelCalendarAssociation
-            // 
-            this.labelCalendarAssociation.Location = new System.Drawing.Point(660, 215);
-            this.labelCalendarAssociation.Name = "labelCalendarAssociation";
-            this.labelCalendarAssociation.Size = new System.Drawing.Size(250, 23);
-            this.labelCalendarAssociation.Text = "CALENDARS";
-            // 
-            // txtBoxCalendarsAssociated
-            // 
-            this.txtBoxCalendarsAssociated.Location = new System.Drawing.Point(660, 248);
-            this.txtBoxCalendarsAssociated.Name = "txtBoxCalendarsAssociated";
-            this.txtBoxCalendarsAssociated.Size = new System.Drawing.Size(250, 23);
-            // 
-            // buttonAssociateCalendar
-            // 
-            this.buttonAssociateCalendar.Location = new System.Drawing.Point(660, 281);
-            this.buttonAssociateCalendar.Name = "buttonAssociateCalendar";
-            this.buttonAssociateCalendar.Size = new System.Drawing.Size(160, 31);
-            this.buttonAssociateCalendar.Text = "ASSOCIATE CALENDAR";
-            this.buttonAssociateCalendar.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(91)))), ((int)(((byte)(91)))));
-            this.buttonAssociateCalendar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttonAssociateCalendar.ForeColor = System.Drawing.Color.White;
-            this.buttonAssociateCalendar.UseVisualStyleBackColor = false;
-            // 
-            // btnUpdateMsgQHstConfig
-            // 
-            this.btnUpdateMsgQHstConfig.Location = new System.Drawing.Point(660, 322);
-            this.btnUpdateMsgQHstConfig.Name = "btnUpdateMsgQHstConfig";
-            this.btnUpdateMsgQHstConfig.Size = new System.Drawing.Size(160, 31);
-            this.btnUpdateMsgQHstConfig.Text = "SAVE";
-            this.btnUpdateMsgQHstConfig.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(91)))), ((int)(((byte)(91)))));
-            this.btnUpdateMsgQHstConfig.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnUpdateMsgQHstConfig.ForeColor = System.Drawing.Color.White;
-            this.btnUpdateMsgQHstConfig.UseVisualStyleBackColor = false;
-            // 
-            // buttonUndoMsgQHstConfig
-            // 
-            this.buttonUndoMsgQHstConfig.Location = new System.Drawing.Point(660, 363);
-            this.buttonUndoMsgQHstConfig.Name = "buttonUndoMsgQHstConfig";
-            this.buttonUndoMsgQHstConfig.Size = new System.Drawing.Size(160, 31);
-            this.buttonUndoMsgQHstConfig.Text = "UNDO";
-            this.buttonUndoMsgQHstConfig.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(91)))), ((int)(((byte)(91)))));
-            this.buttonUndoMsgQHstConfig.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttonUndoMsgQHstConfig.ForeColor = System.Drawing.Color.White;
-            this.buttonUndoMsgQHstConfig.UseVisualStyleBackColor = false;
+            placeField(this.labelAlarmNameMsgQ, "labelAlarmNameMsgQ", "Alarm Name", this.txtBoxAlarmNameMsgQ, "txtBoxAlarmNameMsgQ", this.crossMissingAlarmNameMsgQHst, "crossMissingAlarmNameMsgQHst", 69, 26);
+            placeField(this.labelMessagesSeverityMsgQ, "labelMessagesSeverityMsgQ", "Messages Severity (minimum)", this.txtBoxMessagesSeverityMsgQ, "txtBoxMessagesSeverityMsgQ", null, null, 69, 85);
+            placeField(this.labelSecondsCycleMsgQ, "labelSecondsCycleMsgQ", "Seconds Cycle", this.txtBoxSecondsCycleMsgQ, "txtBoxSecondsCycleMsgQ", this.crossMissingSecondsCycleMsgQHst, "crossMissingSecondsCycleMsgQHst", 69, 144);
+            placeField(this.labelMsgId, "labelMsgId", "Message ID", this.txtBoxMsgId, "txtBoxMsgId", null, null, 69, 203);
+            placeField(this.labelMsgText, "labelMsgText", "Message Text (contained)", this.txtBoxMsgText, "txtBoxMsgText", null, null, 69, 262);
+            placeField(this.labelMsgQLibrary, "labelMsgQLibrary", "Message Queue Library", this.txtBoxMsgQLibrary, "txtBoxMsgQLibrary", null, null, 637, 26);
+            placeField(this.labelMessageQueueName, "labelMessageQueueName", "Message Queue Name", this.txtBoxMsgQName, "txtBoxMsgQName", null, null, 637, 85);
+            placeField(this.labelActionType, "labelActionType", "Action Type", this.comboBoxActionType, "comboBoxActionType", null, null, 637, 144);
+            this.comboBoxActionType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxActionType.FormattingEnabled = true;
+            placeField(this.labelListMail, "labelListMail", "Mail Recipients", this.txtBoxMailRecipient, "txtBoxMailRecipient", this.crossMissingMail, "crossMissingMail", 637, 203);
+            this.txtBoxMailRecipient.Size = new System.Drawing.Size(400, 27);
+            this.crossMissingMail.Location = new System.Drawing.Point(1049, 234);
+            placeField(this.labelCalendarAssociation, "labelCalendarAssociation", "Calendars", this.txtBoxCalendarsAssociated, "txtBoxCalendarsAssociated", null, null, 637, 262);
+            this.txtBoxCalendarsAssociated.ReadOnly = true;
+            this.txtBoxCalendarsAssociated.Size = new System.Drawing.Size(400, 27);
             // 
             // MsgQueueConfigServerPanel
             // 
@@ -316,6 +157,53 @@ namespace IBMiMonitoringFacilityCheck
             this.ResumeLayout(false);
             this.PerformLayout();
 
+        }
+
+        /// <summary>A gold button with the hover colours of the other alarm panels' buttons.</summary>
+        private static void placeButton(System.Windows.Forms.Button button, string name, string text, int x, int y, System.EventHandler click)
+        {
+            System.Drawing.Color gold = System.Drawing.Color.FromArgb(230, 185, 95);
+            button.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            button.BackColor = gold;
+            button.Cursor = System.Windows.Forms.Cursors.Hand;
+            button.FlatAppearance.BorderColor = gold;
+            button.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            button.Font = new System.Drawing.Font("Century Gothic", 11.25F);
+            button.ForeColor = System.Drawing.Color.White;
+            button.Location = new System.Drawing.Point(x, y);
+            button.Margin = new System.Windows.Forms.Padding(4);
+            button.Name = name;
+            button.Size = new System.Drawing.Size(185, 38);
+            button.Text = text;
+            button.UseVisualStyleBackColor = false;
+            if (click != null) button.Click += click;
+            button.MouseEnter += (s, e) => { button.BackColor = System.Drawing.Color.White; button.ForeColor = gold; };
+            button.MouseLeave += (s, e) => { button.BackColor = gold; button.ForeColor = System.Drawing.Color.White; };
+        }
+
+        /// <summary>A hidden label with its box under it and, for a required field, the hidden cross beside the box.</summary>
+        private static void placeField(System.Windows.Forms.Label label, string labelName, string text, System.Windows.Forms.Control box, string boxName,
+            System.Windows.Forms.PictureBox cross, string crossName, int x, int y)
+        {
+            label.Font = new System.Drawing.Font("Century Gothic", 11F);
+            label.Location = new System.Drawing.Point(x, y);
+            label.Name = labelName;
+            label.Size = new System.Drawing.Size(449, 23);
+            label.Text = text;
+            label.Visible = false;
+            box.Font = new System.Drawing.Font("Century Gothic", 9.75F);
+            box.Location = new System.Drawing.Point(x + 6, y + 27);
+            box.Name = boxName;
+            box.Size = new System.Drawing.Size(192, 27);
+            box.Visible = false;
+            if (cross == null) return;
+            cross.BackgroundImage = global::IBMiMonitoringFacilityCheck.Properties.Resources.critical;
+            cross.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            cross.Location = new System.Drawing.Point(x + 206, y + 31);
+            cross.Name = crossName;
+            cross.Size = new System.Drawing.Size(25, 20);
+            cross.TabStop = false;
+            cross.Visible = false;
         }
 
         #endregion
