@@ -12,9 +12,12 @@ mkdir -p "$IBMIMF_MAILDIR"/new "$IBMIMF_MAILDIR"/cur "$IBMIMF_MAILDIR"/tmp
 if ! (exec 3<>/dev/tcp/127.0.0.1/$SMTP_PORT) 2>/dev/null; then
   nohup /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:$SMTP_PORT -c aiosmtpd.handlers.Mailbox "$IBMIMF_MAILDIR" >/tmp/ibmimf-smtp.log 2>&1 &
 fi
-if command -v moto_server >/dev/null && ! (exec 3<>/dev/tcp/127.0.0.1/$S3_PORT) 2>/dev/null; then
-  nohup moto_server -H 127.0.0.1 -p $S3_PORT >/tmp/ibmimf-s3.log 2>&1 &
+MOTO="$(command -v moto_server || ls /root/.pyenv/versions/*/bin/moto_server 2>/dev/null | head -1 || true)"
+if [ -n "$MOTO" ] && ! (exec 3<>/dev/tcp/127.0.0.1/$S3_PORT) 2>/dev/null; then
+  nohup "$MOTO" -H 127.0.0.1 -p $S3_PORT >/tmp/ibmimf-s3.log 2>&1 &
 fi
-for i in $(seq 1 50); do
-  (exec 3<>/dev/tcp/127.0.0.1/$SMTP_PORT) 2>/dev/null && break; sleep 0.2
+for port in $SMTP_PORT $S3_PORT; do
+  for i in $(seq 1 50); do
+    (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2
+  done
 done
