@@ -1,7 +1,8 @@
 // Stands in for System.ServiceProcess.ServiceController, the Windows Service Control Manager client the
 // console uses for its two services; Mono's throws NotImplementedException on Linux. The services run
 // under mono-service as the README starts them (-d:<program folder> -l:<lock file>): a service is
-// installed when its program is beside the console, running while its lock file names a live process;
+// installed when its program is beside the console, running while its lock file names a live process
+// that has left OnStart (starting before);
 // Start runs mono-service (after removing a stale lock), Stop sends SIGTERM (mono-service then calls
 // OnStop and removes the lock).
 using System.Diagnostics;
@@ -62,7 +63,9 @@ namespace System.ServiceProcess
                 int pid;
                 string lockFile = Service[2];
                 if (File.Exists(lockFile) && int.TryParse(File.ReadAllText(lockFile).Trim(), out pid) && Directory.Exists("/proc/" + pid))
-                    return ServiceControllerStatus.Running;
+                    // mono-service catches SIGTERM (to call OnStop) only once OnStart has returned: until then it is starting.
+                    try { return (Convert.ToInt64(File.ReadAllLines("/proc/" + pid + "/status").First(l => l.StartsWith("SigCgt:")).Substring(7).Trim(), 16) & 0x4000) != 0 ? ServiceControllerStatus.Running : ServiceControllerStatus.StartPending; }
+                    catch (IOException) { }
                 return ServiceControllerStatus.Stopped;
             }
         }
