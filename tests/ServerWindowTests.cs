@@ -41,15 +41,6 @@ namespace Tests
                 MainFormUtils.licenseServerIsInserted = true; // the flag CheckLicense sets for a server licence
                 if (MainFormUtils.formServerVersionClosed) Main.homePanel.buttonServerVersion_Click(null, EventArgs.Empty);
                 f = Utility.formServer;
-                // Mono has no Service Control Manager: the window's Load stops at the service switches
-                // (ServiceController.GetServices throws NotImplementedException, shown in the error popup)
-                // before it reads the action types and the default recipient. Do that part of Load here.
-                if (f.healthStateConfigServerControlPanel.comboBoxActionType.Items.Count == 0)
-                {
-                    foreach (ComboBox combo in new[] { f.healthStateConfigServerControlPanel.comboBoxActionType, f.msgQueueHstConfigServerControlPanel.comboBoxActionType, f.sbsAlarmConfigControlPanel.comboBoxActionType, f.jobAlarmConfigControlPanel.comboBoxActionType })
-                    { combo.Items.Add("MAIL"); combo.SelectedItem = "MAIL"; }
-                    f.defaultMailTxtBoxMailList = "";
-                }
             });
         }
 
