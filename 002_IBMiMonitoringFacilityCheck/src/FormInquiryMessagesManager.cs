@@ -62,7 +62,7 @@ namespace IBMiMonitoringFacilityCheck
                 query = Utility.checkIASP(MainFormUtils.idIASP, query).Replace("#JOBNAME#", (jobToSearchMsgWait ?? "").Replace("'", "''"));
                 LogWriter.writeLogMessage(query, MethodBase.GetCurrentMethod().Name, "DEBUG", "Query Inquiry Messages", null);
                 ResultSet rowset = Utility.executeQueryCheckQSYS2(query, Utility.connectionReadReplyInquiryManager.createStatement());
-                dataGridInquiryMessages.DataSource = FormProfileObjectsOwnership.readTable(rowset);
+                dataGridInquiryMessages.DataSource = Utility.readTable(rowset);
                 dataGridInquiryMessages.Columns["MESSAGE_KEY"].Visible = false;
                 dataGridInquiryMessages.Visible = true;
             }

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using com.ibm.as400.access;
@@ -45,7 +44,7 @@ namespace IBMiMonitoringFacilityCheck
                                  FROM QSYS2#IASP#.OBJECT_OWNERSHIP WHERE AUTHORIZATION_NAME = '#PROFILE#' ORDER BY OBJECT_LIBRARY, OBJECT_NAME";
                 query = Utility.checkIASP(MainFormUtils.idIASP, query).Replace("#PROFILE#", (MainFormUtils.profileForCheckObjectOwnership ?? "").Replace("'", "''"));
                 LogWriter.writeLogMessage(query, MethodBase.GetCurrentMethod().Name, "DEBUG", "Query Profile Objects Ownership", null);
-                dataGridObjectsOwned.DataSource = readTable(Utility.executeQueryCheckQSYS2(query, connectionAS400.createStatement()));
+                dataGridObjectsOwned.DataSource = Utility.readTable(Utility.executeQueryCheckQSYS2(query, connectionAS400.createStatement()));
                 dataGridObjectsOwned.Visible = true;
             }
             catch (Exception ex)
@@ -57,25 +56,6 @@ namespace IBMiMonitoringFacilityCheck
                 }
             }
             Cursor.Current = Cursors.Default;
-        }
-
-        /// <summary>
-        /// One string column per result column, named as the result column (upper case).
-        /// </summary>
-        internal static DataTable readTable(ResultSet rowset)
-        {
-            DataTable dT = new DataTable();
-            ResultSetMetaData metaData = rowset.getMetaData();
-            for (int i = 1; i <= metaData.getColumnCount(); i++)
-                dT.Columns.Add(metaData.getColumnName(i), Type.GetType("System.String"));
-            while (rowset.next())
-            {
-                DataRow dR = dT.NewRow();
-                for (int i = 1; i <= metaData.getColumnCount(); i++)
-                    dR[i - 1] = rowset.getString(i);
-                dT.Rows.Add(dR);
-            }
-            return dT;
         }
 
         private void dataGridObjectsOwned_CellClick(object sender, DataGridViewCellEventArgs e)

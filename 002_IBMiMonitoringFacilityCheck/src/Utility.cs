@@ -911,6 +911,25 @@ The user also needs this special authority on profile
         }
 
         /// <summary>
+        /// One string column per result column, named as the result column (upper case).
+        /// </summary>
+        public static DataTable readTable(ResultSet rowset)
+        {
+            DataTable dT = new DataTable();
+            ResultSetMetaData metaData = rowset.getMetaData();
+            for (int i = 1; i <= metaData.getColumnCount(); i++)
+                dT.Columns.Add(metaData.getColumnName(i), Type.GetType("System.String"));
+            while (rowset.next())
+            {
+                DataRow dR = dT.NewRow();
+                for (int i = 1; i <= metaData.getColumnCount(); i++)
+                    dR[i - 1] = rowset.getString(i);
+                dT.Rows.Add(dR);
+            }
+            return dT;
+        }
+
+        /// <summary>
         /// Turns the rows of the shared static rowset into a DataTable whose layout depends on
         /// sectionSelected. The rowset must already hold the query results for that section, and it
         /// is read to the end. An unknown section returns null.
@@ -1480,20 +1499,7 @@ The user also needs this special authority on profile
                 else if (sectionSelected.Equals("checkPtfGroupInfo"))
                 {
                     // The raw GROUP_PTF_INFO rows (select *), one text column per result column.
-                    DataTable tbPtfGroupInfo = new DataTable("tbPtfGroupInfo");
-                    ResultSetMetaData metaData = rowset.getMetaData();
-                    for (int i = 1; i <= metaData.getColumnCount(); i++)
-                        tbPtfGroupInfo.Columns.Add(metaData.getColumnName(i), System.Type.GetType("System.String"));
-
-                    while (rowset.next())
-                    {
-                        DataRow row = tbPtfGroupInfo.NewRow();
-                        for (int i = 1; i <= metaData.getColumnCount(); i++)
-                            row[i - 1] = rowset.getString(i);
-                        tbPtfGroupInfo.Rows.Add(row);
-                    }
-
-                    return tbPtfGroupInfo;
+                    return readTable(rowset);
                 }
 
                 #endregion
