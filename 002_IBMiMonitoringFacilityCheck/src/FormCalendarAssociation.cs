@@ -35,6 +35,26 @@ namespace IBMiMonitoringFacilityCheck
         public static bool isFormCalendarAssociateCancel = false;
         public static bool isCheckListCalendarChanged = false;
 
+        /// <summary>
+        /// Adds to ids and names the calendars of an alarm's comma-separated id list (Var11), in
+        /// stored order, read with the server window's open SQLite command; ids whose calendar is
+        /// gone are left out.
+        /// </summary>
+        public static void readCalendarNames(string calendarIds, List<string> ids, List<string> names)
+        {
+            if (calendarIds.Equals("")) return;
+            foreach (string idCalendar in calendarIds.Split(','))
+            {
+                Utility.formServer.sqliteCommand.Parameters.Clear();
+                Utility.formServer.sqliteCommand.CommandText = "SELECT name FROM Calendar WHERE id_calendar=@idCalendar";
+                Utility.formServer.sqliteCommand.Parameters.AddWithValue("@idCalendar", int.Parse(idCalendar));
+                object calendarName = Utility.formServer.sqliteCommand.ExecuteScalar();
+                if (calendarName == null) continue;
+                ids.Add(idCalendar);
+                names.Add(calendarName.ToString());
+            }
+        }
+
         public FormCalendarAssociation()
         {
             InitializeComponent();

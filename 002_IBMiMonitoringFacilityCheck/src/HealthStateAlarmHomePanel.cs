@@ -178,23 +178,11 @@ namespace IBMiMonitoringFacilityCheck
 
             // Calendar names of the stored ids, in stored order; ids whose calendar is gone are
             // dropped.
-            idCalendarList = id == 0 ? null : new List<string>();
-            calendarIdSameUpdate = "";
-            String calendarNames = "";
-            if (!calendars.Equals(""))
-            {
-                foreach (String idCalendar in calendars.Split(','))
-                {
-                    Utility.formServer.sqliteCommand.Parameters.Clear();
-                    Utility.formServer.sqliteCommand.CommandText = "SELECT name FROM Calendar WHERE id_calendar=@id";
-                    Utility.formServer.sqliteCommand.Parameters.AddWithValue("@id", int.Parse(idCalendar));
-                    Object calendarName = Utility.formServer.sqliteCommand.ExecuteScalar();
-                    if (calendarName == null) continue;
-                    idCalendarList.Add(idCalendar);
-                    calendarNames += (calendarNames.Equals("") ? "" : ",") + calendarName;
-                    calendarIdSameUpdate += (calendarIdSameUpdate.Equals("") ? "" : ",") + idCalendar;
-                }
-            }
+            List<string> ids = new List<string>(), names = new List<string>();
+            FormCalendarAssociation.readCalendarNames(calendars, ids, names);
+            idCalendarList = id == 0 ? null : ids;
+            calendarIdSameUpdate = string.Join(",", ids);
+            String calendarNames = string.Join(",", names);
             Utility.formServer.sqliteCommand.Dispose();
             Utility.formServer.sqliteConnection.Close();
 

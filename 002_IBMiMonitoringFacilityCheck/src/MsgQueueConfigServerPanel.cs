@@ -126,19 +126,7 @@ namespace IBMiMonitoringFacilityCheck
                     // whose calendar is gone are dropped.
                     FormCalendarAssociation.calendarListSelected = new List<string>();
                     FormCalendarAssociation.calendarIDListSelected = new List<string>();
-                    if (values[9] != "")
-                    {
-                        foreach (string idCalendar in values[9].Split(','))
-                        {
-                            Utility.formServer.sqliteCommand.Parameters.Clear();
-                            Utility.formServer.sqliteCommand.CommandText = "SELECT name FROM Calendar WHERE id_calendar=@idCalendar";
-                            Utility.formServer.sqliteCommand.Parameters.AddWithValue("@idCalendar", int.Parse(idCalendar));
-                            object calendarName = Utility.formServer.sqliteCommand.ExecuteScalar();
-                            if (calendarName == null) continue;
-                            FormCalendarAssociation.calendarListSelected.Add(calendarName.ToString());
-                            FormCalendarAssociation.calendarIDListSelected.Add(idCalendar);
-                        }
-                    }
+                    FormCalendarAssociation.readCalendarNames(values[9], FormCalendarAssociation.calendarIDListSelected, FormCalendarAssociation.calendarListSelected);
                     Utility.formServer.sqliteCommand.Dispose();
                     Utility.formServer.sqliteConnection.Close();
 
