@@ -36,7 +36,6 @@ namespace IBMiMonitoringFacilityCheck
             else
                 labelCurrentServer.Text = MainFormUtils.dataSourceLogin.ToUpper();
 
-            connectionQueryWritersManager = null;
             connectionQueryWritersManager = Utility.connectJdbcAS400(MainFormUtils.dataSourceLogin, MainFormUtils.usernameLogin, MainFormUtils.passwordLogin, true, false);
             if (connectionQueryWritersManager == null)
             {

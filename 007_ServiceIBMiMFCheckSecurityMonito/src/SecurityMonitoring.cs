@@ -164,11 +164,12 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                 Utility.connectionStringLicenseKeys = ConfigurationManager.AppSettings["connectionStringSqLite"].ToString();
                 // The #appstartpath# placeholder in the configured connection strings is replaced
                 // with the service's base directory (with its trailing separator, which mono-service leaves out); the same is done for the other two databases.
-                Utility.connectionStringLicenseKeys = Utility.connectionStringLicenseKeys.Replace("#appstartpath#", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar);
+                string appStartPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
+                Utility.connectionStringLicenseKeys = Utility.connectionStringLicenseKeys.Replace("#appstartpath#", appStartPath);
                 Utility.connectionStringDbSecurity = ConfigurationManager.AppSettings["connectionStringSecuritySqLite"].ToString();
-                Utility.connectionStringDbSecurity = Utility.connectionStringDbSecurity.Replace("#appstartpath#", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar);
+                Utility.connectionStringDbSecurity = Utility.connectionStringDbSecurity.Replace("#appstartpath#", appStartPath);
                 Utility.connectionStringDbObjectAnalysis = ConfigurationManager.AppSettings["connectionStringObjectAnalysisSqLite"].ToString();
-                Utility.connectionStringDbObjectAnalysis = Utility.connectionStringDbObjectAnalysis.Replace("#appstartpath#", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar);
+                Utility.connectionStringDbObjectAnalysis = Utility.connectionStringDbObjectAnalysis.Replace("#appstartpath#", appStartPath);
                 sqlLiteConnection = new SQLiteConnection(Utility.connectionStringLicenseKeys);
                 sqlLiteConnection.Open();
                 cmdQuerySqlLite = new SQLiteCommand(sqlLiteConnection);
