@@ -8,6 +8,7 @@ using System.Text;
 using MimeKit;
 using ServiceIBMiMFCheck;
 using Xunit;
+using static Tests.SqliteHelpers;
 using Svc = ServiceIBMiMFCheck.IBMiMonitoringFacilityCheck;
 
 namespace Tests
@@ -48,17 +49,6 @@ namespace Tests
             Svc.listCountAlarmBeforeAction = new List<int>();
             Svc.listIsSecondRoundCritical = new List<bool>();
             Svc.listTimerAlarmThread = new List<System.Timers.Timer>();
-        }
-
-        static object Sql(string db, string sql, params object[] args)
-        {
-            using (var c = new SQLiteConnection(db))
-            {
-                c.Open();
-                var cmd = new SQLiteCommand(sql, c);
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                return cmd.ExecuteScalar();
-            }
         }
 
         // A copy of the built CheckDB.db without the rows other runs may have left in it.

@@ -74,14 +74,7 @@ namespace Tests
             });
         }
 
-        static object Lpar(string sql)
-        {
-            using (var c = new System.Data.SQLite.SQLiteConnection(MainFormUtils.connectionStringSqliteDB))
-            {
-                c.Open();
-                return new System.Data.SQLite.SQLiteCommand(sql, c).ExecuteScalar();
-            }
-        }
+        static object Lpar(string sql) { return SqliteHelpers.Sql(MainFormUtils.connectionStringSqliteDB, sql); }
 
         [Fact]
         public void PerformanceGaugesAndThreshold()

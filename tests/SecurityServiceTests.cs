@@ -11,6 +11,7 @@ using Amazon.S3;
 using PdfSharpCore.Pdf.IO;
 using sec007::ServiceIBMiMFCheckSecurityMonitoring;
 using Xunit;
+using static Tests.SqliteHelpers;
 
 namespace Tests
 {
@@ -44,17 +45,6 @@ namespace Tests
 
         string Conn(string db) { return "Data Source=" + Path.Combine(dir, db + ".db"); }
         string Rcpt { get { return "sec" + token + "@localhost"; } }
-
-        static object Sql(string conn, string sql, params object[] args)
-        {
-            using (var c = new SQLiteConnection(conn))
-            {
-                c.Open();
-                var cmd = new SQLiteCommand(sql, c);
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                return cmd.ExecuteScalar();
-            }
-        }
 
         static long Count(string conn, string sql, params object[] args) { return Convert.ToInt64(Sql(conn, sql, args)); }
 
