@@ -58,10 +58,10 @@ namespace IBMiMonitoringFacilityCheck
             try
             {
                 String query = @"SELECT MESSAGE_QUEUE_LIBRARY, MESSAGE_QUEUE_NAME, MESSAGE_ID, MESSAGE_TIMESTAMP, SEVERITY, MESSAGE_TEXT, HEX(MESSAGE_KEY) AS MESSAGE_KEY
-                                 FROM QSYS2#IASP#.MESSAGE_QUEUE_INFO WHERE MESSAGE_TYPE = 'INQUIRY' AND FROM_JOB = '#JOBNAME#' ORDER BY MESSAGE_TIMESTAMP";
-                query = Utility.checkIASP(MainFormUtils.idIASP, query).Replace("#JOBNAME#", (jobToSearchMsgWait ?? "").Replace("'", "''"));
+                                 FROM QSYS2#IASP#.MESSAGE_QUEUE_INFO WHERE MESSAGE_TYPE = 'INQUIRY' AND FROM_JOB = ? ORDER BY MESSAGE_TIMESTAMP";
+                query = Utility.checkIASP(MainFormUtils.idIASP, query);
                 LogWriter.writeLogMessage(query, MethodBase.GetCurrentMethod().Name, "DEBUG", "Query Inquiry Messages", null);
-                ResultSet rowset = Utility.executeQueryCheckQSYS2(query, Utility.connectionReadReplyInquiryManager.createStatement());
+                ResultSet rowset = Utility.executeQueryCheckQSYS2(query, Utility.connectionReadReplyInquiryManager, jobToSearchMsgWait ?? "");
                 dataGridInquiryMessages.DataSource = Utility.readTable(rowset);
                 dataGridInquiryMessages.Columns["MESSAGE_KEY"].Visible = false;
                 dataGridInquiryMessages.Visible = true;

@@ -62,10 +62,10 @@ namespace IBMiMonitoringFacilityCheck
             try
             {
                 String query = @"SELECT ORDINAL_POSITION, MESSAGE_ID, MESSAGE_TYPE, SEVERITY, MESSAGE_TIMESTAMP, MESSAGE_TEXT, MESSAGE_SECOND_LEVEL_TEXT
-                                 FROM TABLE(QSYS2#IASP#.JOBLOG_INFO('#JOBNAME#')) A ORDER BY ORDINAL_POSITION";
-                query = Utility.checkIASP(MainFormUtils.idIASP, query).Replace("#JOBNAME#", (jobSearched ?? "").Replace("'", "''"));
+                                 FROM TABLE(QSYS2#IASP#.JOBLOG_INFO(?)) A ORDER BY ORDINAL_POSITION";
+                query = Utility.checkIASP(MainFormUtils.idIASP, query);
                 LogWriter.writeLogMessage(query, MethodBase.GetCurrentMethod().Name, "DEBUG", "Query Job Log", null);
-                ResultSet rowset = Utility.executeQueryCheckQSYS2(query, connectionJobLog.createStatement());
+                ResultSet rowset = Utility.executeQueryCheckQSYS2(query, connectionJobLog, jobSearched ?? "");
 
                 DataTable dT = new DataTable("tbJobLog");
                 foreach (string fieldName in listFieldNamesJobLog)

@@ -41,10 +41,10 @@ namespace IBMiMonitoringFacilityCheck
                 commandJobKillConnection = Utility.setCommandKillJobConnection(connectionAS400.getServerJobIdentifier(), commandJobKillConnection);
 
                 String query = @"SELECT OBJECT_LIBRARY, OBJECT_NAME, OBJECT_TYPE, OBJECT_ATTRIBUTE, PATH_NAME, TEXT_DESCRIPTION
-                                 FROM QSYS2#IASP#.OBJECT_OWNERSHIP WHERE AUTHORIZATION_NAME = '#PROFILE#' ORDER BY OBJECT_LIBRARY, OBJECT_NAME";
-                query = Utility.checkIASP(MainFormUtils.idIASP, query).Replace("#PROFILE#", (MainFormUtils.profileForCheckObjectOwnership ?? "").Replace("'", "''"));
+                                 FROM QSYS2#IASP#.OBJECT_OWNERSHIP WHERE AUTHORIZATION_NAME = ? ORDER BY OBJECT_LIBRARY, OBJECT_NAME";
+                query = Utility.checkIASP(MainFormUtils.idIASP, query);
                 LogWriter.writeLogMessage(query, MethodBase.GetCurrentMethod().Name, "DEBUG", "Query Profile Objects Ownership", null);
-                dataGridObjectsOwned.DataSource = Utility.readTable(Utility.executeQueryCheckQSYS2(query, connectionAS400.createStatement()));
+                dataGridObjectsOwned.DataSource = Utility.readTable(Utility.executeQueryCheckQSYS2(query, connectionAS400, MainFormUtils.profileForCheckObjectOwnership ?? ""));
                 dataGridObjectsOwned.Visible = true;
             }
             catch (Exception ex)

@@ -2264,6 +2264,22 @@ The user also needs this special authority on profile
         }
 
         /// <summary>
+        /// As above, for a query whose one ? marker takes value: it runs prepared on the connection,
+        /// and again on plain QSYS2 after SQL0204 on a QSYS2 schema with five characters more.
+        /// </summary>
+        public static ResultSet executeQueryCheckQSYS2(String query, java.sql.Connection connection, String value)
+        {
+            PreparedStatement prepared = connection.prepareStatement(query);
+            prepared.setString(1, value);
+            try { return prepared.executeQuery(); }
+            catch (Exception exc) when (exc.Message.Contains("SQL0204") && Regex.IsMatch(query, @"QSYS2.....\."))
+            {
+                LogWriter.writeLogMessage(query, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", "Query switch da QSYS2nnnnn a QSYS2", exc);
+                return executeQueryCheckQSYS2(query.Replace(Regex.Match(query, "QSYS2.....").Value, "QSYS2"), connection, value);
+            }
+        }
+
+        /// <summary>
         /// Counts objects of the given type in the library whose long name or short name equals
         /// objlongname. Any error is shown and gives false. Inputs are quote-escaped before they
         /// are put into the SQL text.

@@ -58,6 +58,9 @@ namespace com.ibm.as400.access
             });
             foreach (var (pattern, replacement) in TextRewrites) text = pattern.Replace(text, replacement);
             foreach (var (name, call) in CallRewrites) text = rewriteCalls(text, name, call);
+            // A ? marker of a prepared statement is the Npgsql parameter @p0, @p1, … in order.
+            int marker = 0;
+            text = Regex.Replace(text, @"\?", m => "@p" + marker++);
             return Masked.Replace(text, m => literals[int.Parse(m.Groups[1].Value)]);
         }
 

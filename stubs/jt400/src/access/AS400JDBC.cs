@@ -48,18 +48,26 @@ namespace com.ibm.as400.access
         public Statement createStatement()
         {
             if (connection.State != System.Data.ConnectionState.Open) throw new SQLException("The connection does not exist.");
-            return new Statement(executeQuery);
+            return new Statement(sql => executeQuery(sql, new List<string>()));
+        }
+
+        public PreparedStatement prepareStatement(string sql)
+        {
+            if (connection.State != System.Data.ConnectionState.Open) throw new SQLException("The connection does not exist.");
+            return new PreparedStatement(sql, executeQuery);
         }
 
         public void close() { connection.Dispose(); }
 
-        private ResultSet executeQuery(string sql)
+        /// <summary>Runs the SQL with the values of its ? markers as the parameters p0, p1, … (see Db2SqlRewriter).</summary>
+        private ResultSet executeQuery(string sql, List<string> values)
         {
             try
             {
                 using (NpgsqlCommand command = new NpgsqlCommand(Db2SqlRewriter.Rewrite(sql), connection))
                 {
                     command.CommandTimeout = queryTimeout;
+                    for (int i = 0; i < values.Count; i++) command.Parameters.AddWithValue("p" + i, (object)values[i] ?? DBNull.Value);
                     using (NpgsqlDataReader reader = command.ExecuteReader())
                     {
                         string[] names = new string[reader.FieldCount];

@@ -21,6 +21,7 @@ namespace java.sql
     public interface Connection
     {
         Statement createStatement();
+        PreparedStatement prepareStatement(string sql);
         void close();
     }
 
@@ -57,6 +58,23 @@ namespace java.sql
         }
 
         public void close() { closed = true; }
+    }
+
+    /// <summary>A statement whose ? markers take, in order, the values given by setString.</summary>
+    public class PreparedStatement
+    {
+        private readonly string sql;
+        private readonly Func<string, List<string>, ResultSet> run;
+        private readonly List<string> values = new List<string>();
+        internal PreparedStatement(string sql, Func<string, List<string>, ResultSet> run) { this.sql = sql; this.run = run; }
+
+        public void setString(int index, string value)
+        {
+            while (values.Count < index) values.Add(null);
+            values[index - 1] = value;
+        }
+
+        public ResultSet executeQuery() { return run(sql, values); }
     }
 
     /// <summary>The rows of a query, read in full when it ran, with JDBC's getters. Date and time
