@@ -130,6 +130,10 @@ namespace Tests
                 Assert.Equal("SF99750 4115 4120|SF99950 5 5|SF99952 12 12|SF99960 30 31| 0 7", string.Join("|", panel.dataGridPtf.Rows.Cast<DataGridViewRow>()
                     .Select(r => r.Cells["PTF GROUP NAME"].Value + " " + r.Cells["PTF GROUP LEVEL INSTALLED"].Value + " " + r.Cells["PTF GROUP LEVEL AVAILABLE"].Value)));
                 panel.checkBtnNoPresent.Checked = false;
+                Utility.linkLastIBMPTFCheck = "http://nohost.invalid/ptf.xml"; // no feed: the installed levels only
+                Call(panel, "buttonSearchPtfVersion_Click");
+                Assert.Equal("SF99750 4115|SF99950 5|SF99952 12|SF99960 30|False", string.Join("|", panel.dataGridPtf.Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["PTF GROUP NAME"].Value + " " + r.Cells["PTF GROUP LEVEL INSTALLED"].Value)) + "|" + panel.dataGridPtf.Columns.Contains("PTF GROUP LEVEL AVAILABLE"));
             });
         }
 

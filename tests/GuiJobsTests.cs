@@ -251,10 +251,11 @@ namespace Tests
                 Call(Main, "showSection", Main.panelScheduledTask);
                 var panel = Section<ScheduledTaskPanel>();
                 Call(panel, "buttonSearchScheduledTask_Click");
-                var grid = (DataGridView)Field(panel, "dataGridScheduledTask");
-                string job = Convert.ToString(grid["SCHEDULED_JOB_NAME", 0].Value).Trim();
                 MainFormUtils.formScheduledTaskStartClosed = true;
-                ClickCell(panel, "dataGridScheduledTask", "dataGridScheduledTask_CellClick", "RunTask", "SCHEDULED_JOB_NAME", job);
+                ClickCell(panel, "dataGridScheduledTask", "dataGridScheduledTask_CellClick", "RunTask", "SCHEDULED_JOB_NAME", "DAILYSAV");
+                // Another entry while DAILYSAV's window is open: its own window replaces it.
+                ClickCell(panel, "dataGridScheduledTask", "dataGridScheduledTask_CellClick", "RunTask", "SCHEDULED_JOB_NAME", "NIGHTLY");
+                Assert.Equal("Exec NIGHTLY Task", MainFormUtils.formScheduledTaskStart.Text);
                 Call(MainFormUtils.formScheduledTaskStart, "buttonCheckCommand_Click");
                 Call(MainFormUtils.formScheduledTaskStart, "buttonLaunchCommand_Click");
                 MainFormUtils.formChangeStatusScheduledTasksClosed = true;
@@ -262,7 +263,7 @@ namespace Tests
                 Call(MainFormUtils.formChangeStatusScheduledTasks, "buttonCheckCommand_Click");
                 Call(MainFormUtils.formChangeStatusScheduledTasks, "buttonLaunchCommand_Click");
             });
-            Assert.Contains(Commands(last), c => c.StartsWith("SBMJOB CMD("));
+            Assert.Contains(Commands(last), c => c.StartsWith("SBMJOB CMD(CALL PGM(PRODLIB/NIGHTLYCL)) JOB(NIGHTLY)"));
             Assert.Contains("HLDJOBSCDE JOB(DAILYSAV) ENTRYNBR(000001)", Commands(last));
             Assert.Contains("DAILYSAV is now in HELD status", Messages);
         }
@@ -286,6 +287,22 @@ namespace Tests
                 Assert.Equal("PRODJOBQ|QBATCH|QINTER|QSYSNOMAX", string.Join("|", queues.dataGridJobQueues.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["JOB_QUEUE_NAME"].Value)));
             });
             Assert.Contains("STRSBS SBSD(QSYS/QBATCH)", Commands(last));
+            // One page more than PgSize100 (100) queues: the next-page button shows, then the last row.
+            StandIn("insert into qsys2.job_queue_info (job_queue_name, job_queue_library, job_queue_status) select 'ZQ' || lpad(i::text, 3, '0'), 'ZQLIB', 'RELEASED' from generate_series(1, 101) i");
+            try
+            {
+                Do(() =>
+                {
+                    var queues = Section<JobQueuesPanel>();
+                    queues.txtBoxSrc.Text = "ZQLIB";
+                    Call(queues, "buttonSearchJobQueues_Click");
+                    Assert.Equal("100|True", queues.dataGridJobQueues.Rows.Count + "|" + queues.btnNextPage.Visible);
+                    Call(queues, "btnNextPage_Click");
+                    Assert.Equal("ZQ101|False", queues.dataGridJobQueues.Rows[0].Cells["JOB_QUEUE_NAME"].Value + "|" + queues.btnNextPage.Visible);
+                    queues.txtBoxSrc.Text = "";
+                });
+            }
+            finally { StandIn("delete from qsys2.job_queue_info where job_queue_library = 'ZQLIB'"); }
         }
 
         [Fact]
@@ -321,7 +338,9 @@ namespace Tests
                 Call(Main, "showSection", panel.Parent);
                 panel.searchAdvUsers();
                 MainFormUtils.formProfileObjectsOwnershipClosed = true;
-                ClickCell(panel, "dataGridAdvancedUser", "dataGridAdvancedUser_CellClick", "CheckObjectOwnership", "AUTHORIZATION NAME", "QPGMR");
+                MainFormUtils.idIASP = "IASP1"; // QSYS2IASP1, which the stand-in lacks: the prepared query runs again on QSYS2
+                try { ClickCell(panel, "dataGridAdvancedUser", "dataGridAdvancedUser_CellClick", "CheckObjectOwnership", "AUTHORIZATION NAME", "QPGMR"); }
+                finally { MainFormUtils.idIASP = ""; }
                 var form = MainFormUtils.formProfileObjectsOwnership;
                 Assert.Equal(4, form.dataGridObjectsOwned.Rows.Count);
                 Assert.All(form.dataGridObjectsOwned.Rows.Cast<DataGridViewRow>(), r => Assert.NotEqual("", r.Cells["OBJECT_NAME"].Value));

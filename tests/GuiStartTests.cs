@@ -1,5 +1,6 @@
 using System;
 using System.Data.SQLite;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using IBMiMonitoringFacilityCheck;
@@ -110,6 +111,41 @@ namespace Tests
             Assert.False(Get(() => Main.panelProfessionalHome.Visible));
             Assert.False(Get(() => Application.OpenForms.OfType<FormServerVersion>().Any()));
             Restore();
+        }
+
+        [Fact]
+        public void FirstMailSettingsSaveFromFreeHome()
+        {
+            Do(() => { });
+            string db = Path.Combine(Path.GetTempPath(), "ibmimf-mail-" + Guid.NewGuid().ToString("N") + ".db");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CheckDB.db"), db);
+            SqliteHelpers.Sql("Data Source=" + db, "delete from ConfigurationSMTP");
+            string saved = MainFormUtils.connectionStringSqliteDB;
+            var server = Get(() => Utility.formServer);
+            Do(() =>
+            {
+                MainFormUtils.connectionStringSqliteDB = "Data Source=" + db;
+                Utility.formServer = null; // the free version opens no server window
+                MainFormUtils.autoRestartServices = false; // no service to restart here
+                MainFormUtils.formGestioneMailClosed = true;
+                try
+                {
+                    Call(Main.loginAdminPanel, "picFuncMailConfig_Click");
+                    var form = MainFormUtils.formGestioneMail;
+                    form.txtBoxServerSMTP.Text = "127.0.0.1"; form.txtBoxPortSMTP.Text = "2525";
+                    form.txtBoxDefaultSender.Text = "ibmimf@example.com"; form.txtBoxTestRecipient.Text = "ops@example.com";
+                    Call(form, "btnUpdateSettingServer_Click");
+                    Assert.Equal("Mail settings updated!|True", form.labelChangedSettings.Text + "|" + form.labelChangedSettings.Visible);
+                    form.Close();
+                }
+                finally
+                {
+                    MainFormUtils.connectionStringSqliteDB = saved;
+                    Utility.formServer = server;
+                    MainFormUtils.autoRestartServices = true;
+                }
+            });
+            Assert.Equal("127.0.0.1", SqliteHelpers.Sql("Data Source=" + db, "select SMTP from ConfigurationSMTP where id=1"));
         }
 
         [Fact]

@@ -215,7 +215,7 @@ namespace Tests
         {
             var g = (DataGridView)Field(panel, grid);
             Do(() => { Call(panel, "btnAdd" + kind + "Alarm_Click"); fill("NIGHT"); Call(panel, "btnUpdate" + kind + "Config_Click"); });
-            Assert.Equal("NIGHT", Alarms(type, "AlarmName"));
+            Assert.Equal("NIGHT|", Alarms(type, "AlarmName,Var11")); // no calendar chosen
             Do(() => ClickCell(panel, grid, grid + "_CellClick", "Copy" + kind + "Alarm", "ALARM NAME", "NIGHT"));
             Assert.Equal("NIGHT|QBATCH/NIGHT_COPY|QBATCH", Alarms(type, "AlarmName,Var01"));
             Do(() => ClickCell(panel, grid, grid + "_CellClick", "Update" + kind + "Alarm", "ALARM NAME", "NIGHT_COPY"));
@@ -245,6 +245,7 @@ namespace Tests
         {
             var p = f.jobAlarmConfigControlPanel;
             Home("btnJobAlarms");
+            JobAlarmConfigPanel.listCalendarIDToSave = "1"; // what an earlier alarm's calendar association leaves
             AlarmGrid(p, "dataGridJobAlarm", "Job", 7, name =>
             {
                 p.txtBoxJobAlarmName.Text = name; p.txtBoxJobName.Text = "QBATCH"; p.txtBoxSbsName.Text = "QBATCH"; p.txtBoxSecondCycle.Text = "60";

@@ -517,10 +517,10 @@ namespace IBMiMonitoringFacilityCheck
 
                     cmdQuerySqlLite.ExecuteNonQuery();
 
-                    // After a first insert, each service is started only if its formServer flag is
-                    // not set. The update and delete paths start both services unconditionally.
-                    if (!formServer.isOffServiceCheck) startServiceIBMiCheckAlert("IBMiMonitoringFacilityCheck");
-                    if (!formServer.isOffServiceSecurity) startServiceIBMiCheckSecurity("IBMiMonitoringFacilityCheckSecurity", false);
+                    // After a first insert, each service is started unless a server window is open
+                    // with its flag set. The update and delete paths start both services unconditionally.
+                    if (formServer == null || !formServer.isOffServiceCheck) startServiceIBMiCheckAlert("IBMiMonitoringFacilityCheck");
+                    if (formServer == null || !formServer.isOffServiceSecurity) startServiceIBMiCheckSecurity("IBMiMonitoringFacilityCheckSecurity", false);
 
                     labelChangedSettings.Text = "Mail settings updated!";
                     labelChangedSettings.Visible = true;

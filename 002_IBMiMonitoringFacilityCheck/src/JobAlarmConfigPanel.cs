@@ -476,6 +476,7 @@ namespace IBMiMonitoringFacilityCheck
             FormCalendarAssociation.calendarListSelected = new List<string>();
             FormCalendarAssociation.calendarIDListSelected = new List<string>();
             this.txtBoxCalendarsAssociated.Text = "";
+            listCalendarIDToSave = "";
             // Runs before showJobConfigSection, which copies defaultMailTxtBoxMailList into the
             // recipient box.
             Utility.formServer.checkExistingMailSettings();

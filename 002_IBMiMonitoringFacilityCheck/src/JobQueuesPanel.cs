@@ -147,7 +147,7 @@ namespace IBMiMonitoringFacilityCheck
                 labelPageDataGrid.Visible = true;
                 txtBoxSelectPageDataGrid.Visible = true;
 
-                if (dataGridJobQueues.Rows.Count > 0 && dataGridJobQueues.Rows.Count == 50)
+                if (dataGridJobQueues.Rows.Count > 0 && dataGridJobQueues.Rows.Count == Utility.PgSize100)
                     btnNextPage.Visible = true;
                 else
                     btnNextPage.Visible = false;

@@ -167,7 +167,7 @@ namespace IBMiMonitoringFacilityCheck
                     // Only these network failures are swallowed. They leave an empty list, so the
                     // table is built without the IBM columns and shows just the installed levels.
                     // Any other error goes to the outer catch.
-                    if (ex.Message.Contains("The operation has timed out") || ex.Message.Contains("The remote name could not be resolved:") || ex.Message.Contains("(407) Proxy Authentication Required") || ex.Message.Contains("(503) Server Unavailable"))
+                    if (ex.Message.Contains("The operation has timed out") || ex.Message.Contains("The remote name could not be resolved:") || ex.Message.Contains("NameResolutionFailure") || ex.Message.Contains("ConnectFailure") || ex.Message.Contains("(407) Proxy Authentication Required") || ex.Message.Contains("(503) Server Unavailable"))
                         lst_ptfIBMVersion = new List<PtfIBMVersion>();
                     else throw;
                 }

@@ -377,6 +377,8 @@ namespace IBMiMonitoringFacilityCheck
             {
                 if (!dataGridScheduledTask["RunTask", e.RowIndex].Value.ToString().Equals(""))
                 {
+                    // The entry of the start form that may be open, compared below with the clicked row.
+                    String openEntry = MainFormUtils.scheduledTask_command.numEntry;
                     //declaration and initialization of a command recap class for start the scheduled task
                     MainFormUtils.scheduledTask_command = new ScheduledTaskRunCommand_cls();
                     // The row's values are trimmed and copied into a static object so they outlive
@@ -413,7 +415,7 @@ namespace IBMiMonitoringFacilityCheck
                     }
                     else if (MainFormUtils.formScheduledTaskStartClosed == false)
                     {
-                        if (MainFormUtils.scheduledTask_command.numEntry.Equals(dataGridScheduledTask["SCHEDULED_JOB_ENTRY_NUMBER", e.RowIndex].Value.ToString().Trim()))
+                        if (MainFormUtils.scheduledTask_command.numEntry.Equals(openEntry))
                         {
                             MainFormUtils.formScheduledTaskStart.BringToFront();
                         }
