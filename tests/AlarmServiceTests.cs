@@ -165,6 +165,14 @@ namespace Tests
             }
             Tick(msgq);
             Assert.Single(Mails(msgq));
+            foreach (string id in new[] { "CPF*", "*0907", "*F09*" })
+            {
+                int wild = Alarm(1, 4, "80", "1", "2000-01-01 00:00:00.000000", id, "", "", "", cal.ToString());
+                Tick(wild);
+                mail = Mails(wild).Single();
+                Assert.Contains("Message ID: CPF0907", mail);
+                Assert.DoesNotContain("CPA0701", mail);
+            }
         }
 
         [Fact]

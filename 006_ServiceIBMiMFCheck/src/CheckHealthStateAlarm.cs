@@ -824,11 +824,11 @@ namespace ServiceIBMiMFCheck
                                 {
 
                                     if (param01.StartsWith("*") && param01.EndsWith("*"))
-                                        query7 = query7.Replace("#IFMSGID#", "and message_id like '%" + escapeSqlString(param01) + "%'");
+                                        query7 = query7.Replace("#IFMSGID#", "and message_id like '%" + escapeSqlString(param01.Trim('*')) + "%'");
                                     else if (param01.StartsWith("*"))
-                                        query7 = query7.Replace("#IFMSGID#", "and message_id like '%" + escapeSqlString(param01) + "'");
+                                        query7 = query7.Replace("#IFMSGID#", "and message_id like '%" + escapeSqlString(param01.Trim('*')) + "'");
                                     else if (param01.EndsWith("*"))
-                                        query7 = query7.Replace("#IFMSGID#", "and message_id like '" + escapeSqlString(param01) + "%'");
+                                        query7 = query7.Replace("#IFMSGID#", "and message_id like '" + escapeSqlString(param01.Trim('*')) + "%'");
                                     else
                                         query7 = query7.Replace("#IFMSGID#", "and message_id='" + escapeSqlString(param01) + "'");
                                 }
