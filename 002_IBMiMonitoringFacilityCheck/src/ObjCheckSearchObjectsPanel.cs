@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.Windows.Forms;
@@ -92,25 +91,8 @@ namespace IBMiMonitoringFacilityCheck
 
                 LogWriter.writeLogMessage(query, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", "Query Search Among System Objects", null);
 
-                Utility.formServer.sqliteConnection = Utility.createSQLiteConnection(Utility.formServer.sqliteConnection, MainFormUtils.connectionStringObjectAnalysisSqliteDB);
-                Utility.formServer.sqliteConnection.Open();
-                Utility.formServer.sqliteCommand = new SQLiteCommand(Utility.formServer.sqliteConnection);
-                Utility.formServer.sqliteCommand.CommandText = query;
-                Utility.formServer.sqliteCommand.Parameters.AddWithValue("@lpar", MainFormUtils.currentPartition.ToLower());
-                Utility.formServer.sqliteCommand.Parameters.AddWithValue("@lib", library);
-                Utility.formServer.sqliteCommand.Parameters.AddWithValue("@type", type);
-                Utility.formServer.sqliteCommand.Parameters.AddWithValue("@name", name);
-                Utility.formServer.sqliteCommand.Parameters.AddWithValue("@limit", Utility.PgSize100);
-                Utility.formServer.sqliteCommand.Parameters.AddWithValue("@offset", (MainFormUtils.currentPageIndexSysObjectSearch - 1) * Utility.PgSize100);
-
-                DataTable sysObjTable = new DataTable("tbSearchSysObj");
-                Utility.formServer.sQLiteDataReader = Utility.formServer.sqliteCommand.ExecuteReader();
-                sysObjTable.Load(Utility.formServer.sQLiteDataReader);
-                Utility.formServer.sQLiteDataReader.Close();
-                Utility.formServer.sqliteCommand.Dispose();
-                Utility.formServer.sqliteConnection.Close();
-
-                dataGridSearchSysObj.DataSource = sysObjTable;
+                dataGridSearchSysObj.DataSource = Utility.readObjectAnalysisPage(query, "tbSearchSysObj", MainFormUtils.currentPageIndexSysObjectSearch,
+                    ("@lib", library), ("@type", type), ("@name", name));
                 dataGridSearchSysObj.Visible = true;
 
                 // First and Previous only after page 1; Next only after a full page.

@@ -1,6 +1,4 @@
 using System;
-using System.Data;
-using System.Data.SQLite;
 using System.Diagnostics;
 using System.Windows.Forms;
 
@@ -65,22 +63,7 @@ namespace IBMiMonitoringFacilityCheck
 
                 LogWriter.writeLogMessage(query, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", "Query " + Utility.formServer.labelCurrentSection.Text, null);
 
-                Utility.formServer.sqliteConnection = Utility.createSQLiteConnection(Utility.formServer.sqliteConnection, MainFormUtils.connectionStringObjectAnalysisSqliteDB);
-                Utility.formServer.sqliteConnection.Open();
-                Utility.formServer.sqliteCommand = new SQLiteCommand(Utility.formServer.sqliteConnection);
-                Utility.formServer.sqliteCommand.CommandText = query;
-                Utility.formServer.sqliteCommand.Parameters.AddWithValue("@lpar", MainFormUtils.currentPartition.ToLower());
-                Utility.formServer.sqliteCommand.Parameters.AddWithValue("@limit", Utility.PgSize100);
-                Utility.formServer.sqliteCommand.Parameters.AddWithValue("@offset", (currentPageIndexTopN - 1) * Utility.PgSize100);
-
-                DataTable topNTable = new DataTable("tbObjectStatsTopN");
-                Utility.formServer.sQLiteDataReader = Utility.formServer.sqliteCommand.ExecuteReader();
-                topNTable.Load(Utility.formServer.sQLiteDataReader);
-                Utility.formServer.sQLiteDataReader.Close();
-                Utility.formServer.sqliteCommand.Dispose();
-                Utility.formServer.sqliteConnection.Close();
-
-                dataGridObjectStatsTopN.DataSource = topNTable;
+                dataGridObjectStatsTopN.DataSource = Utility.readObjectAnalysisPage(query, "tbObjectStatsTopN", currentPageIndexTopN);
 
                 // First and Previous only after page 1; Next only after a full page.
                 btnFirstPage.Visible = currentPageIndexTopN > 1;

@@ -930,6 +930,31 @@ The user also needs this special authority on profile
         }
 
         /// <summary>
+        /// Page pageIndex (PgSize100 rows) of a query of the server window on
+        /// CheckDBObjectAnalysis.db: @lpar is the current partition, @limit and @offset the page,
+        /// values the query's other named values.
+        /// </summary>
+        public static DataTable readObjectAnalysisPage(String query, String tableName, int pageIndex, params (String name, object value)[] values)
+        {
+            formServer.sqliteConnection = createSQLiteConnection(formServer.sqliteConnection, MainFormUtils.connectionStringObjectAnalysisSqliteDB);
+            formServer.sqliteConnection.Open();
+            formServer.sqliteCommand = new SQLiteCommand(formServer.sqliteConnection);
+            formServer.sqliteCommand.CommandText = query;
+            formServer.sqliteCommand.Parameters.AddWithValue("@lpar", MainFormUtils.currentPartition.ToLower());
+            foreach (var (name, value) in values) formServer.sqliteCommand.Parameters.AddWithValue(name, value);
+            formServer.sqliteCommand.Parameters.AddWithValue("@limit", PgSize100);
+            formServer.sqliteCommand.Parameters.AddWithValue("@offset", (pageIndex - 1) * PgSize100);
+
+            DataTable table = new DataTable(tableName);
+            formServer.sQLiteDataReader = formServer.sqliteCommand.ExecuteReader();
+            table.Load(formServer.sQLiteDataReader);
+            formServer.sQLiteDataReader.Close();
+            formServer.sqliteCommand.Dispose();
+            formServer.sqliteConnection.Close();
+            return table;
+        }
+
+        /// <summary>
         /// Turns the rows of the shared static rowset into a DataTable whose layout depends on
         /// sectionSelected. The rowset must already hold the query results for that section, and it
         /// is read to the end. An unknown section returns null.
