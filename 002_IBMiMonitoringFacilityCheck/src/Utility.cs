@@ -2253,12 +2253,30 @@ The user also needs this special authority on profile
         /// </summary>
         public static ResultSet executeQueryCheckQSYS2(String query, java.sql.Statement stmt = null)
         {
+            return executeQueryCheckQSYS2(query, q => (stmt ?? statement).executeQuery(q));
+        }
+
+        /// <summary>
+        /// As above, for a query whose one ? marker takes value: it runs prepared on the connection.
+        /// </summary>
+        public static ResultSet executeQueryCheckQSYS2(String query, java.sql.Connection connection, String value)
+        {
+            return executeQueryCheckQSYS2(query, q =>
+            {
+                PreparedStatement prepared = connection.prepareStatement(q);
+                prepared.setString(1, value);
+                return prepared.executeQuery();
+            });
+        }
+
+        /// <summary>The run and the QSYS2 retry of both forms above: run executes the query text it is given.</summary>
+        private static ResultSet executeQueryCheckQSYS2(String query, Func<String, ResultSet> run)
+        {
             ResultSet result = null;
 
             try
             {
-                if (stmt != null) result = stmt.executeQuery(query);
-                else result = statement.executeQuery(query);
+                result = run(query);
             }
             catch (Exception exc)
             {
@@ -2274,8 +2292,7 @@ The user also needs this special authority on profile
                         // second suffixed name.
                         query = query.Replace(Regex.Match(query, "QSYS2.....").Value, "QSYS2");
                         LogWriter.writeLogMessage(query, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", "Query switch da QSYS2nnnnn a QSYS2", exc);
-                        if (stmt != null) result = stmt.executeQuery(query);
-                        else result = statement.executeQuery(query);
+                        result = run(query);
                     }
                     else throw;
                 }
@@ -2286,22 +2303,6 @@ The user also needs this special authority on profile
             }
 
             return result;
-        }
-
-        /// <summary>
-        /// As above, for a query whose one ? marker takes value: it runs prepared on the connection,
-        /// and again on plain QSYS2 after SQL0204 on a QSYS2 schema with five characters more.
-        /// </summary>
-        public static ResultSet executeQueryCheckQSYS2(String query, java.sql.Connection connection, String value)
-        {
-            PreparedStatement prepared = connection.prepareStatement(query);
-            prepared.setString(1, value);
-            try { return prepared.executeQuery(); }
-            catch (Exception exc) when (exc.Message.Contains("SQL0204") && Regex.IsMatch(query, @"QSYS2.....\."))
-            {
-                LogWriter.writeLogMessage(query, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", "Query switch da QSYS2nnnnn a QSYS2", exc);
-                return executeQueryCheckQSYS2(query.Replace(Regex.Match(query, "QSYS2.....").Value, "QSYS2"), connection, value);
-            }
         }
 
         /// <summary>
