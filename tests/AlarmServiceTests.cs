@@ -246,17 +246,10 @@ namespace Tests
             Sql(db, "insert into ConfigurationAlarm (fk_LPAR, AlarmName, fk_AlarmType, Var01, Var02, Var03, Var04, Var05) values (1, 'ASP', 1, '0', '60', '1', '1', 'start@localhost')");
             File.WriteAllText(config, "<configuration><appSettings><add key='connectionStringSqLite' value='" + db + "'/></appSettings></configuration>");
             string log = Path.Combine(Bin, "logs", "IBMimf_check_service-" + DateTime.Now.ToString("yyyy-MM-dd") + ".log");
-            long from = File.Exists(log) ? new FileInfo(log).Length : 0;
-
-            AppDomain domain = AppDomain.CreateDomain("alarm006", null, new AppDomainSetup { ApplicationBase = Bin, ConfigurationFile = config });
-            domain.DoCallBack(StartService);
-
-            string text;
-            using (var f = new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) { f.Seek(from, SeekOrigin.Begin); text = new StreamReader(f).ReadToEnd(); }
+            string text = ServiceStartHelpers.StartInDomain("alarm006", config, log, StartService, out AppDomain domain);
             Assert.Contains("STARTING IBMiMF_CHECK SERVICE", text);
             Assert.Contains("TITLE: no LPAR with Server license", text);
             Assert.Equal(0, domain.GetData("timers"));
-            // The domain stays loaded: under Mono, unloading it while the GUI tests' thread runs ends the test host.
         }
 
         static void StartService()

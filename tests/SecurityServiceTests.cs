@@ -222,17 +222,10 @@ namespace Tests
             File.WriteAllText(config, "<configuration><appSettings><add key='connectionStringSqLite' value='" + main + "'/><add key='connectionStringSecuritySqLite' value='"
                 + Utility.connectionStringDbSecurity + "'/><add key='connectionStringObjectAnalysisSqLite' value='" + Utility.connectionStringDbObjectAnalysis + "'/></appSettings></configuration>");
             string log = Path.Combine(Bin, "logs", "IBMimf_check_service_security-" + DateTime.Now.ToString("yyyy-MM-dd") + ".log");
-            long from = File.Exists(log) ? new FileInfo(log).Length : 0;
-
-            AppDomain domain = AppDomain.CreateDomain("sec007", null, new AppDomainSetup { ApplicationBase = Bin, ConfigurationFile = config });
-            domain.DoCallBack(StartService);
-
-            string text;
-            using (var f = new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) { f.Seek(from, SeekOrigin.Begin); text = new StreamReader(f).ReadToEnd(); }
+            string text = ServiceStartHelpers.StartInDomain("sec007", config, log, StartService, out AppDomain domain);
             Assert.Contains("STARTING IBMiMF_CHECK SERVICE", text);
             Assert.Contains("No valid licenses for Check Server", text);
             Assert.Equal(0, domain.GetData("timers"));
-            // The domain stays loaded: under Mono, unloading it while the GUI tests' thread runs ends the test host.
         }
 
         static void StartService()
