@@ -390,7 +390,10 @@ namespace IBMiMonitoringFacilityCheck
                         if (!MainFormUtils.formChangeStatusAdvancedProfileClosed)
                         {
                             if (MainFormUtils.userSelectedToChangeStatus.Equals(dataGridAdvancedUser["AUTHORIZATION NAME", e.RowIndex].Value.ToString().Trim()))
+                            {
                                 MainFormUtils.formChangeStatusAdvancedProfile.BringToFront();
+                                return;
+                            }
                             else
                             {
                                 MainFormUtils.formChangeStatusAdvancedProfile.Close();
@@ -418,7 +421,10 @@ namespace IBMiMonitoringFacilityCheck
                         if (!MainFormUtils.formChangePasswordStatusAdvancedProfileClosed)
                         {
                             if (MainFormUtils.userSelectedToChangePasswordStatus.Equals(dataGridAdvancedUser["AUTHORIZATION NAME", e.RowIndex].Value.ToString().Trim()))
+                            {
                                 MainFormUtils.formChangePasswordStatusAdvancedProfile.BringToFront();
+                                return;
+                            }
                             else
                             {
                                 MainFormUtils.formChangePasswordStatusAdvancedProfile.Close();
@@ -452,7 +458,10 @@ namespace IBMiMonitoringFacilityCheck
                         {
                             if (MainFormUtils.userSelectedToEnableOnNetServer.
                                 Equals(dataGridAdvancedUser["AUTHORIZATION NAME", e.RowIndex].Value.ToString().Trim()))
+                            {
                                 MainFormUtils.formEnableOnNetServerAdvancedProfile.BringToFront();
+                                return;
+                            }
                             else
                             {
                                 MainFormUtils.formEnableOnNetServerAdvancedProfile.Close();
@@ -475,8 +484,8 @@ namespace IBMiMonitoringFacilityCheck
                     }
                     else if (e.RowIndex >= 0 && e.ColumnIndex >= 0 &&
                              dataGridAdvancedUser[e.ColumnIndex, e.RowIndex].Value.ToString() != ""
-                             && e.ColumnIndex != dataGridAdvancedUser.Columns["ChangeStatus"].Index &&
-                             e.ColumnIndex != dataGridAdvancedUser.Columns["SetPasswordToExpired"].Index &&
+                             && (dataGridAdvancedUser.Columns["ChangeStatus"] == null || e.ColumnIndex != dataGridAdvancedUser.Columns["ChangeStatus"].Index) &&
+                             (dataGridAdvancedUser.Columns["SetPasswordToExpired"] == null || e.ColumnIndex != dataGridAdvancedUser.Columns["SetPasswordToExpired"].Index) &&
                              e.ColumnIndex != dataGridAdvancedUser.Columns["EnableOnNetServer"].Index)
                     {
                         Clipboard.SetText(dataGridAdvancedUser[e.ColumnIndex, e.RowIndex].Value.ToString());
