@@ -412,7 +412,7 @@ namespace IBMiMonitoringFacilityCheck
                     if (rowset.getBinaryStream(20) == null)
                         newAdvancedNetworkUseRow["IP OPTIONS"] = "NULL";
                     else
-                        newAdvancedNetworkUseRow["IP OPTIONS"] = rowset.getBinaryStream(20).ToString();
+                        newAdvancedNetworkUseRow["IP OPTIONS"] = rowset.getString(20);
                     if (rowset.getBigDecimal(21) == null)
                         newAdvancedNetworkUseRow["ROUND TRIP TIME"] = 0;
                     else
