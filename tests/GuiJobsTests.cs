@@ -321,10 +321,12 @@ namespace Tests
                     Call(MainFormUtils.formChangePasswordStatusAdvancedProfile, "buttonCheckCommand_Click");
                     Call(MainFormUtils.formChangePasswordStatusAdvancedProfile, "buttonLaunchCommand_Click");
                     ClickCell(panel, "dataGridAdvancedUser", "dataGridAdvancedUser_CellClick", "EnableOnNetServer", "AUTHORIZATION NAME", "OPERATORE");
+                    ClickCell(panel, "dataGridAdvancedUser", "dataGridAdvancedUser_CellClick", "EnableOnNetServer", "AUTHORIZATION NAME", "OPERATORE"); // brings the open dialog to the front
+                    Assert.Single(Application.OpenForms.OfType<FormEnableOnNetServerAdvancedProfile>());
                     Call(MainFormUtils.formEnableOnNetServerAdvancedProfile, "buttonLaunchCommand_Click");
                 });
                 Assert.Equal("YES", StandIn("select set_password_to_expire from qsys2.user_info where authorization_name = 'MROSSI'")[0]);
-                Assert.Contains(Commands(last), c => c.StartsWith("CALL PGM(QSYS/QZLSCHSI) PARM('    OPERATORE' "));
+                Assert.Contains(Commands(last), c => c.StartsWith("CALL PGM(QSYS/QZLSCHSI) PARM('    OPERATORE' X'0000000D' 'ZLSS0200' "));
             }
             finally { StandIn("update qsys2.user_info set set_password_to_expire = 'NO' where authorization_name = 'MROSSI' returning 1"); }
         }

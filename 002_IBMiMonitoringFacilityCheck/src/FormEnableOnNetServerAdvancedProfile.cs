@@ -103,7 +103,7 @@ namespace IBMiMonitoringFacilityCheck
                     // Four spaces are prefixed to the trimmed user name, and the length taken next
                     // includes them.
                     string userString = "    " + userToChange.Trim();
-                    string userStringLength = Convert.ToString(userString.Length, 2);
+                    string userStringLength = "X'" + userString.Length.ToString("X8") + "'";
                     // Single quotes are doubled so a quote in the name cannot end the CL string
                     // literal.
                     command = "CALL PGM(QSYS/QZLSCHSI) PARM('" + userString.Replace("'", "''") + "' " + userStringLength + " 'ZLSS0200' X'00000000')";
@@ -141,7 +141,7 @@ namespace IBMiMonitoringFacilityCheck
         private void imgCopy_Click(object sender, EventArgs e)
         {
             string userString = "    " + userToChange.Trim();
-            string userStringLength = Convert.ToString(userString.Length, 2);
+            string userStringLength = "X'" + userString.Length.ToString("X8") + "'";
             string command = "CALL PGM(QSYS/QZLSCHSI) PARM('" + userString + "' " + userStringLength + " 'ZLSS0200' X'00000000')";
             Clipboard.SetText(command);
             toolTipCopy.SetToolTip(imgCopy, "Commands copied");
