@@ -19,6 +19,7 @@ namespace IBMiMonitoringFacilityCheck
         private string jobIdentifier; //Identificativo del job sul server che indica la connessione attiva sul database
         public static string commandJobKillConnection; //Stringa del messaggio da dover mostrare all'utente su come eliminare il job sul server in caso di connessione appesa
         private ToolTip tooltipHeaderColumn = null;
+        private bool timeoutRetried = false; //indica se il tentativo di ricontatto dopo timeout è già stato fatto
         #endregion
         public FormFilesFieldsSchema()
         {
@@ -260,7 +261,11 @@ namespace IBMiMonitoringFacilityCheck
                         // On a timeout, one new connection is tried. If it opens, the whole load
                         // runs again from the start, and that run opens its own connection again.
                         connectionFilesFieldsForm = null;
-                        connectionFilesFieldsForm = Utility.connectJdbcAS400(MainFormUtils.dataSourceLogin, MainFormUtils.usernameLogin, MainFormUtils.passwordLogin, false, false);
+                        if (!timeoutRetried)
+                        {
+                            timeoutRetried = true;
+                            connectionFilesFieldsForm = Utility.connectJdbcAS400(MainFormUtils.dataSourceLogin, MainFormUtils.usernameLogin, MainFormUtils.passwordLogin, false, false);
+                        }
                         if (connectionFilesFieldsForm != null)
                         {
                             jobIdentifier = connectionFilesFieldsForm.getServerJobIdentifier(); //Carico l'identificativo del job sul server della connessione
