@@ -404,7 +404,8 @@ namespace IBMiMonitoringFacilityCheck
 
                 if (connectionType.Equals("SSLTLS")) oClient.SslProtocols = (SslProtocols.Tls11 | SslProtocols.Tls12);
 
-                if (connectionType.Equals("SSLTLS") || connectionType.Equals("STARTTLS"))
+                if (connectionType.Equals("SSLTLS")) oClient.Connect(smtpServer, int.Parse(port), MailKit.Security.SecureSocketOptions.SslOnConnect);
+                else if (connectionType.Equals("STARTTLS"))
                 {
                     oClient.Connect(smtpServer, int.Parse(port), MailKit.Security.SecureSocketOptions.StartTls);
 
