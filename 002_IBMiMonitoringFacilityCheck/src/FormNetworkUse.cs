@@ -436,6 +436,7 @@ namespace IBMiMonitoringFacilityCheck
                         // connection. The timer was already stopped and nulled above, so the retry
                         // goes through the same timer handling.
                         btnRefreshChartNetworkUse_Click(this, new EventArgs());
+                        return;
                     }
                     else
                     {
