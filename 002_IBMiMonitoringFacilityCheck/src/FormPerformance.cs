@@ -291,6 +291,13 @@ namespace IBMiMonitoringFacilityCheck
             executePerformanceQuery(false);
         }
 
+        private void closeRowset()
+        {
+            java.sql.Statement statement = rowset.getStatement();
+            rowset.close();
+            if (statement != null) statement.close();
+        }
+
         /// <summary>
         /// One static DispatcherTimer serves all intervals. It is created on the first interval
         /// choice and only retimed afterwards.
@@ -618,7 +625,7 @@ namespace IBMiMonitoringFacilityCheck
                             averageCpu = rowset.getDouble("AVERAGE_CPU_UTILIZATION");
                             averageCPURate = rowset.getDouble("AVERAGE_CPU_RATE");
                         }
-                        rowset.close();
+                        closeRowset();
                     }
                     catch (Exception)
                     {
@@ -637,7 +644,7 @@ namespace IBMiMonitoringFacilityCheck
                         {
                             msgwJobs = rowset.getInt(1);
                         }
-                        rowset.close();
+                        closeRowset();
                     }
                     catch (Exception)
                     {
@@ -680,6 +687,7 @@ namespace IBMiMonitoringFacilityCheck
                         }
                         CURRENT_CPU_CAPACITY = rowset.getDouble("CURRENT_CPU_CAPACITY");
                     }
+                    closeRowset();
                 }
                 catch (Exception)
                 {
@@ -704,6 +712,7 @@ namespace IBMiMonitoringFacilityCheck
                     rowset.next();
 
                     int count_rows_iasp = rowset.getInt("count_rows_IASP");
+                    closeRowset();
 
                     if (count_rows_iasp > 0)
                     {
@@ -738,6 +747,7 @@ namespace IBMiMonitoringFacilityCheck
                                 chartIASPUsedName = nameIASP + " - " + idIASP;
                             }
                         }
+                        closeRowset();
                     }
                     else chartIASPUsedName = "";
                 }

@@ -54,7 +54,9 @@ namespace java.sql
         public ResultSet executeQuery(string sql)
         {
             if (closed) throw new SQLException("Function sequence error. (Statement is closed.)");
-            return run(sql);
+            ResultSet result = run(sql);
+            result.statement = this;
+            return result;
         }
 
         public void close() { closed = true; }
@@ -85,12 +87,14 @@ namespace java.sql
         private readonly List<object[]> rows;
         private int current = -1;
         private bool lastWasNull;
+        internal Statement statement;
 
         internal ResultSet(string[] names, List<object[]> rows) { this.names = names; this.rows = rows; }
 
         public bool next() { if (current < rows.Count) current++; return current < rows.Count; }
         public void close() { rows.Clear(); }
         public bool wasNull() { return lastWasNull; }
+        public Statement getStatement() { return statement; }
         public ResultSetMetaData getMetaData() { return new ResultSetMetaData(names); }
 
         private int findColumn(string label)
