@@ -294,7 +294,7 @@ namespace IBMiMonitoringFacilityCheck
                     if (btnServiceOnServer.Checked && (!Utility.isServiceRunning("IBMiMonitoringFacilityCheck")))
                     {
                         Utility.serviceControllerAlarm.Start();
-                        Utility.serviceControllerAlarm.WaitForStatus(ServiceControllerStatus.Running);
+                        Utility.serviceControllerAlarm.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
                         this.isOffServiceCheck = false;
                         if (!userAvailable) labelUserNotConfiguredCurrentServer.Visible = true;
                         else labelUserNotConfiguredCurrentServer.Visible = false;
@@ -347,7 +347,7 @@ namespace IBMiMonitoringFacilityCheck
                     if (btnServiceSecurityOn.Checked && (!Utility.isServiceRunning("IBMiMonitoringFacilityCheckSecurity")))
                     {
                         Utility.serviceControllerSecurity.Start();
-                        Utility.serviceControllerSecurity.WaitForStatus(ServiceControllerStatus.Running);
+                        Utility.serviceControllerSecurity.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
                         this.isOffServiceSecurity = false;
                         if (!userAvailable) labelUserNotConfiguredCurrentServer.Visible = true;
                         else labelUserNotConfiguredCurrentServer.Visible = false;

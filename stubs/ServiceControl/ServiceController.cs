@@ -88,5 +88,13 @@ namespace System.ServiceProcess
         {
             while (Status != desiredStatus) Thread.Sleep(250);
         }
+
+        public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
+        {
+            DateTime end = DateTime.Now + timeout;
+            while (Status != desiredStatus)
+                if (DateTime.Now < end) Thread.Sleep(250);
+                else throw new TimeoutException("Time out has expired and the operation has not been completed.");
+        }
     }
 }
