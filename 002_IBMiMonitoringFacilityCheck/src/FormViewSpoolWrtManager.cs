@@ -15,11 +15,11 @@ namespace IBMiMonitoringFacilityCheck {
         String jobIdentifier;
         String jobNameSelected;
         String spooledFileNameSelected;
+        String spooledFileNumberSelected;
         public static String spooledFileNameViewSpool;
 
         /// <summary>
-        /// The file number is read from this static field every time a query runs, while the job
-        /// and file names are copied at load.
+        /// The file number is copied from this static field at load, like the job and file names.
         /// </summary>
         public static String spooledFileNumberViewSpool;
         public static String jobNameViewSpool;
@@ -57,7 +57,7 @@ namespace IBMiMonitoringFacilityCheck {
                     String queryJobLogFull = @"SELECT SPOOLED_DATA 
                     FROM TABLE(SYSTOOLS.SPOOLED_FILE_DATA(JOB_NAME =>'#JOBNAME#', SPOOLED_FILE_NAME =>'#SPOOLEDFILE#', SPOOLED_FILE_NUMBER =>'#SPOOLEDFILENUMBER#')) as x 
                     ORDER BY ORDINAL_POSITION";
-                    queryJobLogFull = queryJobLogFull.Replace("#JOBNAME#", escapeSqlValue(jobNameSelected)).Replace("#SPOOLEDFILE#", escapeSqlValue(spooledFileNameSelected)).Replace("#SPOOLEDFILENUMBER#", escapeSqlValue(spooledFileNumberViewSpool));
+                    queryJobLogFull = queryJobLogFull.Replace("#JOBNAME#", escapeSqlValue(jobNameSelected)).Replace("#SPOOLEDFILE#", escapeSqlValue(spooledFileNameSelected)).Replace("#SPOOLEDFILENUMBER#", escapeSqlValue(spooledFileNumberSelected));
 
                     LogWriter.writeLogMessage(queryJobLogFull, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", "Query View Spooled File", null);
                     rowset = Utility.executeQueryCheckQSYS2(queryJobLogFull, connectionQueryViewSpool.createStatement());
@@ -90,10 +90,11 @@ namespace IBMiMonitoringFacilityCheck {
                     this.labelCurrentServer.Text = MainFormUtils.dataSourceLogin.ToUpper();
 
 
-                // Both static values must be set before the form loads. Later changes to them do
+                // The static values must be set before the form loads. Later changes to them do
                 // not reach this instance.
                 jobNameSelected = jobNameViewSpool;
                 spooledFileNameSelected = spooledFileNameViewSpool;
+                spooledFileNumberSelected = spooledFileNumberViewSpool;
                 this.Text = "VIEW SPOOL " + jobNameSelected + " - " + spooledFileNameSelected;
 
                 // Reset on every load, then set only right before closing on a connection failure.
@@ -136,7 +137,7 @@ namespace IBMiMonitoringFacilityCheck {
                 // Values go inside quoted SQL literals, so single quotes are doubled (O'X becomes
                 // O''X). A null value makes Replace drop the placeholder, leaving an empty
                 // literal.
-                query = query.Replace("#JOBNAME#", escapeSqlValue(jobNameSelected)).Replace("#SPOOLEDFILE#", escapeSqlValue(spooledFileNameSelected)).Replace("#SPOOLEDFILENUMBER#", escapeSqlValue(spooledFileNumberViewSpool));
+                query = query.Replace("#JOBNAME#", escapeSqlValue(jobNameSelected)).Replace("#SPOOLEDFILE#", escapeSqlValue(spooledFileNameSelected)).Replace("#SPOOLEDFILENUMBER#", escapeSqlValue(spooledFileNumberSelected));
 
                 LogWriter.writeLogMessage(query, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", "Query View Spooled File", null);
 
