@@ -369,7 +369,11 @@ namespace IBMiMonitoringFacilityCheck
                 LogWriter.writeLogMessage(messageBody, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", 
                                                     "TEST MAIL IN MAIL SETTINGS  - SERVER VERSION");
 
-                if (connectionType.Equals("SSLTLS") || connectionType.Equals("STARTTLS"))
+                if (connectionType.Equals("SSLTLS"))
+                {
+                    client.Connect(smtpServer, Int32.Parse(port), SecureSocketOptions.SslOnConnect);
+                }
+                else if (connectionType.Equals("STARTTLS"))
                 {
                     client.Connect(smtpServer, Int32.Parse(port), SecureSocketOptions.StartTls);
                 }
