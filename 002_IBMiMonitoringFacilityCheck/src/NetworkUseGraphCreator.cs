@@ -16,6 +16,7 @@ namespace IBMiMonitoringFacilityCheck
 
         public static string createIncomingConnectionChart(CartesianChart chartIncomingConnection,string selectedIPConnection, AS400JDBCConnection connectionNetworkUse)
         {
+            java.sql.Statement stmt = null;
 	        try
 	        {
                 chartIncomingConnection.AxisX.Clear();
@@ -39,7 +40,8 @@ namespace IBMiMonitoringFacilityCheck
                 sqlstatement = sqlstatement.Replace("#SELECTEDIP#", (selectedIPConnection ?? "").Replace("'", "''"));
 
                 LogWriter.writeLogMessage(sqlstatement, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", "Query Incoming Connections Network Use", null);
-                rowset = Utility.executeQueryCheckQSYS2(sqlstatement, connectionNetworkUse.createStatement());
+                stmt = connectionNetworkUse.createStatement();
+                rowset = Utility.executeQueryCheckQSYS2(sqlstatement, stmt);
 
                 while (rowset.next())
                 {
@@ -97,10 +99,15 @@ namespace IBMiMonitoringFacilityCheck
                     }
                 }
 	        }
+	        finally
+	        {
+                if (stmt != null) { try { stmt.close(); } catch (Exception) { } }
+	        }
         }
 
         public static string createOutgoingConnectionChart(CartesianChart chartOutgoingConnection, AS400JDBCConnection connectionNetworkUse)
         {
+            java.sql.Statement stmt = null;
 	        try
             {
                 chartOutgoingConnection.AxisX.Clear();
@@ -121,7 +128,8 @@ namespace IBMiMonitoringFacilityCheck
                 sqlstatement = Utility.checkIASP(MainFormUtils.idIASP, sqlstatement);
 
                 LogWriter.writeLogMessage(sqlstatement, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", "Query Outcoming Connections Network Use", null);
-                rowset = Utility.executeQueryCheckQSYS2(sqlstatement, connectionNetworkUse.createStatement());
+                stmt = connectionNetworkUse.createStatement();
+                rowset = Utility.executeQueryCheckQSYS2(sqlstatement, stmt);
 
                 while (rowset.next())
                 {
@@ -200,11 +208,16 @@ namespace IBMiMonitoringFacilityCheck
                     }
                 }
             }
+            finally
+            {
+                if (stmt != null) { try { stmt.close(); } catch (Exception) { } }
+            }
 
         }
 
         public static DataGridView creationTableCurrentConnections(DataGridView dataGridCurrentConnection, AS400JDBCConnection connectionNetworkUse, string filterRemoteAddress)
         {
+            java.sql.Statement stmt = null;
             try
             {
                     string sqlstatement = @"select connection_type,remote_address,remote_port,remote_port_name,local_address,local_port,
@@ -231,7 +244,8 @@ namespace IBMiMonitoringFacilityCheck
                     sqlstatement = sqlstatement.Replace("#IFREMOTEADDRESS#", "");
 
                 LogWriter.writeLogMessage(sqlstatement, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", "Query Current Connections Network Use", null);
-                rowset = Utility.executeQueryCheckQSYS2(sqlstatement, connectionNetworkUse.createStatement());
+                stmt = connectionNetworkUse.createStatement();
+                rowset = Utility.executeQueryCheckQSYS2(sqlstatement, stmt);
                 
                 System.Data.DataTable table = new System.Data.DataTable("tbCurrentConnections");
                 table.Columns.Add("CONNECTION TYPE", System.Type.GetType("System.String"));
@@ -327,6 +341,10 @@ namespace IBMiMonitoringFacilityCheck
                     }
                 }
 
+            }
+            finally
+            {
+                if (stmt != null) { try { stmt.close(); } catch (Exception) { } }
             }
         }
 
