@@ -134,6 +134,11 @@ namespace Tests
                 Call(panel, "buttonSearchPtfVersion_Click");
                 Assert.Equal("SF99750 4115|SF99950 5|SF99952 12|SF99960 30|False", string.Join("|", panel.dataGridPtf.Rows.Cast<DataGridViewRow>()
                     .Select(r => r.Cells["PTF GROUP NAME"].Value + " " + r.Cells["PTF GROUP LEVEL INSTALLED"].Value)) + "|" + panel.dataGridPtf.Columns.Contains("PTF GROUP LEVEL AVAILABLE"));
+                File.WriteAllText(feed + ".2", File.ReadAllText(feed).Replace("SF99952", "SF99953")); // an installed group the feed lacks
+                Utility.linkLastIBMPTFCheck = new Uri(feed + ".2").AbsoluteUri;
+                Call(panel, "buttonSearchPtfVersion_Click");
+                Assert.Equal("SF99750 4115 4120|SF99950 5 5|SF99952 12 |SF99960 30 31", string.Join("|", panel.dataGridPtf.Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["PTF GROUP NAME"].Value + " " + r.Cells["PTF GROUP LEVEL INSTALLED"].Value + " " + r.Cells["PTF GROUP LEVEL AVAILABLE"].Value)));
             });
         }
 

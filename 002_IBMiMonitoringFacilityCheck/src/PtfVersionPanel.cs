@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -103,7 +104,7 @@ namespace IBMiMonitoringFacilityCheck
         {
             // The AVAILABLE column exists only when the feed returned entries, so colouring is
             // skipped when the list is empty.
-            if (lst_ptfIBMVersion.Count > 0)
+            if (lst_ptfIBMVersion != null && lst_ptfIBMVersion.Count > 0 && dataGridPtf.Columns.Contains("PTF GROUP LEVEL INSTALLED") && dataGridPtf.Columns.Contains("PTF GROUP LEVEL AVAILABLE"))
             {
                 string InstalledString = dataGridPtf["PTF GROUP LEVEL INSTALLED", e.RowIndex].Value.ToString().Trim();
                 string AvailableString = dataGridPtf["PTF GROUP LEVEL AVAILABLE", e.RowIndex].Value.ToString().Trim();
@@ -222,15 +223,15 @@ namespace IBMiMonitoringFacilityCheck
                 {
                     if (lst_ptfIBMVersion.Count > 0)
                     {
-                        PvIBM = lst_ptfIBMVersion.First(i => i.release == MainFormUtils.releaseLevel && i.number == Utility.rowset.getString("PTF_GROUP_NAME"));
-                        titleExtended = PvIBM.title;
-                        levelExtended = PvIBM.level;
-                        dateExtended = PvIBM.date;
-                        releaseExtended = PvIBM.release;
+                        PvIBM = lst_ptfIBMVersion.FirstOrDefault(i => i.release == MainFormUtils.releaseLevel && i.number == Utility.rowset.getString("PTF_GROUP_NAME"));
+                        titleExtended = PvIBM?.title ?? "";
+                        levelExtended = PvIBM?.level ?? "";
+                        dateExtended = PvIBM?.date ?? "";
+                        releaseExtended = PvIBM?.release ?? "";
                         // Marking the match lets the not-installed list further down leave this
                         // group out. The list is rebuilt on every search, so the flags never carry
                         // over from an earlier run.
-                        lst_ptfIBMVersion.Find(i => i.release == MainFormUtils.releaseLevel && i.number == Utility.rowset.getString("PTF_GROUP_NAME")).found = true;
+                        if (PvIBM != null) PvIBM.found = true;
                     }
 
                     DataRow rrow2 = dataTablePtfVersion.NewRow();
@@ -238,12 +239,12 @@ namespace IBMiMonitoringFacilityCheck
                     rrow2["COLLECTED TIME"] = Utility.rowset.getDate("COLLECTED_TIME")?.ToString() + " " + Utility.rowset.getTime("COLLECTED_TIME")?.ToString();
                     rrow2["PTF GROUP NAME"] = Utility.rowset.getString("PTF_GROUP_NAME");
                     rrow2["PTF GROUP LEVEL INSTALLED"] = Utility.rowset.getInt("PTF_GROUP_LEVEL");
-                    if (lst_ptfIBMVersion.Count > 0)
+                    if (lst_ptfIBMVersion.Count > 0 && PvIBM != null)
                     {
                         rrow2["PTF GROUP LEVEL AVAILABLE"] = Convert.ToInt32(levelExtended);
                         // The feed's month/day/year text is rewritten as year-month-day, so this
                         // string column sorts in date order.
-                        string dateIBM = DateTime.ParseExact(dateExtended, "MM/dd/yyyy", null).ToString("yyyy-MM-dd");
+                        string dateIBM = DateTime.ParseExact(dateExtended, "MM/dd/yyyy", CultureInfo.InvariantCulture).ToString("yyyy-MM-dd");
                         rrow2["LAST UPDATED BY IBM"] = dateIBM;
                     }
                     rrow2["PTF GROUP DESCRIPTION"] = Utility.rowset.getString("PTF_GROUP_DESCRIPTION");
@@ -272,7 +273,7 @@ namespace IBMiMonitoringFacilityCheck
                         if (lst_ptfIBMVersion.Count > 0)
                         {
                             rrow2["PTF GROUP LEVEL AVAILABLE"] = Convert.ToInt32(p.level);
-                            string dateIBM = DateTime.ParseExact(p.date, "MM/dd/yyyy", null).ToString("yyyy-MM-dd");
+                            string dateIBM = DateTime.ParseExact(p.date, "MM/dd/yyyy", CultureInfo.InvariantCulture).ToString("yyyy-MM-dd");
                             rrow2["LAST UPDATED BY IBM"] = dateIBM;
                         }
                         rrow2["PTF GROUP DESCRIPTION"] = "";
