@@ -357,7 +357,7 @@ The user also needs this special authority on profile
         /// <summary>
         /// Runs a CL command with the current partition and login credentials over a new AS400
         /// object. Returns false when the command fails and shows its message list. An exception is
-        /// logged and shown, and ret keeps its last value. The services are disconnected in every
+        /// logged and shown, and also returns false. The services are disconnected in every
         /// case.
         /// </summary>
         public static bool launchAs400Command(String commandToLaunch)
@@ -398,6 +398,7 @@ The user also needs this special authority on profile
             }
             catch (Exception exc)
             {
+                ret = false;
                 showPopupOpenLogFile(new StackTrace().GetFrame(0).GetMethod().Name, exc);
             }
 
