@@ -695,7 +695,13 @@ namespace ServiceIBMiMFCheck
                     client.SslProtocols = SslProtocols.Tls | SslProtocols.Tls11 | SslProtocols.Tls12;
 
                 // SSL/TLS
-                if (IBMiMonitoringFacilityCheck.connTypeSaved.Equals("SSLTLS") || IBMiMonitoringFacilityCheck.connTypeSaved.Equals("STARTTLS"))
+                if (IBMiMonitoringFacilityCheck.connTypeSaved.Equals("SSLTLS"))
+                {
+
+                    client.Connect(IBMiMonitoringFacilityCheck.smtpServerSaved, Int32.Parse(IBMiMonitoringFacilityCheck.portSaved), SecureSocketOptions.SslOnConnect);
+
+                }
+                else if (IBMiMonitoringFacilityCheck.connTypeSaved.Equals("STARTTLS"))
                 {
 
                     client.Connect(IBMiMonitoringFacilityCheck.smtpServerSaved, Int32.Parse(IBMiMonitoringFacilityCheck.portSaved), SecureSocketOptions.StartTls);
