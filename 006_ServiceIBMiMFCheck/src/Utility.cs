@@ -122,7 +122,8 @@ namespace ServiceIBMiMFCheck
             }
             catch (Exception e)
             {
-                // On an exception launch keeps its current value, which may still be true.
+                // On an exception the command is reported as not launched.
+                launch = false;
                 LogWriter.writeLogMessage("", new StackTrace().GetFrame(0).GetMethod().Name, "INFO", "",
                     e, "");
             }
