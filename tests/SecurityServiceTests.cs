@@ -132,6 +132,14 @@ namespace Tests
                 Assert.Empty(SecurityMonitoring.listLparToCheckSecurity);
             }
             finally { GuiJobs.StandIn(string.Format(levels, "*JOBXXX", "*JOBDTA")); }
+            const string size = "update qsys2.journal_info set total_size_journal_receivers = {0} where journal_name = 'QAUDJRN' returning 1";
+            GuiJobs.StandIn(string.Format(size, 25000000)); // a 25 GB audit journal
+            try
+            {
+                Assert.Equal("25", AuditJournalCheckClass.checkAuditStatus("")[6]);
+                Assert.True(AuditJournalServiceCheck.isAuditJournalConfigured(Lpar, "", true, "DMY"));
+            }
+            finally { GuiJobs.StandIn(string.Format(size, 2500000)); }
             SecurityMonitoring.IBMiConnection.close();
         }
 

@@ -64,7 +64,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                     // GB is total_size_journal_receivers divided by 1000 twice, kept to three
                     // decimals. For example, 2500000 becomes 2.500.
                     query = @"select journal_name, journal_library, attached_journal_receiver_name, attached_journal_receiver_library,
-                    journal_state, number_journal_receivers, cast(cast(total_size_journal_receivers as decimal(10, 3)) / 1000 / 1000 as decimal(10, 3)) as GB
+                    journal_state, number_journal_receivers, cast(cast(total_size_journal_receivers as decimal(22, 3)) / 1000 / 1000 as decimal(10, 3)) as GB
                     from QSYS2#IASP#.JOURNAL_INFO
                     where journal_name = 'QAUDJRN'";
 
@@ -396,6 +396,11 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
             if (list1.Count == 0)
             {
                 LogWriter.writeLogMessage("Audit Journal not active", System.Reflection.MethodBase.GetCurrentMethod().Name, "INFO", "", null, currentLpar);
+            }
+            else if (list1.Count < 5)
+            {
+                // A shorter list is the single error entry returned by checkAuditStatus.
+                LogWriter.writeLogMessage(list1[0], System.Reflection.MethodBase.GetCurrentMethod().Name, "INFO", "", null, currentLpar);
             }
             else
             {
