@@ -502,6 +502,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                             {
                                                 if (tr0 != null)
                                                     tr0.Rollback();
+                                                eventsAccessProcessed = -1;
                                                 ExceptionManager.checkExceptionCaught(exDB, new StackTrace().GetFrame(0).GetMethod().Name, "", false, lpar, null, "");
                                             }
                                             // The command is disposed and the connection closed on
@@ -520,20 +521,26 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                             }
                                         }
                                         else
+                                        {
                                             LogWriter.writeLogMessage(journalCommand, new StackTrace().GetFrame(0).GetMethod().Name, "INFO", "GET LAST USER ACCESSES COMMAND FAILED", null, lpar);
+                                            eventsAccessProcessed = -1;
+                                        }
 
-                                        // The checkpoint always moves forward. With no rows,
-                                        // including when the journal command failed and no query
-                                        // ran, it becomes the partition's current time, so later
-                                        // runs start from there rather than from the old
-                                        // checkpoint.
-                                        if (eventsAccessProcessed == 0) tsUltimoEventoProc = timeStampManager.getDateTimeAS400(connection, lpar);
-                                        else tsUltimoEventoProc = eventFound.Last();
-                                        // newTimestampRecord is true only when no checkpoint
-                                        // existed, so the first run inserts the checkpoint row and
-                                        // later runs update it.
-                                        if (newTimestampRecord) timeStampManager.writeTimestampDB("UserAccess", "I", tsUltimoEventoProc, lpar);
-                                        else timeStampManager.writeTimestampDB("UserAccess", "U", tsUltimoEventoProc, lpar);
+                                        // The checkpoint moves forward only when the rows were read
+                                        // and stored. With no rows it becomes the partition's
+                                        // current time. When the journal command or the storing
+                                        // failed, the old checkpoint is kept so the next run reads
+                                        // the same range again.
+                                        if (eventsAccessProcessed >= 0)
+                                        {
+                                            if (eventsAccessProcessed == 0) tsUltimoEventoProc = timeStampManager.getDateTimeAS400(connection, lpar);
+                                            else tsUltimoEventoProc = eventFound.Last();
+                                            // newTimestampRecord is true only when no checkpoint
+                                            // existed, so the first run inserts the checkpoint row and
+                                            // later runs update it.
+                                            if (newTimestampRecord) timeStampManager.writeTimestampDB("UserAccess", "I", tsUltimoEventoProc, lpar);
+                                            else timeStampManager.writeTimestampDB("UserAccess", "U", tsUltimoEventoProc, lpar);
+                                        }
                                     }
                                     // The partition connection is closed even when the journal
                                     // command failed, but an exception before this point skips the
@@ -881,6 +888,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                             {
                                                 if (tr99 != null)
                                                     tr99.Rollback();
+                                                eventsAccessProcessed = -1;
                                                 ExceptionManager.checkExceptionCaught(exDB, new StackTrace().GetFrame(0).GetMethod().Name, "", false, "", null, "");
                                             }
                                             sqlCmd99.Dispose();
@@ -893,14 +901,20 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                             }
                                         }
                                         else
+                                        {
                                             LogWriter.writeLogMessage(journalCommand1, new StackTrace().GetFrame(0).GetMethod().Name, "INFO", "GET LAST USER SWAP ACCESSES COMMAND FAILED", null, lpar);
+                                            eventsAccessProcessed = -1;
+                                        }
 
-                                        if (eventsAccessProcessed == 0) tsUltimoEventoProc = timeStampManager.getDateTimeAS400(connection99, lpar);
-                                        else tsUltimoEventoProc = eventFound.Last();
-                                        // newTimestampRecord is true only when no checkpoint
-                                        // existed for this LPAR.
-                                        if (newTimestampRecord) timeStampManager.writeTimestampDB("UserAccessSwap", "I", tsUltimoEventoProc, lpar);
-                                        else timeStampManager.writeTimestampDB("UserAccessSwap", "U", tsUltimoEventoProc, lpar);
+                                        if (eventsAccessProcessed >= 0)
+                                        {
+                                            if (eventsAccessProcessed == 0) tsUltimoEventoProc = timeStampManager.getDateTimeAS400(connection99, lpar);
+                                            else tsUltimoEventoProc = eventFound.Last();
+                                            // newTimestampRecord is true only when no checkpoint
+                                            // existed for this LPAR.
+                                            if (newTimestampRecord) timeStampManager.writeTimestampDB("UserAccessSwap", "I", tsUltimoEventoProc, lpar);
+                                            else timeStampManager.writeTimestampDB("UserAccessSwap", "U", tsUltimoEventoProc, lpar);
+                                        }
                                     }
                                     if (connection99 != null) connection99.close();
                                 }
@@ -1128,6 +1142,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                             {
                                                 if (tr121 != null)
                                                     tr121.Rollback();
+                                                eventsAccessProcessed = -1;
                                                 ExceptionManager.checkExceptionCaught(exDB, new StackTrace().GetFrame(0).GetMethod().Name, "", false, "", null, "");
                                             }
                                             command121.Dispose();
@@ -1140,15 +1155,21 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                             }
                                         }
                                         else
+                                        {
                                             LogWriter.writeLogMessage(journalCommand, new StackTrace().GetFrame(0).GetMethod().Name, "INFO", "GET LAST FAILED ACCESSES COMMAND FAILED", null, lpar);
+                                            eventsAccessProcessed = -1;
+                                        }
 
-                                        if (eventsAccessProcessed == 0) tsUltimoEventoProc = timeStampManager.getDateTimeAS400(connection121, lpar);
-                                        else tsUltimoEventoProc = eventFound.Last();
-                                        // In this branch RemoveEmptyUsers is set only when no
-                                        // checkpoint existed, so it picks insert or update for the
-                                        // checkpoint row. It does not filter users here.
-                                        if (RemoveEmptyUsers) timeStampManager.writeTimestampDB("FailedLogon", "I", tsUltimoEventoProc, lpar);
-                                        else timeStampManager.writeTimestampDB("FailedLogon", "U", tsUltimoEventoProc, lpar);
+                                        if (eventsAccessProcessed >= 0)
+                                        {
+                                            if (eventsAccessProcessed == 0) tsUltimoEventoProc = timeStampManager.getDateTimeAS400(connection121, lpar);
+                                            else tsUltimoEventoProc = eventFound.Last();
+                                            // In this branch RemoveEmptyUsers is set only when no
+                                            // checkpoint existed, so it picks insert or update for the
+                                            // checkpoint row. It does not filter users here.
+                                            if (RemoveEmptyUsers) timeStampManager.writeTimestampDB("FailedLogon", "I", tsUltimoEventoProc, lpar);
+                                            else timeStampManager.writeTimestampDB("FailedLogon", "U", tsUltimoEventoProc, lpar);
+                                        }
                                     }
                                     if (connection121 != null) connection121.close();
                                 }
@@ -1362,6 +1383,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                             {
                                                 if (tr != null)
                                                     tr.Rollback();
+                                                eventsAccessProcessed = -1;
                                                 ExceptionManager.checkExceptionCaught(exDB, new StackTrace().GetFrame(0).GetMethod().Name, "", false, "", null, "");
                                             }
                                             command.Dispose();
@@ -1374,15 +1396,21 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                             }
                                         }
                                         else
+                                        {
                                             LogWriter.writeLogMessage(journalCommand, new StackTrace().GetFrame(0).GetMethod().Name, "INFO", "GET LAST FAILED NET SERVER ACCESSES COMMAND FAILED", null, lpar);
+                                            eventsAccessProcessed = -1;
+                                        }
 
-                                        if (eventsAccessProcessed == 0) tsUltimoEventoProc = timeStampManager.getDateTimeAS400(connection22, lpar);
-                                        else tsUltimoEventoProc = eventFound.Last();
-                                        // RemoveEmptyUsers is set here only when no stored
-                                        // checkpoint was found, so it chooses insert versus update
-                                        // for the checkpoint.
-                                        if (RemoveEmptyUsers) timeStampManager.writeTimestampDB("FailedLogonNetServer", "I", tsUltimoEventoProc, lpar);
-                                        else timeStampManager.writeTimestampDB("FailedLogonNetServer", "U", tsUltimoEventoProc, lpar);
+                                        if (eventsAccessProcessed >= 0)
+                                        {
+                                            if (eventsAccessProcessed == 0) tsUltimoEventoProc = timeStampManager.getDateTimeAS400(connection22, lpar);
+                                            else tsUltimoEventoProc = eventFound.Last();
+                                            // RemoveEmptyUsers is set here only when no stored
+                                            // checkpoint was found, so it chooses insert versus update
+                                            // for the checkpoint.
+                                            if (RemoveEmptyUsers) timeStampManager.writeTimestampDB("FailedLogonNetServer", "I", tsUltimoEventoProc, lpar);
+                                            else timeStampManager.writeTimestampDB("FailedLogonNetServer", "U", tsUltimoEventoProc, lpar);
+                                        }
                                     }
                                     if (connection22 != null) connection22.close();
                                 }
@@ -1591,6 +1619,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                             {
                                                 if (tr != null)
                                                     tr.Rollback();
+                                                eventsAccessProcessed = -1;
                                                 ExceptionManager.checkExceptionCaught(exDB, new StackTrace().GetFrame(0).GetMethod().Name, "", false, "", null, "");
                                             }
                                             command.Dispose();
@@ -1603,15 +1632,21 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                             }
                                         }
                                         else
+                                        {
                                             LogWriter.writeLogMessage(journalCommand, new StackTrace().GetFrame(0).GetMethod().Name, "INFO", "GET LAST FAILED NET SERVER ACCESSES COMMAND FAILED", null, lpar);
+                                            eventsAccessProcessed = -1;
+                                        }
 
-                                        if (eventsAccessProcessed == 0) tsUltimoEventoProc = timeStampManager.getDateTimeAS400(connection221, lpar);
-                                        else tsUltimoEventoProc = eventFound.Last();
-                                        // RemoveEmptyUsers is true only on the first run for this
-                                        // LPAR, so it selects insert versus update of the
-                                        // checkpoint.
-                                        if (RemoveEmptyUsers) timeStampManager.writeTimestampDB("SystemValuesChanges", "I", tsUltimoEventoProc, lpar);
-                                        else timeStampManager.writeTimestampDB("SystemValuesChanges", "U", tsUltimoEventoProc, lpar);
+                                        if (eventsAccessProcessed >= 0)
+                                        {
+                                            if (eventsAccessProcessed == 0) tsUltimoEventoProc = timeStampManager.getDateTimeAS400(connection221, lpar);
+                                            else tsUltimoEventoProc = eventFound.Last();
+                                            // RemoveEmptyUsers is true only on the first run for this
+                                            // LPAR, so it selects insert versus update of the
+                                            // checkpoint.
+                                            if (RemoveEmptyUsers) timeStampManager.writeTimestampDB("SystemValuesChanges", "I", tsUltimoEventoProc, lpar);
+                                            else timeStampManager.writeTimestampDB("SystemValuesChanges", "U", tsUltimoEventoProc, lpar);
+                                        }
                                     }
                                     if (connection221 != null) connection221.close();
                                 }
