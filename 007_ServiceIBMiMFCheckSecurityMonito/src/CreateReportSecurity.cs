@@ -52,10 +52,8 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                         // longer partition name also matches.
                         if (validLparList[i].Contains(fkLpar) && reportsList.Contains(eventType))
                         {
-                            if (reportType == 1)
-                                sevenDaysReport = true;
-                            if (reportType == 2)
-                                dailyReport = true;
+                            sevenDaysReport = reportType == 1;
+                            dailyReport = reportType == 2;
 
                             cloudFolder = splittedCurrentRport[6];
                             maxTimeToMonitoring = splittedCurrentRport[7];
@@ -77,8 +75,8 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                             }
                             today = "";
 
-                            // A daily schedule overrides the weekly one, and the weekly report
-                            // runs only on Monday.
+                            // Each schedule entry runs as its own type: a daily one every day,
+                            // a weekly one only on Monday.
                             if (sevenDaysReport && nowDayOfWeek.Equals("Monday"))
                                 today = "Seven Days";
                             if (dailyReport)
