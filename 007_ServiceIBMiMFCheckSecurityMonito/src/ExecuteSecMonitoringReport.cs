@@ -312,8 +312,8 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                     // page.
                     double ypos_filters = yrow1width * (loopL1 + 1) + 40.0;
 
-                    // These values are declared once outside the loop, so a column that a row does
-                    // not set keeps the value from an earlier row.
+                    // These values are declared once outside the loop and cleared at the start of
+                    // each row, so a column that a row does not set stays blank.
                     string filtertype = string.Empty;
                     string filteruser = "";
                     string filterjob = "";
@@ -323,9 +323,13 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                     while (reader.Read())
                     {
                         filtertype = reader.GetString(0);
+                        filteruser = "";
+                        filterjob = "";
+                        filterip = "";
+                        filternote = "";
                         // Each filter type reads only its own columns: IP uses var01, USERS uses
                         // var02, and JOB-IP-USERS uses var01 to var03. An empty string is shown as
-                        // <empty>, and a NULL leaves the old value.
+                        // <empty>, and a NULL leaves the value blank.
                         switch (filtertype)
                         {
                             case "IP":
@@ -583,7 +587,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                     {
                         /// Count number of pages in Events
                         numPageInEvents++;
-                        numrow = 0;
+                        numrow = 1;
 
                         // Gray top table a
                         page = document.AddPage();
@@ -625,7 +629,9 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                     {
                         /// Count number of pages in Events
                         numPageInEvents++;
-                        numrow = 0;
+                        numrow = 1;
+                        ypos = yrow2width * numrow;
+                        ypos0 = ypos - 2;
 
                         // Gray top table position
                         page = document.AddPage();
@@ -641,6 +647,22 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                         tf.DrawString("Profile", boldFont, XBrushes.White, new XRect(ytablea_ini + col1posb_ini + space_lpar + 10, ytablea_end, col2width, ytableb_ini), xsf);
                         tf.DrawString(label_programnamelib, boldFont, XBrushes.White, new XRect(ytablea_ini + col2posb_ini + 2 * space_lpar2 + 10, ytablea_end, col3width, ytableb_ini), xsf);
                         tf.DrawString(label_typeacrpq, boldFont, XBrushes.White, new XRect(ytablea_ini + col3posb_ini + 2 * space_lpar3, ytablea_end, col4width, ytableb_ini), xsf);
+
+                        // whitebrushbox at pos 0 and start write on page
+                        gfx.DrawRectangle(whiteBrushbox, ytablea_ini, ypos0 + ytablea_end, col1width, ymsg_tablea);
+                        tf.DrawString(datatype, boldFont, XBrushes.Black, new XRect(ytablea_ini + 8, ytablea_end + ypos, col1width - 5, ytableb_ini), xsf);
+
+                        // whitebrushbox at pos 1 and start write on page
+                        gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col1posb_ini + space_lpar, ypos0 + ytablea_end, col2width, ymsg_tablea);
+                        tf.DrawString(profile, boldFont, XBrushes.Black, new XRect(ytablea_ini + col1posb_ini + space_lpar + 5, ytablea_end + ypos, col2width - 5, ytableb_ini), xsf);
+
+                        // whitebrushbox at pos 2 and start write on page
+                        gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col2posb_ini + space_lpar2, ypos0 + ytablea_end, col3width, ymsg_tablea);
+                        tf.DrawString(programnamelib, boldFont, XBrushes.Black, new XRect(ytablea_ini + col2posb_ini + space_lpar2 + 10, ytablea_end + ypos, col3width - 5, ytableb_ini), xsf);
+
+                        // whitebrushbox at pos 3 and start write on page
+                        gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col3posb_ini + space_lpar3, ypos0 + ytablea_end, col4width, ymsg_tablea);
+                        tf.DrawString(typeacrpq, boldFont, XBrushes.Black, new XRect(ytablea_ini + col3posb_ini + space_lpar3 - 5, ytablea_end + ypos, col4width - 5, ytableb_ini), xsf);
                     }
                     else if (numrow < numrowpage)
                     {
