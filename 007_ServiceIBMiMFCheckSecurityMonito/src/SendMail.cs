@@ -99,7 +99,9 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                 if (SecurityMonitoring.connTypeSaved.Equals("SSLTLS"))
                     client.SslProtocols = SslProtocols.None;
 
-                if (SecurityMonitoring.connTypeSaved.Equals("SSLTLS") || SecurityMonitoring.connTypeSaved.Equals("STARTTLS"))
+                if (SecurityMonitoring.connTypeSaved.Equals("SSLTLS"))
+                    client.Connect(SecurityMonitoring.smtpServerSaved, int.Parse(SecurityMonitoring.portSaved), SecureSocketOptions.SslOnConnect);
+                else if (SecurityMonitoring.connTypeSaved.Equals("STARTTLS"))
                     client.Connect(SecurityMonitoring.smtpServerSaved, int.Parse(SecurityMonitoring.portSaved), SecureSocketOptions.StartTls);
                 else
                     client.Connect(SecurityMonitoring.smtpServerSaved, int.Parse(SecurityMonitoring.portSaved), SecureSocketOptions.None);
