@@ -99,6 +99,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
             }
             catch (Exception Ex)
             {
+                cmdResult = false;
                 LogWriter.writeLogMessage("", new StackTrace().GetFrame(0).GetMethod().Name, "INFO", "", Ex, "");
             }
 
@@ -157,26 +158,39 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                 facility: Facility.Local0, outputTemplate: "{Message}").CreateLogger();
 
                 if (syslogConf.udp_tcp == "UDP" && syslogConf.format == "RFC5424")
+                {
+                    log.Dispose();
                     log = new LoggerConfiguration()
                     .WriteTo.UdpSyslog(syslogConf.host, Convert.ToInt32(syslogConf.port), syslogConf.appName,
                         SyslogFormat.RFC5424, facility: (Facility)syslogConf.facilityNum, outputTemplate: syslogConf.outputTemplate).CreateLogger();
+                }
 
                 if (syslogConf.udp_tcp == "UDP" && syslogConf.format == "RFC3164")
+                {
+                log.Dispose();
                 log = new LoggerConfiguration()
                     .WriteTo.UdpSyslog(syslogConf.host, Convert.ToInt32(syslogConf.port), syslogConf.appName,
                         SyslogFormat.RFC3164, facility: (Facility)syslogConf.facilityNum, outputTemplate: syslogConf.outputTemplate).CreateLogger();
+                }
 
                 if (syslogConf.udp_tcp == "TCP" && syslogConf.format == "RFC5424")
+                {
+                log.Dispose();
                 log = new LoggerConfiguration()
                     .WriteTo.TcpSyslog(syslogConf.host, Convert.ToInt32(syslogConf.port), syslogConf.appName, FramingType.OCTET_COUNTING, SyslogFormat.RFC5424,
                     (Facility)syslogConf.facilityNum, false, outputTemplate: syslogConf.outputTemplate).CreateLogger();
+                }
 
                 if (syslogConf.udp_tcp == "TCP" && syslogConf.format == "RFC3164")
+                {
+                log.Dispose();
                 log = new LoggerConfiguration()
                     .WriteTo.TcpSyslog(syslogConf.host, Convert.ToInt32(syslogConf.port), syslogConf.appName, FramingType.OCTET_COUNTING, SyslogFormat.RFC3164,
                     (Facility)syslogConf.facilityNum, false, outputTemplate: syslogConf.outputTemplate).CreateLogger();
+                }
 
                 await WriteLogs(log, syslogConf.logEventLevel, msg);
+                log.Dispose();
             }
             catch (Exception ex)
             {
