@@ -1792,9 +1792,9 @@ The user also needs this special authority on profile
         }
         /// <summary>
         /// Restarts the alert service when it is installed and auto restart is enabled, or starts
-        /// it when it is stopped. WaitForStatus has no timeout, so this blocks until the state is
-        /// reached. The administrator hint is shown only for the server license and only when the
-        /// error has an inner exception.
+        /// it when it is stopped. A stop waits until the service has stopped; a start that has not
+        /// reached Running within 30 seconds ends in the catch below. The administrator hint is
+        /// shown only for the server license and only when the error has an inner exception.
         /// </summary>
         public static void startServiceIBMiCheckAlert(String serviceName)
         {
@@ -1807,12 +1807,12 @@ The user also needs this special authority on profile
                         serviceControllerAlarm.Stop();
                         serviceControllerAlarm.WaitForStatus(ServiceControllerStatus.Stopped);
                         serviceControllerAlarm.Start();
-                        serviceControllerAlarm.WaitForStatus(ServiceControllerStatus.Running);
+                        serviceControllerAlarm.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
                     }
                     else
                     {
                         serviceControllerAlarm.Start();
-                        serviceControllerAlarm.WaitForStatus(ServiceControllerStatus.Running);
+                        serviceControllerAlarm.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
                     }
 
                     formServer.isOffServiceCheck = false;
@@ -1846,12 +1846,12 @@ The user also needs this special authority on profile
                         serviceControllerSecurity.Stop();
                         serviceControllerSecurity.WaitForStatus(ServiceControllerStatus.Stopped);
                         serviceControllerSecurity.Start();
-                        serviceControllerSecurity.WaitForStatus(ServiceControllerStatus.Running);
+                        serviceControllerSecurity.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
                     }
                     else
                     {
                         serviceControllerSecurity.Start();
-                        serviceControllerSecurity.WaitForStatus(ServiceControllerStatus.Running);
+                        serviceControllerSecurity.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
                     }
 
                     formServer.isOffServiceSecurity = false;
