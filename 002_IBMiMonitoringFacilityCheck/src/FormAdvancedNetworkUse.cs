@@ -69,6 +69,7 @@ namespace IBMiMonitoringFacilityCheck
         private java.sql.ResultSet rowset;
 
         private String jobIdentifier;
+        private bool timeoutRetried = false;
 
         public static String commandJobKillConnection;
 
@@ -214,7 +215,11 @@ namespace IBMiMonitoringFacilityCheck
                 else if (exceptionDescription.Equals("connectiontimeout"))
                 {
                     FormAdvancedNetworkUse.connectionQueryAdvancedNetworkUse = null;
-                    FormAdvancedNetworkUse.connectionQueryAdvancedNetworkUse = Utility.connectJdbcAS400(MainFormUtils.dataSourceLogin, MainFormUtils.usernameLogin, MainFormUtils.passwordLogin, false, false);
+                    if (!timeoutRetried)
+                    {
+                        timeoutRetried = true;
+                        FormAdvancedNetworkUse.connectionQueryAdvancedNetworkUse = Utility.connectJdbcAS400(MainFormUtils.dataSourceLogin, MainFormUtils.usernameLogin, MainFormUtils.passwordLogin, false, false);
+                    }
 
                     if (FormAdvancedNetworkUse.connectionQueryAdvancedNetworkUse != null)
                     {

@@ -56,6 +56,7 @@ namespace IBMiMonitoringFacilityCheck
         /// shared connection is not touched.
         /// </summary>
         private AS400JDBCConnection systemInfoConnection = null;
+        private bool timeoutRetried = false;
 
         /// <summary>
         /// This runs every query on a fresh connection, then builds the whole report text in one
@@ -571,7 +572,11 @@ namespace IBMiMonitoringFacilityCheck
                     // On a timeout the form opens a new connection of its own and reruns the whole
                     // load, so every query and the text are rebuilt from scratch.
                     systemInfoConnection = null;
-                    systemInfoConnection = Utility.connectJdbcAS400(MainFormUtils.dataSourceLogin, MainFormUtils.usernameLogin, MainFormUtils.passwordLogin, false, false);
+                    if (!timeoutRetried)
+                    {
+                        timeoutRetried = true;
+                        systemInfoConnection = Utility.connectJdbcAS400(MainFormUtils.dataSourceLogin, MainFormUtils.usernameLogin, MainFormUtils.passwordLogin, false, false);
+                    }
                     // A null connection is taken as a failed reconnect and sends the user back to
                     // login instead of retrying.
                     if (!(systemInfoConnection is null))

@@ -13,6 +13,7 @@ namespace IBMiMonitoringFacilityCheck {
         public static AS400JDBCConnection connectionQueryViewSpool = null;
         public static String commandJobKillConnection;
         String jobIdentifier;
+        bool timeoutRetried = false;
         String jobNameSelected;
         String spooledFileNameSelected;
         String spooledFileNumberSelected;
@@ -167,12 +168,15 @@ namespace IBMiMonitoringFacilityCheck {
                 } else {
                     if (errorMessage.Equals("connectiontimeout")) {
                         connectionQueryViewSpool = null;
-                        connectionQueryViewSpool = Utility.connectJdbcAS400(MainFormUtils.dataSourceLogin, MainFormUtils.usernameLogin, MainFormUtils.passwordLogin, false, false);
+                        if (!timeoutRetried) {
+                            timeoutRetried = true;
+                            connectionQueryViewSpool = Utility.connectJdbcAS400(MainFormUtils.dataSourceLogin, MainFormUtils.usernameLogin, MainFormUtils.passwordLogin, false, false);
+                        }
                         if (connectionQueryViewSpool != null) {
                             jobIdentifier = connectionQueryViewSpool.getServerJobIdentifier();
                             commandJobKillConnection = Utility.setCommandKillJobConnection(jobIdentifier, commandJobKillConnection);
                             // Retries the query on the new connection. If the retried query also
-                            // times out, it comes back through this path and reconnects again.
+                            // times out, it is handled as a lost connection.
                             getViewSpoolData();
                         } else {
                             isConnectionException = true;
