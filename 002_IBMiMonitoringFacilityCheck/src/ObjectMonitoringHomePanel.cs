@@ -218,9 +218,9 @@ namespace IBMiMonitoringFacilityCheck
 
                 //INITIALIZE VARIABLES
 
-                String startHourDataCollect = "";
+                String partitionDataCollect = "";
                 String mailRecipient = "";
-                String startPowerDataCollect = "";
+                String startHourDataCollect = "";
 
                 int warPercGrowthObj = 0;
                 int critPercGrowthObj = 0;
@@ -234,7 +234,7 @@ namespace IBMiMonitoringFacilityCheck
                 while (Utility.formServer.sQLiteDataReader.Read())
                 {
                     ObjectMonitoringHomePanel.idObjMonitoringCurrentPartition = Utility.formServer.sQLiteDataReader.GetInt32(0).ToString();
-                    startHourDataCollect = Utility.formServer.sQLiteDataReader.GetString(1);
+                    partitionDataCollect = Utility.formServer.sQLiteDataReader.GetString(1);
                     warPercGrowthObj = Utility.formServer.sQLiteDataReader.GetInt32(2);
                     critPercGrowthObj = Utility.formServer.sQLiteDataReader.GetInt32(3);
                     warMbGrowthObj = Utility.formServer.sQLiteDataReader.GetInt32(4);
@@ -242,7 +242,7 @@ namespace IBMiMonitoringFacilityCheck
                     new_obj_check = Utility.formServer.sQLiteDataReader.GetInt32(6);
                     deleted_obj_check = Utility.formServer.sQLiteDataReader.GetInt32(7);
                     mailRecipient = Utility.formServer.sQLiteDataReader.GetString(8);
-                    startPowerDataCollect = Utility.formServer.sQLiteDataReader.GetString(9);
+                    startHourDataCollect = Utility.formServer.sQLiteDataReader.GetString(9);
                 }
 
                 // The reader, command and connection are released before the UI is filled, so the
@@ -253,14 +253,14 @@ namespace IBMiMonitoringFacilityCheck
 
                 //INITIALIZE CONFIGURATION DATA PANEL TO DEFAULT
 
-                if (startHourDataCollect.Equals(""))
+                if (partitionDataCollect.Equals(""))
                 {
                     Utility.formServer.objCheckAlarmConfigControlPanel.txtBoxStartHourDataCollect.Text = "06:00";
                     Utility.formServer.objCheckAlarmConfigControlPanel.txtBoxMailRecipient.Text = Utility.formServer.defaultMailTxtBoxMailList;
                 }
                 else
                 {
-                    Utility.formServer.objCheckAlarmConfigControlPanel.txtBoxStartHourDataCollect.Text = startPowerDataCollect;
+                    Utility.formServer.objCheckAlarmConfigControlPanel.txtBoxStartHourDataCollect.Text = startHourDataCollect;
 
                     // -9999 marks an unset threshold. The text box is left untouched rather than
                     // cleared. For example, a stored -9999 leaves the previous text in place,
