@@ -266,8 +266,8 @@ namespace IBMiMonitoringFacilityCheck
             this.comboBoxUserClass.Size = new System.Drawing.Size(197, 23);
             this.comboBoxUserClass.TabIndex = 288;
             this.comboBoxUserClass.ValueSeparator = ", ";
-            this.comboBoxUserClass.DropDown += new System.EventHandler(this.comboBoxSubsystemJobStatus_DropDown);
-            this.comboBoxUserClass.DropDownClosed += new System.EventHandler(this.comboBoxSubsystemJobStatus_DropDownClosed);
+            this.comboBoxUserClass.DropDown += new System.EventHandler(this.comboBoxUserClass_DropDown);
+            this.comboBoxUserClass.DropDownClosed += new System.EventHandler(this.comboBoxUserClass_DropDownClosed);
             // 
             // AdvancedProfilePanel
             // 

@@ -790,12 +790,12 @@ namespace IBMiMonitoringFacilityCheck
         {
         }
 
-        private void comboBoxSubsystemJobStatus_DropDown(object sender, EventArgs e)
+        private void comboBoxUserClass_DropDown(object sender, EventArgs e)
         {
             Utility.formMain.TopMost = true;
         }
 
-        private void comboBoxSubsystemJobStatus_DropDownClosed(object sender, EventArgs e)
+        private void comboBoxUserClass_DropDownClosed(object sender, EventArgs e)
         {
             Utility.formMain.TopMost = false;
         }

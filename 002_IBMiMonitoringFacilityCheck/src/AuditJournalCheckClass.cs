@@ -283,8 +283,8 @@ namespace IBMiMonitoringFacilityCheck
                     // If nothing is left once the *NONE tokens are removed, no audit levels are
                     // active. For example, "*AUDLVL2 *NONE" becomes "*AUDLVL2", but "*NONE" on its
                     // own becomes empty.
-                    string score = auditStructConfigStartUp.Replace("*NONE", "").Trim();
-                    if (score.Equals(""))
+                    string replaceResult = auditStructConfigStartUp.Replace("*NONE", "").Trim();
+                    if (replaceResult.Equals(""))
                     {
                         auditJournalConfig.Add("currCharNone");
                         return auditJournalConfig;

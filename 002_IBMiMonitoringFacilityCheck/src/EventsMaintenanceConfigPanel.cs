@@ -161,8 +161,8 @@ namespace IBMiMonitoringFacilityCheck
             {
                 // Every exception is caught here and the panel stays open. Only one classified as
                 // "connectionexception" sets the flag and closes the main form.
-                string exceptionPosition = ExceptionManager.checkExceptionCaught(exc, new StackTrace().GetFrame(0).GetMethod().Name, false);
-                if (exceptionPosition.Equals("connectionexception"))
+                string exceptionType = ExceptionManager.checkExceptionCaught(exc, new StackTrace().GetFrame(0).GetMethod().Name, false);
+                if (exceptionType.Equals("connectionexception"))
                 {
                     // The flag is set before Close, so it already reads true while the form
                     // closes.
@@ -274,8 +274,8 @@ namespace IBMiMonitoringFacilityCheck
 
             catch (Exception exc)
             {
-                string exceptionPosition = ExceptionManager.checkExceptionCaught(exc, new StackTrace().GetFrame(0).GetMethod().Name, false);
-                if (exceptionPosition.Equals("connectionexception"))
+                string exceptionType = ExceptionManager.checkExceptionCaught(exc, new StackTrace().GetFrame(0).GetMethod().Name, false);
+                if (exceptionType.Equals("connectionexception"))
                 {
                     Utility.formServer.isConnectionException = true;
                     Utility.formServer.Close();
@@ -386,8 +386,8 @@ namespace IBMiMonitoringFacilityCheck
 
             catch (Exception exc)
             {
-                string exceptionPosition = ExceptionManager.checkExceptionCaught(exc, new StackTrace().GetFrame(0).GetMethod().Name, false);
-                if (exceptionPosition.Equals("connectionexception"))
+                string exceptionType = ExceptionManager.checkExceptionCaught(exc, new StackTrace().GetFrame(0).GetMethod().Name, false);
+                if (exceptionType.Equals("connectionexception"))
                 {
                     Utility.formServer.isConnectionException = true;
                     Utility.formServer.Close();
@@ -483,8 +483,8 @@ namespace IBMiMonitoringFacilityCheck
 
             catch (Exception exc)
             {
-                string exceptionPosition = ExceptionManager.checkExceptionCaught(exc, new StackTrace().GetFrame(0).GetMethod().Name, false);
-                if (exceptionPosition.Equals("connectionexception"))
+                string exceptionType = ExceptionManager.checkExceptionCaught(exc, new StackTrace().GetFrame(0).GetMethod().Name, false);
+                if (exceptionType.Equals("connectionexception"))
                 {
                     Utility.formServer.isConnectionException = true;
                     Utility.formServer.Close();

@@ -159,7 +159,7 @@ namespace IBMiMonitoringFacilityCheck
                             contents = contents.Replace("h4 id=\"textAuditState\"", "h4 id =\"textAuditState\" style=\"color:green;text-align:left;font-style:italic\"");
 
                             //Audit Journal Configuration
-                            string dateBacktoString = "";
+                            string auditConfigHtml = "";
                             // This is the fragment for the journal configuration block. Each audit
                             // category has its own placeholder, and a flag below fills it with a
                             // success or critical icon.
@@ -170,7 +170,7 @@ namespace IBMiMonitoringFacilityCheck
                                                             "                                <h4 style ='text-align:left;display:inline-block'>System values and user profile changes registration:</h4> #isactivesysval#";
 
                             // isGood records that the fragment has already been appended to
-                            // dateBacktoString. Later categories then edit that appended copy
+                            // auditConfigHtml. Later categories then edit that appended copy
                             // instead of appending again.
                             bool isGood = false;
                             // isErrors is set when any category is missing, and it drives the red
@@ -184,9 +184,9 @@ namespace IBMiMonitoringFacilityCheck
                             // configured.
                             if (resultAuditConfig.Count == 0)
                             {
-                                dateBacktoString = dateBacktoString +
+                                auditConfigHtml = auditConfigHtml +
                                                         "<h4 style=\"color:red;text-align:left;font-style:italic\"> Audit Journal not configured!<br/>System Value QAUDCTL not correctly configured&nbsp;<img src=" + Utility.imgCriticalConverted + " border=0></h4>";
-                                contents = contents.Replace("#auditjournalconfiguration#", dateBacktoString);
+                                contents = contents.Replace("#auditjournalconfiguration#", auditConfigHtml);
                             }
                             else
                             {
@@ -213,34 +213,34 @@ namespace IBMiMonitoringFacilityCheck
                                     // configured" message is shown.
                                     if (resultAuditConfig[0].Contains("charValNull"))
                                     {
-                                        dateBacktoString = dateBacktoString + "<h4 style=\"color:red;text-align:left;font-style:italic\"> Audit Journal not configured!<br/>System Value QAUDCTL not correctly configured&nbsp;<img src=" + Utility.imgCriticalConverted + " border=0></h4>";
-                                        contents = contents.Replace("#auditjournalconfiguration#", dateBacktoString);
+                                        auditConfigHtml = auditConfigHtml + "<h4 style=\"color:red;text-align:left;font-style:italic\"> Audit Journal not configured!<br/>System Value QAUDCTL not correctly configured&nbsp;<img src=" + Utility.imgCriticalConverted + " border=0></h4>";
+                                        contents = contents.Replace("#auditjournalconfiguration#", auditConfigHtml);
                                     }
                                     else if (resultAuditConfig[0].Contains("notObjaud"))
                                     {
-                                        dateBacktoString = dateBacktoString + "<h4 style=\"color:red;text-align:left;font-style:italic\"> Audit Journal not configured!<br/>System Value QAUDCTL not complete. No objects audit&nbsp;<img src=" + Utility.imgCriticalConverted + " border=0></h4>";
-                                        contents = contents.Replace("#auditjournalconfiguration#", dateBacktoString);
+                                        auditConfigHtml = auditConfigHtml + "<h4 style=\"color:red;text-align:left;font-style:italic\"> Audit Journal not configured!<br/>System Value QAUDCTL not complete. No objects audit&nbsp;<img src=" + Utility.imgCriticalConverted + " border=0></h4>";
+                                        contents = contents.Replace("#auditjournalconfiguration#", auditConfigHtml);
                                     }
                                     else
                                     {
                                         if (resultAuditConfig.Count == 0)
                                         {
-                                            dateBacktoString = dateBacktoString + "<h4 style=\"color:red;text-align:left;font-style:italic\"> Audit Journal not configured!<br/>System Values QAUDLVL and QAUDLVL2 not configured&nbsp;<img src=" + Utility.imgCriticalConverted + " border=0></h4>";
-                                            contents = contents.Replace("#auditjournalconfiguration#", dateBacktoString);
+                                            auditConfigHtml = auditConfigHtml + "<h4 style=\"color:red;text-align:left;font-style:italic\"> Audit Journal not configured!<br/>System Values QAUDLVL and QAUDLVL2 not configured&nbsp;<img src=" + Utility.imgCriticalConverted + " border=0></h4>";
+                                            contents = contents.Replace("#auditjournalconfiguration#", auditConfigHtml);
                                         }
                                         else
                                         {
                                             if (resultAuditConfig[0].Contains("currCharNone"))
                                             {
-                                                dateBacktoString = dateBacktoString + "<h4 style=\"color:red;text-align:left;font-style:italic\"> Audit Journal not configured!<br/>System Values QAUDLVL and QAUDLVL2 not configured&nbsp;<img src=" + Utility.imgCriticalConverted + " border=0></h4>";
-                                                contents = contents.Replace("#auditjournalconfiguration#", dateBacktoString);
+                                                auditConfigHtml = auditConfigHtml + "<h4 style=\"color:red;text-align:left;font-style:italic\"> Audit Journal not configured!<br/>System Values QAUDLVL and QAUDLVL2 not configured&nbsp;<img src=" + Utility.imgCriticalConverted + " border=0></h4>";
+                                                contents = contents.Replace("#auditjournalconfiguration#", auditConfigHtml);
                                             }
                                             else
                                             {
                                                 if (resultAuditConfig[0].Contains("currCharNone"))
                                                 {
-                                                    dateBacktoString = dateBacktoString + "<h4 style=\"color:red;text-align:left;font-style:italic\"> Audit Journal not configured!<br/>System Values QAUDLVL and QAUDLVL2 not configured&nbsp;<img src=" + Utility.imgCriticalConverted + " border=0></h4>";
-                                                    contents = contents.Replace("#auditjournalconfiguration#", dateBacktoString);
+                                                    auditConfigHtml = auditConfigHtml + "<h4 style=\"color:red;text-align:left;font-style:italic\"> Audit Journal not configured!<br/>System Values QAUDLVL and QAUDLVL2 not configured&nbsp;<img src=" + Utility.imgCriticalConverted + " border=0></h4>";
+                                                    contents = contents.Replace("#auditjournalconfiguration#", auditConfigHtml);
                                                 }
                                                 // List.Contains compares whole elements exactly,
                                                 // unlike the substring test on the first element
@@ -250,11 +250,11 @@ namespace IBMiMonitoringFacilityCheck
                                                 {
                                                     if (!isGood)
                                                     {
-                                                        dateBacktoString += Qaud1Entpty.Replace("#isactivebatch#", "<img src=" + Utility.imgCriticalConverted + " border=0>");
+                                                        auditConfigHtml += Qaud1Entpty.Replace("#isactivebatch#", "<img src=" + Utility.imgCriticalConverted + " border=0>");
                                                         isGood = true;
                                                     }
                                                     else
-                                                        dateBacktoString = Qaud1Entpty.Replace("#isactivebatch#", "<img src=" + Utility.imgCriticalConverted + " border=0>");
+                                                        auditConfigHtml = Qaud1Entpty.Replace("#isactivebatch#", "<img src=" + Utility.imgCriticalConverted + " border=0>");
 
                                                     isErrors = true;
                                                 }
@@ -267,11 +267,11 @@ namespace IBMiMonitoringFacilityCheck
                                                     {
                                                         if (!isGood)
                                                         {
-                                                            dateBacktoString += Qaud1Entpty.Replace("#isactivebatch#", "<img src=" + Utility.imgSuccessConverted + " border=0>");
+                                                            auditConfigHtml += Qaud1Entpty.Replace("#isactivebatch#", "<img src=" + Utility.imgSuccessConverted + " border=0>");
                                                             isGood = true;
                                                         }
                                                         else
-                                                            dateBacktoString = Qaud1Entpty.Replace("#isactivebatch#", "<img src=" + Utility.imgSuccessConverted + " border=0>");
+                                                            auditConfigHtml = Qaud1Entpty.Replace("#isactivebatch#", "<img src=" + Utility.imgSuccessConverted + " border=0>");
 
                                                     }
                                                 }
@@ -282,11 +282,11 @@ namespace IBMiMonitoringFacilityCheck
                                                 {
                                                     if (!isGood)
                                                     {
-                                                        dateBacktoString += Qaud1Entpty.Replace("#isactivewrongpwd#", "<img src=" + Utility.imgCriticalConverted + " border=0>");
+                                                        auditConfigHtml += Qaud1Entpty.Replace("#isactivewrongpwd#", "<img src=" + Utility.imgCriticalConverted + " border=0>");
                                                         isGood = true;
                                                     }
                                                     else
-                                                        dateBacktoString = dateBacktoString.Replace("#isactivewrongpwd#", "<img src=" + Utility.imgCriticalConverted + " border=0>");
+                                                        auditConfigHtml = auditConfigHtml.Replace("#isactivewrongpwd#", "<img src=" + Utility.imgCriticalConverted + " border=0>");
 
                                                     isErrors = true;
                                                 }
@@ -296,11 +296,11 @@ namespace IBMiMonitoringFacilityCheck
                                                     {
                                                         if (!isGood)
                                                         {
-                                                            dateBacktoString += Qaud1Entpty.Replace("#isactivewrongpwd#", "<img src=" + Utility.imgSuccessConverted + " border=0>");
+                                                            auditConfigHtml += Qaud1Entpty.Replace("#isactivewrongpwd#", "<img src=" + Utility.imgSuccessConverted + " border=0>");
                                                             isGood = true;
                                                         }
                                                         else
-                                                            dateBacktoString = dateBacktoString.Replace("#isactivewrongpwd#", "<img src=" + Utility.imgSuccessConverted + " border=0>");
+                                                            auditConfigHtml = auditConfigHtml.Replace("#isactivewrongpwd#", "<img src=" + Utility.imgSuccessConverted + " border=0>");
 
                                                     }
                                                 }
@@ -310,11 +310,11 @@ namespace IBMiMonitoringFacilityCheck
                                                 {
                                                     if (!isGood)
                                                     {
-                                                        dateBacktoString += Qaud1Entpty.Replace("#isactivebswap#", "<img src=" + Utility.imgCriticalConverted + " border=0>");
+                                                        auditConfigHtml += Qaud1Entpty.Replace("#isactivebswap#", "<img src=" + Utility.imgCriticalConverted + " border=0>");
                                                         isGood = true;
                                                     }
                                                     else
-                                                        dateBacktoString = dateBacktoString.Replace("#isactiveswap#", "<img src=" + Utility.imgCriticalConverted + " border=0>");
+                                                        auditConfigHtml = auditConfigHtml.Replace("#isactiveswap#", "<img src=" + Utility.imgCriticalConverted + " border=0>");
 
                                                     isErrors = true;
                                                 }
@@ -324,11 +324,11 @@ namespace IBMiMonitoringFacilityCheck
                                                     {
                                                         if (!isGood)
                                                         {
-                                                            dateBacktoString += Qaud1Entpty.Replace("#isactivebswap#", "<img src=" + Utility.imgSuccessConverted + " border=0>");
+                                                            auditConfigHtml += Qaud1Entpty.Replace("#isactivebswap#", "<img src=" + Utility.imgSuccessConverted + " border=0>");
                                                             isGood = true;
                                                         }
                                                         else
-                                                            dateBacktoString = dateBacktoString.Replace("#isactiveswap#", "<img src=" + Utility.imgSuccessConverted + " border=0>");
+                                                            auditConfigHtml = auditConfigHtml.Replace("#isactiveswap#", "<img src=" + Utility.imgSuccessConverted + " border=0>");
 
                                                     }
                                                 }
@@ -338,11 +338,11 @@ namespace IBMiMonitoringFacilityCheck
                                                 {
                                                     if (!isGood)
                                                     {
-                                                        dateBacktoString += Qaud1Entpty.Replace("#isactivesysval#", "<img src=" + Utility.imgCriticalConverted + " border=0>");
+                                                        auditConfigHtml += Qaud1Entpty.Replace("#isactivesysval#", "<img src=" + Utility.imgCriticalConverted + " border=0>");
                                                         isGood = true;
                                                     }
                                                     else
-                                                        dateBacktoString = dateBacktoString.Replace("#isactivesysval#", "<img src=" + Utility.imgCriticalConverted + " border=0>");
+                                                        auditConfigHtml = auditConfigHtml.Replace("#isactivesysval#", "<img src=" + Utility.imgCriticalConverted + " border=0>");
 
                                                     isErrors = true;
                                                 }
@@ -352,11 +352,11 @@ namespace IBMiMonitoringFacilityCheck
                                                     {
                                                         if (!isGood)
                                                         {
-                                                            dateBacktoString += Qaud1Entpty.Replace("#isactivesysval#", "<img src=" + Utility.imgSuccessConverted + " border=0>");
+                                                            auditConfigHtml += Qaud1Entpty.Replace("#isactivesysval#", "<img src=" + Utility.imgSuccessConverted + " border=0>");
                                                             isGood = true;
                                                         }
                                                         else
-                                                            dateBacktoString = dateBacktoString.Replace("#isactivesysval#", "<img src=" + Utility.imgSuccessConverted + " border=0>");
+                                                            auditConfigHtml = auditConfigHtml.Replace("#isactivesysval#", "<img src=" + Utility.imgSuccessConverted + " border=0>");
                                                     }
                                                 }
 
@@ -365,7 +365,7 @@ namespace IBMiMonitoringFacilityCheck
                                                 // fragment.
                                                 if (resultAuditConfig.Contains("allconfigured"))
                                                 {
-                                                    dateBacktoString += Qaud1Entpty.Replace("#isactivebatch#", "<img src=" + Utility.imgSuccessConverted + " border=0>")
+                                                    auditConfigHtml += Qaud1Entpty.Replace("#isactivebatch#", "<img src=" + Utility.imgSuccessConverted + " border=0>")
                                                                                     .Replace("#colorInteractive#", "green")
                                                                                     .Replace("#isactivewrongpwd#", "<img src=" + Utility.imgSuccessConverted + " border=0>")
                                                                                     .Replace("#colorWrong#", "green")
@@ -379,12 +379,12 @@ namespace IBMiMonitoringFacilityCheck
                                                 // One missing category is enough to turn the summary
                                                 // line red with a critical icon.
                                                 if (isErrors)
-                                                    dateBacktoString = dateBacktoString.Replace("#isallconfigured#", "Some basic configurations are missing!&nbsp;<img src=" + Utility.imgCriticalConverted + " border=0>")
+                                                    auditConfigHtml = auditConfigHtml.Replace("#isallconfigured#", "Some basic configurations are missing!&nbsp;<img src=" + Utility.imgCriticalConverted + " border=0>")
                                                                                     .Replace("#colorAllConfigured#", "red");
 
                                                 // The placeholder is consumed here only on this
                                                 // path. The earlier branches consume it themselves.
-                                                contents = contents.Replace("#auditjournalconfiguration#", dateBacktoString);
+                                                contents = contents.Replace("#auditjournalconfiguration#", auditConfigHtml);
                                             }
                                         }
                                     }
@@ -770,79 +770,79 @@ namespace IBMiMonitoringFacilityCheck
                 while (Utility.rowset.next())
                 {
                     string valueSuggested = "";
-                    string valueCurr = "";
-                    // A null name leaves valueCurr empty, and then no suggested value matches.
+                    string systemValueName = "";
+                    // A null name leaves systemValueName empty, and then no suggested value matches.
                     if (Utility.rowset.getString("SYSTEM_VALUE_NAME") != null)
-                        valueCurr = Utility.rowset.getString("SYSTEM_VALUE_NAME").Trim();
+                        systemValueName = Utility.rowset.getString("SYSTEM_VALUE_NAME").Trim();
 
                     // For SQL NULL, JDBC getInt returns 0, so the numeric value serves only as a
                     // fallback. A non-null character value takes precedence.
-                    string valueTobeluCurr2 = Utility.rowset.getInt("CURRENT_NUMERIC_VALUE").ToString();
+                    string currentValue = Utility.rowset.getInt("CURRENT_NUMERIC_VALUE").ToString();
                     if (Utility.rowset.getString("CURRENT_CHARACTER_VALUE") != null)
-                        valueTobeluCurr2 = Utility.rowset.getString("CURRENT_CHARACTER_VALUE").Trim();
+                        currentValue = Utility.rowset.getString("CURRENT_CHARACTER_VALUE").Trim();
 
 
                     newTable = newTable + "<tr>";
-                    newTable = newTable + "<td style='width:auto'>" + valueCurr + "</td>"; 
-                    newTable = newTable + "<td style='width:auto'>" + valueTobeluCurr2 + "</td>";
+                    newTable = newTable + "<td style='width:auto'>" + systemValueName + "</td>"; 
+                    newTable = newTable + "<td style='width:auto'>" + currentValue + "</td>";
 
                     // Each name maps to a fixed suggested value. Names not listed get an empty
                     // suggestion cell.
-                    if (valueCurr == "QALWOBJRST") { valueSuggested = "*NONE"; }
-                    if (valueCurr == "QALWUSRDMN") { valueSuggested = "QTEMP"; }
-                    if (valueCurr == "QATNPGM") { valueSuggested = "*NONE"; }
-                    if (valueCurr == "QAUDCTL") { valueSuggested = "*AUDLVL *OBJAUD *NOQTEMP"; }
-                    if (valueCurr == "QAUDENDACN") { valueSuggested = "*NOTIFY"; }
-                    if (valueCurr == "QAUDFRCLVL") { valueSuggested = "*SYS"; }
-                    if (valueCurr == "QAUDLVL") { valueSuggested = "*AUDLVL2"; }
-                    if (valueCurr == "QAUDLVL2") { valueSuggested = "*AUTFAIL *CREATE *DELETE *SAVRST *SECURITY"; }
-                    if (valueCurr == "QAUTOCFG") { valueSuggested = "0"; }
-                    if (valueCurr == "QAUTORMT") { valueSuggested = "0"; }
-                    if (valueCurr == "QAUTOVRT") { valueSuggested = "0"; }
-                    if (valueCurr == "QCMNRCYLMT") { valueSuggested = "0 0"; }
-                    if (valueCurr == "QCRTAUT") { valueSuggested = "Control at library level"; }
-                    if (valueCurr == "QCRTOBJAUD") { valueSuggested = "Control at library level"; }
-                    if (valueCurr == "QDEVRCYACN") { valueSuggested = "*DSCMSG"; }
-                    if (valueCurr == "QDSCJOBITV") { valueSuggested = "120"; }
-                    if (valueCurr == "QDSPSGNINF") { valueSuggested = "1"; }
-                    if (valueCurr == "QINACTITV") { valueSuggested = "60"; }
-                    if (valueCurr == "QINACTMSGQ") { valueSuggested = "*ENDJOB"; }
-                    if (valueCurr == "QLMTDEVSSN") { valueSuggested = "1"; }
-                    if (valueCurr == "QLMTSECOFR") { valueSuggested = "1"; }
-                    if (valueCurr == "QMAXSGNACN") { valueSuggested = "3"; }
-                    if (valueCurr == "QMAXSIGN") { valueSuggested = "3"; }
-                    if (valueCurr == "QPWDCHGBLK") { valueSuggested = "3"; }
-                    if (valueCurr == "QPWDEXPITV") { valueSuggested = "60"; }
-                    if (valueCurr == "QPWDEXPWRN") { valueSuggested = "14"; }
-                    if (valueCurr == "QPWDLMTAJC") { valueSuggested = "1"; }
-                    if (valueCurr == "QPWDLMTCHR") { valueSuggested = "AEIOU@$#"; }
-                    if (valueCurr == "QPWDLMTREP") { valueSuggested = "1"; }
-                    if (valueCurr == "QPWDLVL") { valueSuggested = ""; }
-                    if (valueCurr == "QPWDMAXLEN") { valueSuggested = "8"; }
-                    if (valueCurr == "QPWDMINLEN") { valueSuggested = "7"; }
-                    if (valueCurr == "QPWDPOSDIF") { valueSuggested = "1"; }
-                    if (valueCurr == "QPWDRQDDGT") { valueSuggested = "1"; }
-                    if (valueCurr == "QPWDRQDDIF") { valueSuggested = "1"; }
+                    if (systemValueName == "QALWOBJRST") { valueSuggested = "*NONE"; }
+                    if (systemValueName == "QALWUSRDMN") { valueSuggested = "QTEMP"; }
+                    if (systemValueName == "QATNPGM") { valueSuggested = "*NONE"; }
+                    if (systemValueName == "QAUDCTL") { valueSuggested = "*AUDLVL *OBJAUD *NOQTEMP"; }
+                    if (systemValueName == "QAUDENDACN") { valueSuggested = "*NOTIFY"; }
+                    if (systemValueName == "QAUDFRCLVL") { valueSuggested = "*SYS"; }
+                    if (systemValueName == "QAUDLVL") { valueSuggested = "*AUDLVL2"; }
+                    if (systemValueName == "QAUDLVL2") { valueSuggested = "*AUTFAIL *CREATE *DELETE *SAVRST *SECURITY"; }
+                    if (systemValueName == "QAUTOCFG") { valueSuggested = "0"; }
+                    if (systemValueName == "QAUTORMT") { valueSuggested = "0"; }
+                    if (systemValueName == "QAUTOVRT") { valueSuggested = "0"; }
+                    if (systemValueName == "QCMNRCYLMT") { valueSuggested = "0 0"; }
+                    if (systemValueName == "QCRTAUT") { valueSuggested = "Control at library level"; }
+                    if (systemValueName == "QCRTOBJAUD") { valueSuggested = "Control at library level"; }
+                    if (systemValueName == "QDEVRCYACN") { valueSuggested = "*DSCMSG"; }
+                    if (systemValueName == "QDSCJOBITV") { valueSuggested = "120"; }
+                    if (systemValueName == "QDSPSGNINF") { valueSuggested = "1"; }
+                    if (systemValueName == "QINACTITV") { valueSuggested = "60"; }
+                    if (systemValueName == "QINACTMSGQ") { valueSuggested = "*ENDJOB"; }
+                    if (systemValueName == "QLMTDEVSSN") { valueSuggested = "1"; }
+                    if (systemValueName == "QLMTSECOFR") { valueSuggested = "1"; }
+                    if (systemValueName == "QMAXSGNACN") { valueSuggested = "3"; }
+                    if (systemValueName == "QMAXSIGN") { valueSuggested = "3"; }
+                    if (systemValueName == "QPWDCHGBLK") { valueSuggested = "3"; }
+                    if (systemValueName == "QPWDEXPITV") { valueSuggested = "60"; }
+                    if (systemValueName == "QPWDEXPWRN") { valueSuggested = "14"; }
+                    if (systemValueName == "QPWDLMTAJC") { valueSuggested = "1"; }
+                    if (systemValueName == "QPWDLMTCHR") { valueSuggested = "AEIOU@$#"; }
+                    if (systemValueName == "QPWDLMTREP") { valueSuggested = "1"; }
+                    if (systemValueName == "QPWDLVL") { valueSuggested = ""; }
+                    if (systemValueName == "QPWDMAXLEN") { valueSuggested = "8"; }
+                    if (systemValueName == "QPWDMINLEN") { valueSuggested = "7"; }
+                    if (systemValueName == "QPWDPOSDIF") { valueSuggested = "1"; }
+                    if (systemValueName == "QPWDRQDDGT") { valueSuggested = "1"; }
+                    if (systemValueName == "QPWDRQDDIF") { valueSuggested = "1"; }
                     // The line break and indentation inside this string are emitted into the HTML
                     // cell as they are.
-                    if (valueCurr == "QPWDRULES") { valueSuggested = "*CHRLMTAJC *DGTLMTAJC *DGTLMTFST *DGTLMTLST *DGTMIN1 *LMTPRFNAME *LMTSAMPOS *MAXLEN10 \r\n" +
+                    if (systemValueName == "QPWDRULES") { valueSuggested = "*CHRLMTAJC *DGTLMTAJC *DGTLMTFST *DGTLMTLST *DGTMIN1 *LMTPRFNAME *LMTSAMPOS *MAXLEN10 \r\n" +
                                                                                             "                              *MINLEN7 *SPCCHRLMTAJC *SPCCHRLMTFST *SPCCHRLMTLST"; }
-                    if (valueCurr == "QPWDVLDPGM") { valueSuggested = "*NONE"; }
-                    if (valueCurr == "QRETSVRSEC") { valueSuggested = "1"; }
-                    if (valueCurr == "QRMTIPL") { valueSuggested = "0"; }
-                    if (valueCurr == "QRMTSIGN") { valueSuggested = "*FRCSIGNON"; }
-                    if (valueCurr == "QRMTSRVATR") { valueSuggested = "0"; }
-                    if (valueCurr == "QSCANFS") { valueSuggested = "*ROOTOPNUD"; }
-                    if (valueCurr == "QSCANFSCTL") { valueSuggested = "*ERRFAIL *NOWRTUPG"; }
-                    if (valueCurr == "QSECURITY") { valueSuggested = "50"; }
-                    if (valueCurr == "QSHRMEMCTL") { valueSuggested = "0"; }
-                    if (valueCurr == "QSRVDMP") { valueSuggested = "*NONE"; }
-                    if (valueCurr == "QUSEADPAUT") { valueSuggested = "CRTAUTL AUTL(QUSEADPAUT) AUT(*EXCLUDE) CHGOBJOWN OBJ(QUSEADPAUT) OBJTYPE(*AUTL) NEWOWN(QSYS)\r\n" +
+                    if (systemValueName == "QPWDVLDPGM") { valueSuggested = "*NONE"; }
+                    if (systemValueName == "QRETSVRSEC") { valueSuggested = "1"; }
+                    if (systemValueName == "QRMTIPL") { valueSuggested = "0"; }
+                    if (systemValueName == "QRMTSIGN") { valueSuggested = "*FRCSIGNON"; }
+                    if (systemValueName == "QRMTSRVATR") { valueSuggested = "0"; }
+                    if (systemValueName == "QSCANFS") { valueSuggested = "*ROOTOPNUD"; }
+                    if (systemValueName == "QSCANFSCTL") { valueSuggested = "*ERRFAIL *NOWRTUPG"; }
+                    if (systemValueName == "QSECURITY") { valueSuggested = "50"; }
+                    if (systemValueName == "QSHRMEMCTL") { valueSuggested = "0"; }
+                    if (systemValueName == "QSRVDMP") { valueSuggested = "*NONE"; }
+                    if (systemValueName == "QUSEADPAUT") { valueSuggested = "CRTAUTL AUTL(QUSEADPAUT) AUT(*EXCLUDE) CHGOBJOWN OBJ(QUSEADPAUT) OBJTYPE(*AUTL) NEWOWN(QSYS)\r\n" +
                                                                       "                                  CHGSYSVAL SYSVAL(QUSEADPAUT) VALUE(QUSEADPAUT)"; }
-                    if (valueCurr == "QVFYOBJRST") { valueSuggested = "3"; }
-                    if (valueCurr == "DDMACC") { valueSuggested = "*REJECT"; }
-                    if (valueCurr == "JOBACN") { valueSuggested = "*REJECT"; }
-                    if (valueCurr == "PCSACC") { valueSuggested = "*REJECT"; }
+                    if (systemValueName == "QVFYOBJRST") { valueSuggested = "3"; }
+                    if (systemValueName == "DDMACC") { valueSuggested = "*REJECT"; }
+                    if (systemValueName == "JOBACN") { valueSuggested = "*REJECT"; }
+                    if (systemValueName == "PCSACC") { valueSuggested = "*REJECT"; }
 
                     // This closes the row started above with the name and current value cells.
                     newTable = newTable + "<td style='width:auto'>" + valueSuggested + "</td></tr>";

@@ -323,8 +323,8 @@ namespace IBMiMonitoringFacilityCheck
             // tooltip.
             if (e.RowIndex == -1 && e.ColumnIndex >= 0)
             {
-                string columnName = dataGridFilesFields.Columns[e.ColumnIndex].HeaderCell.ToolTipText;
-                if (!columnName.Equals(""))
+                string toolTipHeaderOnCell = dataGridFilesFields.Columns[e.ColumnIndex].HeaderCell.ToolTipText;
+                if (!toolTipHeaderOnCell.Equals(""))
                 {
                     MainFormUtils.tooltipHeaderColumn = new ToolTip();
                     // The tooltip stays up about 32 seconds, long enough to read long column
@@ -332,7 +332,7 @@ namespace IBMiMonitoringFacilityCheck
                     MainFormUtils.tooltipHeaderColumn.AutoPopDelay = 32000;
                     // Cell tooltips are turned off so they do not compete with the header tooltip.
                     dataGridFilesFields.ShowCellToolTips = false;
-                    MainFormUtils.tooltipHeaderColumn.SetToolTip(dataGridFilesFields, columnName);
+                    MainFormUtils.tooltipHeaderColumn.SetToolTip(dataGridFilesFields, toolTipHeaderOnCell);
                 }
             }
         }

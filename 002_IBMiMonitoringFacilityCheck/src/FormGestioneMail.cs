@@ -417,13 +417,13 @@ namespace IBMiMonitoringFacilityCheck
                 if (user != "" && password != "") oClient.Authenticate(user, password);
 
                 // The log line includes the user name but not the password.
-                String mailSender = "user:" + user + " \r\n" +
+                String resultMessageLogString = "user:" + user + " \r\n" +
                                     "                                    SSL: " + connectionType + "\r\n" +
                                     "                                    host: " + smtpServer + "\r\n" +
                                     "                                    port: " + int.Parse(port).ToString() + "\r\n" +
                                     "                                    to: " + oMessage.To?.ToString();
 
-                LogWriter.writeLogMessage("MAIL SENT INFO " + mailSender, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", "", null);
+                LogWriter.writeLogMessage("MAIL SENT INFO " + resultMessageLogString, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", "", null);
 
                 oClient.Send(oMessage);
                 oClient.Disconnect(true);

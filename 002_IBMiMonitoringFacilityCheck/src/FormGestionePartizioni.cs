@@ -331,11 +331,11 @@ namespace IBMiMonitoringFacilityCheck
 
 
                         //mi connetto al DB di sqllite Security
-                        SQLiteConnection connectionStringSecuritySqliteDB = Utility.createSQLiteConnection(MainFormUtils.connectionStringSecuritySqliteDB);
-                        connectionStringSecuritySqliteDB.Open();
+                        SQLiteConnection sqlLiteConnectionSecurity = Utility.createSQLiteConnection(MainFormUtils.connectionStringSecuritySqliteDB);
+                        sqlLiteConnectionSecurity.Open();
 
                         //creo la query
-                        SQLiteCommand cmdQuerySecurityDB = new SQLiteCommand(connectionStringSecuritySqliteDB);
+                        SQLiteCommand cmdQuerySecurityDB = new SQLiteCommand(sqlLiteConnectionSecurity);
                         // The parameter is added before CommandText is set, and the two deletes on
                         // this connection share it.
                         cmdQuerySecurityDB.Parameters.AddWithValue("@lpar", lparToDelete);
@@ -361,8 +361,8 @@ namespace IBMiMonitoringFacilityCheck
                         }
 
                         cmdQuerySecurityDB.Dispose();
-                        if (connectionStringSecuritySqliteDB.State.Equals(ConnectionState.Open))
-                            connectionStringSecuritySqliteDB.Close();
+                        if (sqlLiteConnectionSecurity.State.Equals(ConnectionState.Open))
+                            sqlLiteConnectionSecurity.Close();
 
 
 
