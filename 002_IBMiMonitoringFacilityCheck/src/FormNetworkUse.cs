@@ -350,7 +350,7 @@ namespace IBMiMonitoringFacilityCheck
             {
                 // The exception is only passed to checkExceptionCaught; no reconnect or close
                 // follows in this handler.
-                string resultt = ExceptionManager.checkExceptionCaught(exx, new StackTrace().GetFrame(0).GetMethod().Name, false);
+                ExceptionManager.checkExceptionCaught(exx, new StackTrace().GetFrame(0).GetMethod().Name, false);
         }
 
             Cursor.Current = Cursors.Default;

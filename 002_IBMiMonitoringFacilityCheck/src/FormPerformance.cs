@@ -13,7 +13,6 @@ using LiveCharts.WinForms;
 using LiveCharts;
 using NLog;
 using NLog.Fluent;
-using static IBMiMonitoringFacilityCheck.InteractiveQueryForm;
 using IBMiMonitoringFacilityCheck.Properties;
 
 namespace IBMiMonitoringFacilityCheck
@@ -231,7 +230,7 @@ namespace IBMiMonitoringFacilityCheck
 
                 if (!isPerformanceException)
                 {
-                    AngularGaugeCreator acagCPU = new AngularGaugeCreator(averageCpuChart, systemAspChart, permanentAddressChart, temporaryAddressChart, iaspUsedChart, MainFormUtils.alertPerformanceThreshold);
+                    new AngularGaugeCreator(averageCpuChart, systemAspChart, permanentAddressChart, temporaryAddressChart, iaspUsedChart, MainFormUtils.alertPerformanceThreshold);
                     averageCpuChart.Visible = true;
                     systemAspChart.Visible = true;
                     permanentAddressChart.Visible = true;

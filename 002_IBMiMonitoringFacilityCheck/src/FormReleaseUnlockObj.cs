@@ -104,8 +104,7 @@ namespace IBMiMonitoringFacilityCheck
                 // A false result is reported as an already released job and the form stays open.
                 bool outcome = Utility.launchAs400Command(commandToReleaseJob);
 
-                string jobLog = commandToReleaseJob;
-                LogWriter.writeLogMessage(jobLog, (new StackTrace()).GetFrame(0).GetMethod().Name, "DEBUG", "LAUNCH COMMAND", null);
+                LogWriter.writeLogMessage(commandToReleaseJob, (new StackTrace()).GetFrame(0).GetMethod().Name, "DEBUG", "LAUNCH COMMAND", null);
 
                 if (outcome)
                 {

@@ -20,7 +20,6 @@ using static IBMiMonitoringFacilityCheck.FormStartEndRemoteQueue;
 using NLog;
 using static IBMiMonitoringFacilityCheck.FormNetworkUse;
 using static IBMiMonitoringFacilityCheck.FormWritersManager;
-using static IBMiMonitoringFacilityCheck.Jv400Utility;
 using System.IO.Compression;
 using MailKit.Net.Smtp;
 using FreeDataExports;
