@@ -37,9 +37,9 @@ namespace IBMiMonitoringFacilityCheck
                 tbldetails.Columns.Add("VALUE", Type.GetType("System.String"));
 
                 //Populate the datagridview with pdd_selected fields names and values
-                Type typepe = LocalWritersPanel.pdd_selected.GetType();
+                Type printerDeviceType = LocalWritersPanel.pdd_selected.GetType();
                 // NonPublic is included so private fields also become rows, one row per field.
-                FieldInfo[] fi = typepe.GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
+                FieldInfo[] fi = printerDeviceType.GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
 
                 int k = 0;
                 foreach (var f in fi)

@@ -38,10 +38,10 @@ namespace IBMiMonitoringFacilityCheck
 
                 // Every instance field, public or not, becomes one row, so adding a field to the
                 // details type adds a row.
-                FieldInfo[] ffff = remoteQueueDetailsType.GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
+                FieldInfo[] detailFields = remoteQueueDetailsType.GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
                 int count = 0;
                 //Populating values to tbRemoteQueueDetails
-                foreach (var item in ffff)
+                foreach (var item in detailFields)
                 {
                     var currentRow = tbRemoteQueueDetails.NewRow();
                     // Labels are paired by position: the name list must hold at least as many

@@ -139,9 +139,9 @@ namespace IBMiMonitoringFacilityCheck
             {
                 Cursor.Current = Cursors.WaitCursor;
                 // The log line is written after the launch, so a throw from the launch skips it.
-                var endWtrTerminated = Utility.launchAs400Command(commandToStartStopQueue);
+                var commandSucceeded = Utility.launchAs400Command(commandToStartStopQueue);
                 LogWriter.writeLogMessage(commandToStartStopQueue, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", "LAUNCH COMMAND START/STOP REMOTE OUTPUT QUEUE", null);
-                if (endWtrTerminated)
+                if (commandSucceeded)
                 {
                     if (isQueueToStop)
                         MessageBox.Show("Remote Queue turned off");

@@ -586,10 +586,10 @@ namespace IBMiMonitoringFacilityCheck
                     }
                     else
                     {
-                        Int32 semicolonCount = txtBoxMailRecipient.Text.Trim().Split('@').Length - 1;
+                        Int32 atCount = txtBoxMailRecipient.Text.Trim().Split('@').Length - 1;
                         // With exactly one address, the whole trimmed text must pass isValidEmail
                         // as it is, spaces included.
-                        if (semicolonCount == 1)
+                        if (atCount == 1)
                         {
                             if (Utility.isValidEmail(txtBoxMailRecipient.Text.Trim()))
                             {
@@ -602,26 +602,26 @@ namespace IBMiMonitoringFacilityCheck
                                 validateMail = false;
                             }
                         }
-                        else if (semicolonCount > 1)
+                        else if (atCount > 1)
                         {
                             Int32 correctMails = 0, commaCount = txtBoxMailRecipient.Text.Trim().Split(',').Length - 1, semicolCount = txtBoxMailRecipient.Text.Trim().Split(';').Length - 1;
-                            if (commaCount != (semicolonCount - 1) && semicolCount != (semicolonCount - 1))
+                            if (commaCount != (atCount - 1) && semicolCount != (atCount - 1))
                             {
                                 crossMissingMail.Visible = true;
                                 validateMail = false;
                             }
-                            else if (commaCount == (semicolonCount - 1) || semicolCount == (semicolonCount - 1))
+                            else if (commaCount == (atCount - 1) || semicolCount == (atCount - 1))
                             {
                                 //COUNT THE CORRECT EMAIL IN LIST
-                                string delimiter = txtBoxMailRecipient.Text.Trim().Replace(" ", "");
+                                string mailListNoSpaces = txtBoxMailRecipient.Text.Trim().Replace(" ", "");
                                 // Here there are at least two addresses and one separator count
                                 // matched, so at least one separator is present and the array is
                                 // always replaced below before the loop.
                                 String[] substrings = new String[0];
-                                if (delimiter.Contains(","))
-                                    substrings = delimiter.Split(',');
-                                if (delimiter.Contains(";"))
-                                    substrings = delimiter.Split(';');
+                                if (mailListNoSpaces.Contains(","))
+                                    substrings = mailListNoSpaces.Split(',');
+                                if (mailListNoSpaces.Contains(";"))
+                                    substrings = mailListNoSpaces.Split(';');
                                 for (Int32 number3 = 0; number3 < substrings.Length; number3++)
                                 {
                                     if (Utility.isValidEmail(substrings[number3]))

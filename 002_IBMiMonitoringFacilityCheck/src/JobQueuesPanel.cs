@@ -229,9 +229,9 @@ namespace IBMiMonitoringFacilityCheck
 
         private void dataGridJobQueues_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
-            string activeJobs = dataGridJobQueues["NUMBER_OF_JOBS", e.RowIndex].Value.ToString().Trim();
+            string numberOfJobs = dataGridJobQueues["NUMBER_OF_JOBS", e.RowIndex].Value.ToString().Trim();
             //IN CASO DI JOB SOTTOMESSI NELLA CODA SFONDO EVIDENZIATO
-            if (activeJobs != "0")
+            if (numberOfJobs != "0")
                 dataGridJobQueues.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.Yellow;
         }
 

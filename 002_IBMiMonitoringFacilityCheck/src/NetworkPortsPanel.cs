@@ -186,13 +186,13 @@ namespace IBMiMonitoringFacilityCheck
             }
             catch (Exception ex)
             {
-                string okException = ExceptionManager.checkExceptionCaught(ex, new StackTrace().GetFrame(0).GetMethod().Name, false);
+                string exceptionType = ExceptionManager.checkExceptionCaught(ex, new StackTrace().GetFrame(0).GetMethod().Name, false);
 
                 // checkExceptionCaught sorts the error into a category string. A dropped
                 // connection logs out and restarts the main form instead of retrying.
-                if (okException.Equals("connectionexception"))
+                if (exceptionType.Equals("connectionexception"))
                     Utility.formMain.logoutRestartForm(true, false);
-                else if (okException.Equals("connectiontimeout"))
+                else if (exceptionType.Equals("connectiontimeout"))
                 {
                     Utility.IBMiConnection = null;
 

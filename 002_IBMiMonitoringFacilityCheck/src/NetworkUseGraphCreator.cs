@@ -22,7 +22,7 @@ namespace IBMiMonitoringFacilityCheck
                 chartIncomingConnection.AxisX.Clear();
                 chartIncomingConnection.AxisY.Clear();
 
-                string sLocalPort="";
+                string remoteAddress="";
 
                 List<double> totalMBperTime = new List<double>();
                 List<string> tempo = new List<string>();
@@ -45,7 +45,7 @@ namespace IBMiMonitoringFacilityCheck
 
                 while (rowset.next())
                 {
-                    sLocalPort = rowset.getString("remote_address").Trim();
+                    remoteAddress = rowset.getString("remote_address").Trim();
                     totalMBperTime.Add(rowset.getDouble("MByte"));
                     tempo.Add(rowset.getTimestamp(3).ToString().Remove(rowset.getTimestamp(3).ToString().LastIndexOf('.')));
                 }
@@ -69,7 +69,7 @@ namespace IBMiMonitoringFacilityCheck
                 {
                     new LineSeries
                     {
-                        Title = sLocalPort,
+                        Title = remoteAddress,
                         Values = new ChartValues<double>(totalMBperTime),
                         LineSmoothness = 0 //straight lines
                     }
@@ -113,7 +113,7 @@ namespace IBMiMonitoringFacilityCheck
                 chartOutgoingConnection.AxisX.Clear();
                 chartOutgoingConnection.AxisY.Clear();
 
-                List<string> lLocalPort = new List<string>();
+                List<string> localAddresses = new List<string>();
                 List<double> MBperTime = new List<double>();
                 List<string> lDates = new List<string>();
 
@@ -133,12 +133,12 @@ namespace IBMiMonitoringFacilityCheck
 
                 while (rowset.next())
                 {
-                    lLocalPort.Add(rowset.getString("local_address").Trim());
+                    localAddresses.Add(rowset.getString("local_address").Trim());
                     MBperTime.Add(rowset.getDouble("MByte"));
                     lDates.Add(rowset.getTimestamp(3).ToString().Remove(rowset.getTimestamp(3).ToString().LastIndexOf('.')));
                 }
 
-                List<string> sLocalPortFiltered = lLocalPort.Distinct().ToList();
+                List<string> distinctLocalAddresses = localAddresses.Distinct().ToList();
 
                 chartOutgoingConnection.AxisX.Add(
                     new Axis
@@ -156,26 +156,26 @@ namespace IBMiMonitoringFacilityCheck
                 chartOutgoingConnection.LegendLocation = LiveCharts.LegendLocation.Right;
 
                 List<LineSeries> lListLine = new List<LineSeries>();
-                for (int i = 0; i < sLocalPortFiltered.Count; i++)
+                for (int i = 0; i < distinctLocalAddresses.Count; i++)
                 {
                     List<double> lMB = new List<double>();
                     double MByte=0;
-                    for (int j = 0; j < lLocalPort.Count; j++)
+                    for (int j = 0; j < localAddresses.Count; j++)
                     {
-                        if (lLocalPort[j].Equals((sLocalPortFiltered[i])))
+                        if (localAddresses[j].Equals((distinctLocalAddresses[i])))
                         {
                             lMB.Add(MBperTime[j]);
                             MByte = MBperTime[j];
                         }
                         else
                         {
-                            if (j == lLocalPort.Count - 1) lMB.Add(0);
+                            if (j == localAddresses.Count - 1) lMB.Add(0);
                             else lMB.Add(0);
                         }
                     }
                     LineSeries line = new LineSeries
                     {
-                        Title = sLocalPortFiltered[i],
+                        Title = distinctLocalAddresses[i],
                         Values = new ChartValues<double>(lMB),
                         LineSmoothness = 0 //straight lines,1 really smoothed
                     };

@@ -197,11 +197,11 @@ namespace IBMiMonitoringFacilityCheck
         {
             // Every rebind masks names again and shows the masked column.
             DataGridViewColumn col = dataGridUserSecurity.Columns["PROFILE"];
-            DataGridViewColumn colRed = dataGridUserSecurity.Columns["PROFILEHIDE"];
+            DataGridViewColumn colMasked = dataGridUserSecurity.Columns["PROFILEHIDE"];
             if (col != null)
                 col.Visible = false;
-            if (colRed != null)
-                colRed.Visible = true;
+            if (colMasked != null)
+                colMasked.Visible = true;
             // Must run after the visibility change, because the label is derived from which column
             // is visible.
             gestioneEtichettaButtonHideShowProfile();
@@ -334,11 +334,11 @@ namespace IBMiMonitoringFacilityCheck
         private void btnShowProfile_Click(object sender, EventArgs e)
         {
             DataGridViewColumn col = dataGridUserSecurity.Columns["PROFILE"];
-            DataGridViewColumn colRed = dataGridUserSecurity.Columns["PROFILEHIDE"];
+            DataGridViewColumn colMasked = dataGridUserSecurity.Columns["PROFILEHIDE"];
             if (col != null)
                 col.Visible = !col.Visible;
-            if (colRed != null)
-                colRed.Visible = !colRed.Visible;
+            if (colMasked != null)
+                colMasked.Visible = !colMasked.Visible;
             gestioneEtichettaButtonHideShowProfile();
         }
 

@@ -518,7 +518,7 @@ namespace IBMiMonitoringFacilityCheck
                     bool isSecondsCycleValid = false;
                     bool isCycleNumberValid = false;
                     bool isValidMail = false;
-                    bool isInteger = false;
+                    bool isNumberAlarmBeforeActionValid = false;
 
                     // STORAGE THRESHOLD ON JOB CONTROL //
                     if (txtBoxThresholdTempStorage.Text.Trim() != "")
@@ -575,13 +575,13 @@ namespace IBMiMonitoringFacilityCheck
                     if (!Utility.isNumeric(txtBoxNumberAlarmBeforeAction.Text.Trim()) || !(int.Parse(txtBoxNumberAlarmBeforeAction.Text.Trim()) > 0))
                     {
                         crossMissingNumberAlarmBeforeAction.Visible = true;
-                        // isInteger tracks only the alarms-before-action field.
-                        isInteger = false;
+                        // isNumberAlarmBeforeActionValid tracks only the alarms-before-action field.
+                        isNumberAlarmBeforeActionValid = false;
                     }
                     else
                     {
                         crossMissingNumberAlarmBeforeAction.Visible = false;
-                        isInteger = true;
+                        isNumberAlarmBeforeActionValid = true;
                     }
 
                     // MAIL LIST RECIPIENT FORMAT //
@@ -659,7 +659,7 @@ namespace IBMiMonitoringFacilityCheck
                     }
 
 
-                    if (isStorageThresholdValid && isSecondsCycleValid && isCycleNumberValid && isValidMail && isInteger)
+                    if (isStorageThresholdValid && isSecondsCycleValid && isCycleNumberValid && isValidMail && isNumberAlarmBeforeActionValid)
                     {
                         crossMissingAlarmName.Visible = false;
                         crossMissingStorageThreshold.Visible = false;

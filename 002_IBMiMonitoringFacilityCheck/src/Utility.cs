@@ -25,6 +25,7 @@ using java.sql;
 using java.text;
 using com.ibm.as400.access;
 using System.Net.NetworkInformation;
+using IBMiMonitoringFacilityCheck.Enum;
 
 namespace IBMiMonitoringFacilityCheck
 {
@@ -49,7 +50,7 @@ namespace IBMiMonitoringFacilityCheck
 
         
         //Versione prodotto
-        public static String productVersion = System.Configuration.ConfigurationManager.AppSettings["ProductVersion"].Trim().ToString();
+        public static String productVersion = System.Configuration.ConfigurationManager.AppSettings["ProductVersion"].Trim();
         public static FormMain formMain = Application.OpenForms.OfType<FormMain>().Single();
 
         //Varie
@@ -540,8 +541,8 @@ The user also needs this special authority on profile
                 char[] retrievePassword = MainFormUtils.passwordLogin.ToCharArray();
                 sys.setPassword(retrievePassword);
                 JobList jobList = new JobList(sys);
-                // Selection key 1 is the job name and key 7 is the active-jobs-only flag. Setting
-                // that flag to FALSE includes jobs that are no longer active.
+                // Selection key 1 is the job name and key 7 the flag for jobs that have ended and
+                // wait on an output queue. Setting that flag to FALSE leaves those jobs out.
                 jobList.addJobSelectionCriteria(1, "SCPF"); // SBS
                 jobList.addJobSelectionCriteria(7, java.lang.Boolean.FALSE); // IUSCODE
                 java.util.Enumeration e = jobList.getJobs();
@@ -1135,10 +1136,10 @@ The user also needs this special authority on profile
                     while (rowset.next())
                     {
                         String recommendedValue = "";
-                        String currentValue = "";
+                        String systemValueName = "";
                         DataRow row = tbSysValSecurity.NewRow();
 
-                        if (rowset.getString("SYSTEM_VALUE_NAME") != null) currentValue = rowset.getString("SYSTEM_VALUE_NAME").Trim();
+                        if (rowset.getString("SYSTEM_VALUE_NAME") != null) systemValueName = rowset.getString("SYSTEM_VALUE_NAME").Trim();
                         // getInt returns 0 for a SQL null, so a value that has only character
                         // content first gets "0", and the character value then overwrites it.
                         String currentValueContent = rowset.getInt("CURRENT_NUMERIC_VALUE").ToString();
@@ -1147,66 +1148,66 @@ The user also needs this special authority on profile
                             currentValueContent = rowset.getString("CURRENT_CHARACTER_VALUE").Trim();
                         }
 
-                        row["SYSTEM VALUE"] = currentValue;
+                        row["SYSTEM VALUE"] = systemValueName;
                         row["CURRENT VALUE"] = currentValueContent;
 
                         // The names are compared after trimming. A name that is not in this list
                         // gets an empty recommended value.
-                        if (currentValue == "QALWOBJRST") recommendedValue = "*NONE";
-                        if (currentValue == "QALWUSRDMN") recommendedValue = "QTEMP";
-                        if (currentValue == "QATNPGM") recommendedValue = "*NONE";
-                        if (currentValue == "QAUDCTL") recommendedValue = "*AUDLVL *OBJAUD *NOQTEMP";
-                        if (currentValue == "QAUDENDACN") recommendedValue = "*NOTIFY";
-                        if (currentValue == "QAUDFRCLVL") recommendedValue = "*SYS";
-                        if (currentValue == "QAUDLVL") recommendedValue = "*AUDLVL2";
-                        if (currentValue == "QAUDLVL2") recommendedValue = "*AUTFAIL *CREATE *DELETE *SAVRST *SECURITY";
-                        if (currentValue == "QAUTOCFG") recommendedValue = "0";
-                        if (currentValue == "QAUTORMT") recommendedValue = "0";
-                        if (currentValue == "QAUTOVRT") recommendedValue = "0";
-                        if (currentValue == "QCMNRCYLMT") recommendedValue = "0 0";
-                        if (currentValue == "QCRTAUT") recommendedValue = "Control at library level";
-                        if (currentValue == "QCRTOBJAUD") recommendedValue = "Control at library level";
-                        if (currentValue == "QDEVRCYACN") recommendedValue = "*DSCMSG";
-                        if (currentValue == "QDSCJOBITV") recommendedValue = "120";
-                        if (currentValue == "QDSPSGNINF") recommendedValue = "1";
-                        if (currentValue == "QINACTITV") recommendedValue = "60";
-                        if (currentValue == "QINACTMSGQ") recommendedValue = "*ENDJOB";
-                        if (currentValue == "QLMTDEVSSN") recommendedValue = "1";
-                        if (currentValue == "QLMTSECOFR") recommendedValue = "1";
-                        if (currentValue == "QMAXSGNACN") recommendedValue = "3";
-                        if (currentValue == "QMAXSIGN") recommendedValue = "3";
-                        if (currentValue == "QPWDCHGBLK") recommendedValue = "3";
-                        if (currentValue == "QPWDEXPITV") recommendedValue = "60";
-                        if (currentValue == "QPWDEXPWRN") recommendedValue = "14";
-                        if (currentValue == "QPWDLMTAJC") recommendedValue = "1";
-                        if (currentValue == "QPWDLMTCHR") recommendedValue = "AEIOU@$#";
-                        if (currentValue == "QPWDLMTREP") recommendedValue = "1";
-                        if (currentValue == "QPWDLVL") recommendedValue = "";
-                        if (currentValue == "QPWDMAXLEN") recommendedValue = "8";
-                        if (currentValue == "QPWDMINLEN") recommendedValue = "7";
-                        if (currentValue == "QPWDPOSDIF") recommendedValue = "1";
-                        if (currentValue == "QPWDRQDDGT") recommendedValue = "1";
-                        if (currentValue == "QPWDRQDDIF") recommendedValue = "1";
-                        if (currentValue == "QPWDRULES") recommendedValue =
+                        if (systemValueName == "QALWOBJRST") recommendedValue = "*NONE";
+                        if (systemValueName == "QALWUSRDMN") recommendedValue = "QTEMP";
+                        if (systemValueName == "QATNPGM") recommendedValue = "*NONE";
+                        if (systemValueName == "QAUDCTL") recommendedValue = "*AUDLVL *OBJAUD *NOQTEMP";
+                        if (systemValueName == "QAUDENDACN") recommendedValue = "*NOTIFY";
+                        if (systemValueName == "QAUDFRCLVL") recommendedValue = "*SYS";
+                        if (systemValueName == "QAUDLVL") recommendedValue = "*AUDLVL2";
+                        if (systemValueName == "QAUDLVL2") recommendedValue = "*AUTFAIL *CREATE *DELETE *SAVRST *SECURITY";
+                        if (systemValueName == "QAUTOCFG") recommendedValue = "0";
+                        if (systemValueName == "QAUTORMT") recommendedValue = "0";
+                        if (systemValueName == "QAUTOVRT") recommendedValue = "0";
+                        if (systemValueName == "QCMNRCYLMT") recommendedValue = "0 0";
+                        if (systemValueName == "QCRTAUT") recommendedValue = "Control at library level";
+                        if (systemValueName == "QCRTOBJAUD") recommendedValue = "Control at library level";
+                        if (systemValueName == "QDEVRCYACN") recommendedValue = "*DSCMSG";
+                        if (systemValueName == "QDSCJOBITV") recommendedValue = "120";
+                        if (systemValueName == "QDSPSGNINF") recommendedValue = "1";
+                        if (systemValueName == "QINACTITV") recommendedValue = "60";
+                        if (systemValueName == "QINACTMSGQ") recommendedValue = "*ENDJOB";
+                        if (systemValueName == "QLMTDEVSSN") recommendedValue = "1";
+                        if (systemValueName == "QLMTSECOFR") recommendedValue = "1";
+                        if (systemValueName == "QMAXSGNACN") recommendedValue = "3";
+                        if (systemValueName == "QMAXSIGN") recommendedValue = "3";
+                        if (systemValueName == "QPWDCHGBLK") recommendedValue = "3";
+                        if (systemValueName == "QPWDEXPITV") recommendedValue = "60";
+                        if (systemValueName == "QPWDEXPWRN") recommendedValue = "14";
+                        if (systemValueName == "QPWDLMTAJC") recommendedValue = "1";
+                        if (systemValueName == "QPWDLMTCHR") recommendedValue = "AEIOU@$#";
+                        if (systemValueName == "QPWDLMTREP") recommendedValue = "1";
+                        if (systemValueName == "QPWDLVL") recommendedValue = "";
+                        if (systemValueName == "QPWDMAXLEN") recommendedValue = "8";
+                        if (systemValueName == "QPWDMINLEN") recommendedValue = "7";
+                        if (systemValueName == "QPWDPOSDIF") recommendedValue = "1";
+                        if (systemValueName == "QPWDRQDDGT") recommendedValue = "1";
+                        if (systemValueName == "QPWDRQDDIF") recommendedValue = "1";
+                        if (systemValueName == "QPWDRULES") recommendedValue =
                               @"*CHRLMTAJC *DGTLMTAJC *DGTLMTFST *DGTLMTLST *DGTMIN1 *LMTPRFNAME *LMTSAMPOS *MAXLEN10 
                               *MINLEN7 *SPCCHRLMTAJC *SPCCHRLMTFST *SPCCHRLMTLST";
-                        if (currentValue == "QPWDVLDPGM") recommendedValue = "*NONE";
-                        if (currentValue == "QRETSVRSEC") recommendedValue = "1";
-                        if (currentValue == "QRMTIPL") recommendedValue = "0";
-                        if (currentValue == "QRMTSIGN") recommendedValue = "*FRCSIGNON";
-                        if (currentValue == "QRMTSRVATR") recommendedValue = "0";
-                        if (currentValue == "QSCANFS") recommendedValue = "*ROOTOPNUD";
-                        if (currentValue == "QSCANFSCTL") recommendedValue = "*ERRFAIL *NOWRTUPG";
-                        if (currentValue == "QSECURITY") recommendedValue = "50";
-                        if (currentValue == "QSHRMEMCTL") recommendedValue = "0";
-                        if (currentValue == "QSRVDMP") recommendedValue = "*NONE";
-                        if (currentValue == "QUSEADPAUT") recommendedValue =
+                        if (systemValueName == "QPWDVLDPGM") recommendedValue = "*NONE";
+                        if (systemValueName == "QRETSVRSEC") recommendedValue = "1";
+                        if (systemValueName == "QRMTIPL") recommendedValue = "0";
+                        if (systemValueName == "QRMTSIGN") recommendedValue = "*FRCSIGNON";
+                        if (systemValueName == "QRMTSRVATR") recommendedValue = "0";
+                        if (systemValueName == "QSCANFS") recommendedValue = "*ROOTOPNUD";
+                        if (systemValueName == "QSCANFSCTL") recommendedValue = "*ERRFAIL *NOWRTUPG";
+                        if (systemValueName == "QSECURITY") recommendedValue = "50";
+                        if (systemValueName == "QSHRMEMCTL") recommendedValue = "0";
+                        if (systemValueName == "QSRVDMP") recommendedValue = "*NONE";
+                        if (systemValueName == "QUSEADPAUT") recommendedValue =
                                   @"CRTAUTL AUTL(QUSEADPAUT) AUT(*EXCLUDE) CHGOBJOWN OBJ(QUSEADPAUT) OBJTYPE(*AUTL) NEWOWN(QSYS)
                                   CHGSYSVAL SYSVAL(QUSEADPAUT) VALUE(QUSEADPAUT)";
-                        if (currentValue == "QVFYOBJRST") recommendedValue = "3";
-                        if (currentValue == "DDMACC") recommendedValue = "*REJECT";
-                        if (currentValue == "JOBACN") recommendedValue = "*REJECT";
-                        if (currentValue == "PCSACC") recommendedValue = "*REJECT";
+                        if (systemValueName == "QVFYOBJRST") recommendedValue = "3";
+                        if (systemValueName == "DDMACC") recommendedValue = "*REJECT";
+                        if (systemValueName == "JOBACN") recommendedValue = "*REJECT";
+                        if (systemValueName == "PCSACC") recommendedValue = "*REJECT";
 
                         row["RECOMMENDED VALUE"] = recommendedValue;
                         tbSysValSecurity.Rows.Add(row);
@@ -2195,7 +2196,7 @@ The user also needs this special authority on profile
         /// </summary>
         public static int checkNewVersionProduct()
         {
-            int newVersionAvailable = 0;
+            int newVersionAvailable = (int)resultNewVersionCheck.isNotAvailable;
 
             try
             {
@@ -2227,9 +2228,9 @@ The user also needs this special authority on profile
                 String[] vNew = newVersion.Split('.');
                 String[] vOld = productVersion.Split('.');
 
-                if (int.Parse(vNew[0]) > int.Parse(vOld[0])) newVersionAvailable = 1;
+                if (int.Parse(vNew[0]) > int.Parse(vOld[0])) newVersionAvailable = (int)resultNewVersionCheck.isAvailable;
 
-                if (int.Parse(vNew[0]) == int.Parse(vOld[0])) { if (int.Parse(vNew[1]) > int.Parse(vOld[1])) newVersionAvailable = 1; if (int.Parse(vNew[1]) == int.Parse(vOld[1])) { if (int.Parse(vNew[2]) > int.Parse(vOld[2])) newVersionAvailable = 1; if (int.Parse(vNew[2]) == int.Parse(vOld[2])) { if (int.Parse(vNew[3]) > int.Parse(vOld[3])) newVersionAvailable = 1; } } }
+                if (int.Parse(vNew[0]) == int.Parse(vOld[0])) { if (int.Parse(vNew[1]) > int.Parse(vOld[1])) newVersionAvailable = (int)resultNewVersionCheck.isAvailable; if (int.Parse(vNew[1]) == int.Parse(vOld[1])) { if (int.Parse(vNew[2]) > int.Parse(vOld[2])) newVersionAvailable = (int)resultNewVersionCheck.isAvailable; if (int.Parse(vNew[2]) == int.Parse(vOld[2])) { if (int.Parse(vNew[3]) > int.Parse(vOld[3])) newVersionAvailable = (int)resultNewVersionCheck.isAvailable; } } }
 
             }
             catch (WebException exc)
@@ -2237,7 +2238,7 @@ The user also needs this special authority on profile
                 // Return values: 0 means no newer version, 1 means a newer version exists, 2 means
                 // the host could not be reached (timeout, connect failure or name resolution
                 // failure). Any other WebException status leaves the value at 0.
-                if (exc.Status == WebExceptionStatus.Timeout || exc.Status == WebExceptionStatus.ConnectFailure || exc.Status == WebExceptionStatus.NameResolutionFailure) newVersionAvailable = 2;
+                if (exc.Status == WebExceptionStatus.Timeout || exc.Status == WebExceptionStatus.ConnectFailure || exc.Status == WebExceptionStatus.NameResolutionFailure) newVersionAvailable = (int)resultNewVersionCheck.noInternet;
 
                 LogWriter.writeLogMessage(@"Internet non disponibile", new StackTrace().GetFrame(0).GetMethod().Name, "INFO", "Check new version", exc);
             }
