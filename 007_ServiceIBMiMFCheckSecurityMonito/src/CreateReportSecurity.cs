@@ -30,17 +30,14 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                     bool dailyReport = false;
                     bool sevenDaysReport = false;
 
-                    String var04 = "";
-                    String var05 = "";
-                    String storageType = "";
-                    String cloudBucketName = "";
-                    String cloudFolder = "";
-                    String maxTimeToMonitoring = "0";
+                    String lparDescription = "";
+                    String mail = "";
+                    String mailAttachment = "0";
                     for (int s = 0; s < reportSchedulationList.Count; s++)
                     {
                         // Schedule entries are '§'-separated: index 2 is the report list, 3 the
-                        // report type, 4 the partition key, 6 the cloud folder and 7 the
-                        // monitoring window; fewer than 8 fields throws and ends the whole run.
+                        // report type, 4 the partition key, 6 the mail recipients and 7 the
+                        // attachment flag; fewer than 8 fields throws and ends the whole run.
                         String[] splittedCurrentRport = reportSchedulationList[s].Split(new char[] { '§' });
                         String fkLpar = splittedCurrentRport[4];
 
@@ -55,9 +52,9 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                             sevenDaysReport = reportType == 1;
                             dailyReport = reportType == 2;
 
-                            cloudFolder = splittedCurrentRport[6];
-                            maxTimeToMonitoring = splittedCurrentRport[7];
-                            String today;
+                            mail = splittedCurrentRport[6];
+                            mailAttachment = splittedCurrentRport[7];
+                            String schedulationType;
 
                             // Credentials are split on "§§"; only the first credential entry
                             // containing the partition name is used.
@@ -66,26 +63,23 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                 if (lparCredentialsList[j].Contains(validLparList[i]))
                                 {
                                     String[] currentLparCredentials = lparCredentialsList[j].Split(new string[] { "§§" }, StringSplitOptions.None);
-                                    storageType = currentLparCredentials[2];
-                                    cloudBucketName = currentLparCredentials[3];
-                                    var04 = currentLparCredentials[4];
-                                    var05 = currentLparCredentials[5];
+                                    lparDescription = currentLparCredentials[5];
                                     break;
                                 }
                             }
-                            today = "";
+                            schedulationType = "";
 
                             // Each schedule entry runs as its own type: a daily one every day,
                             // a weekly one only on Monday.
                             if (sevenDaysReport && nowDayOfWeek.Equals("Monday"))
-                                today = "Seven Days";
+                                schedulationType = "Seven Days";
                             if (dailyReport)
-                                today = "Daily";
+                                schedulationType = "Daily";
 
-                            if (today != "")
+                            if (schedulationType != "")
                             {
-                                stepname = ExecuteSecMonitoringReport.executeReportSecurityMonitoring(validLparList[i], eventType, today, var05,
-                                    cloudFolder, maxTimeToMonitoring);
+                                stepname = ExecuteSecMonitoringReport.executeReportSecurityMonitoring(validLparList[i], eventType, schedulationType, lparDescription,
+                                    mail, mailAttachment);
 
                                 int attempt = 0;
                                 // Up to two retries, three minutes apart, so at most three runs
@@ -95,8 +89,8 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                     System.Threading.Thread.Sleep(180000);
                                     attempt++;
                                     LogWriter.writeLogMessage("Restart Create " + eventType + " Report", new StackTrace().GetFrame(0).GetMethod().Name, "INFO", "Report: " + eventType, null, validLparList[i]);
-                                    stepname = ExecuteSecMonitoringReport.executeReportSecurityMonitoring(validLparList[i], eventType, today, var05,
-                                    cloudFolder, maxTimeToMonitoring);
+                                    stepname = ExecuteSecMonitoringReport.executeReportSecurityMonitoring(validLparList[i], eventType, schedulationType, lparDescription,
+                                    mail, mailAttachment);
 
                                 }
                                 // Logged only when both retries were used and memory was still

@@ -94,12 +94,12 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                 int numrecords = 0;         // number of records in Report
                 int loop = 0;               // number of iteration
 
-                string datatype = string.Empty;
+                string eventDate = string.Empty;
                 string profile = string.Empty;
                 string programnamelib = string.Empty;
-                string typeacrpq = string.Empty;
+                string column4Text = string.Empty;
                 string label_programnamelib = string.Empty;
-                string label_typeacrpq = string.Empty;
+                string label_column4 = string.Empty;
 
 
                 page = document.AddPage();
@@ -108,10 +108,10 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                 gfx = XGraphics.FromPdfPage(page);
                 string logopath = System.AppDomain.CurrentDomain.BaseDirectory + "\\images\\LogoLite.png";
                 string logoaz = System.AppDomain.CurrentDomain.BaseDirectory + "\\images\\LogoAzNewLite.png";
-                XImage logoAZpng = PdfSharpCore.Drawing.XImage.FromFile(logopath);
-                gfx.DrawImage(logoAZpng, 60, 330, 200, 200);
-                XImage LogoAZpng = XImage.FromFile(logoaz);
-                gfx.DrawImage(LogoAZpng, 100, 50, 230, 48);
+                XImage logoLite = PdfSharpCore.Drawing.XImage.FromFile(logopath);
+                gfx.DrawImage(logoLite, 60, 330, 200, 200);
+                XImage logoAzNewLite = XImage.FromFile(logoaz);
+                gfx.DrawImage(logoAzNewLite, 100, 50, 230, 48);
                 tf = new XTextFormatter(gfx);
 
                 XFont fhtitle = new XFont("Verdana", 20, XFontStyle.BoldItalic);
@@ -155,31 +155,30 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
 
                 DateTime dt = DateTime.Today;
 
-                // The cover dates come from DateTime.Today, so they start at midnight. On a
-                // Monday, lastSaturday is the previous Monday at 00:00:00 and lastSunday is Sunday
-                // at 00:00:00. These names do not hold for other weekdays.
-                string lastSaturday = (dt.AddDays(-7)).ToString("yyyy-MM-dd HH.mm.ss");
-                string lastSunday = (dt.AddDays(-1)).ToString("yyyy-MM-dd HH.mm.ss");
+                // The cover dates come from DateTime.Today, so they start at midnight:
+                // fromDateSevenDays is seven days ago and fromDateDaily yesterday, at 00:00:00.
+                string fromDateSevenDays = (dt.AddDays(-7)).ToString("yyyy-MM-dd HH.mm.ss");
+                string fromDateDaily = (dt.AddDays(-1)).ToString("yyyy-MM-dd HH.mm.ss");
                 // Yesterday plus 23:59:59 gives the inclusive upper bound shared by both
                 // schedules.
-                string lastSaturday_minus1 = dt.AddDays(-1).AddHours(23).AddMinutes(59).AddSeconds(59).ToString("yyyy-MM-dd HH.mm.ss");
+                string toDate = dt.AddDays(-1).AddHours(23).AddMinutes(59).AddSeconds(59).ToString("yyyy-MM-dd HH.mm.ss");
 
                 // The dots from the format string become colons only for display. The SQL builds
                 // its own bounds and does not use these strings.
-                string lastSaturdayStrf = lastSaturday.Replace(".", ":");
-                string lastSaturday_minus1Strf = lastSaturday_minus1.Replace(".", ":");
-                string lastSundayStrf = lastSunday.Replace(".", ":");
+                string fromDateSevenDaysStrf = fromDateSevenDays.Replace(".", ":");
+                string toDateStrf = toDate.Replace(".", ":");
+                string fromDateDailyStrf = fromDateDaily.Replace(".", ":");
 
                 string sortqueryL2_label = "";
                 if (schedulationType.Equals("Seven Days"))
-                    sortqueryL2_label = "From date: " + lastSaturdayStrf + "\nTo date: " + lastSaturday_minus1Strf;
+                    sortqueryL2_label = "From date: " + fromDateSevenDaysStrf + "\nTo date: " + toDateStrf;
                 if (schedulationType.Equals("Daily"))
-                    sortqueryL2_label = "From date: " + lastSundayStrf + "\nTo date: " + lastSaturday_minus1Strf;
+                    sortqueryL2_label = "From date: " + fromDateDailyStrf + "\nTo date: " + toDateStrf;
 
                 tf.DrawString(sortqueryL2_label, boldFont, XBrushes.Black, new XRect(60, 600, 200, 50), xsf);
 
 
-                gfx.DrawString("Page " + Convert.ToString(numPageInEvents), fontHappyText, XBrushes.Black, ytablea_ini, ytablea_end + yrow2width * 20, XStringFormats.TopLeft);
+                gfx.DrawString("Page " + Convert.ToString(numPageInEvents), fontHappyText, XBrushes.Black, ytablea_ini, ytablea_end + yrow2width * numrowpage, XStringFormats.TopLeft);
 
                 System.Data.SQLite.SQLiteConnection sqlite_conn1;
                 sqlite_conn1 = new SQLiteConnection(Utility.connectionStringDbSecurity);
@@ -385,7 +384,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
 
                     reader.Close();
 
-                    gfx.DrawString("Page " + Convert.ToString(numPageInEvents), fontHappyText, XBrushes.Black, ytablea_ini, ytablea_end + yrow2width * 20, XStringFormats.TopLeft);
+                    gfx.DrawString("Page " + Convert.ToString(numPageInEvents), fontHappyText, XBrushes.Black, ytablea_ini, ytablea_end + yrow2width * numrowpage, XStringFormats.TopLeft);
                 }
 
 
@@ -414,7 +413,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                     {
                         case "UserAccess":
                             // datetime
-                            datatype = reader1.GetString(3).Replace(" ", "\n");
+                            eventDate = reader1.GetString(3).Replace(" ", "\n");
 
                             // profile
                             profile = reader1.GetString(0);
@@ -438,13 +437,13 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                             label_programnamelib = "USER/NUMBER/JOBNAME\r\nPROGRAMLIB/PROGRAMNAME\r\nIP - TYPEJOBUSERACCESS - USERCLASSNAME";
 
                             // column 4
-                            typeacrpq = reader1.GetString(11);
-                            label_typeacrpq = "Type\nAccess";
+                            column4Text = reader1.GetString(11);
+                            label_column4 = "Type\nAccess";
 
                             break;
                         case "UserAccessSwap":
                             // datetime
-                            datatype = reader1.GetString(3).Replace(" ", "\n");
+                            eventDate = reader1.GetString(3).Replace(" ", "\n");
 
                             // profile
                             profile = reader1.GetString(0);
@@ -468,13 +467,13 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                             label_programnamelib = "USER/NUMBER/JOBNAME\r\nPROGRAMLIB/PROGRAMNAME\r\nIP - TYPEJOBUSERACCESS - USERCLASSNAME - TYPEUSERACCESSSWAP";
 
                             // column 4
-                            typeacrpq = reader1.GetString(12);
-                            label_typeacrpq = "Profile\nswapped";
+                            column4Text = reader1.GetString(12);
+                            label_column4 = "Profile\nswapped";
 
                             break;
                         case "FailedLogon":
                             // datetime
-                            datatype = reader1.GetString(3).Replace(" ", "\n");
+                            eventDate = reader1.GetString(3).Replace(" ", "\n");
 
                             // profile
                             profile = reader1.GetString(0);
@@ -499,13 +498,13 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                             label_programnamelib = "USER/NUMBER/JOBNAME\r\nPROGRAMLIB/PROGRAMNAME\r\nIP - TYPEJOBUSERACCESS - DEVICE - USERCLASSNAME";
 
                             // column 4
-                            typeacrpq = reader1.GetString(10);
-                            label_typeacrpq = "Type\nFailed";
+                            column4Text = reader1.GetString(10);
+                            label_column4 = "Type\nFailed";
 
                             break;
                         case "FailedLogonNetServer":
                             // datetime
-                            datatype = reader1.GetString(3).Replace(" ", "\n");
+                            eventDate = reader1.GetString(3).Replace(" ", "\n");
 
                             // profile
                             profile = reader1.GetString(0);
@@ -529,13 +528,13 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                             label_programnamelib = "USER/NUMBER/JOBNAME\r\nPROGRAMLIB/PROGRAMNAME\r\nIP - USERCLASSNAME";
 
                             // column 4
-                            typeacrpq = reader1.GetString(10);
-                            label_typeacrpq = "Type\nFailed";
+                            column4Text = reader1.GetString(10);
+                            label_column4 = "Type\nFailed";
 
                             break;
                         case "SystemValuesChanges":
                             // datetime
-                            datatype = reader1.GetString(3).Replace(" ", "\n");
+                            eventDate = reader1.GetString(3).Replace(" ", "\n");
 
                             // profile
                             profile = reader1.GetString(0);
@@ -557,8 +556,8 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                             label_programnamelib = "USER/NUMBER/JOBNAME\r\nPROGRAMLIB/PROGRAMNAME\r\nIP - USERCLASSNAME";
 
                             // column 4
-                            typeacrpq = reader1.GetString(12) + "\n" + reader1.GetString(11) + " - " + reader1.GetString(10);
-                            label_typeacrpq = "System Value\nold-new value";
+                            column4Text = reader1.GetString(12) + "\n" + reader1.GetString(11) + " - " + reader1.GetString(10);
+                            label_column4 = "System Value\nold-new value";
 
                             break;
                         default:
@@ -606,11 +605,11 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                         tf.DrawString("Event\nDate", boldFont, XBrushes.White, new XRect(ytablea_ini + 15, ytablea_end, col1width, ytableb_ini), xsf);
                         tf.DrawString("Profile", boldFont, XBrushes.White, new XRect(ytablea_ini + col1posb_ini + space_lpar + 10, ytablea_end, col2width, ytableb_ini), xsf);
                         tf.DrawString(label_programnamelib, boldFont, XBrushes.White, new XRect(ytablea_ini + col2posb_ini + 2 * space_lpar2 + 10, ytablea_end, col3width, ytableb_ini), xsf);
-                        tf.DrawString(label_typeacrpq, boldFont, XBrushes.White, new XRect(ytablea_ini + col3posb_ini + 2 * space_lpar3, ytablea_end, col4width, ytableb_ini), xsf);
+                        tf.DrawString(label_column4, boldFont, XBrushes.White, new XRect(ytablea_ini + col3posb_ini + 2 * space_lpar3, ytablea_end, col4width, ytableb_ini), xsf);
 
                         // whitebrushbox at pos 0 and start write on page
                         gfx.DrawRectangle(whiteBrushbox, ytablea_ini, ypos0 + ytablea_end, col1width, ymsg_tablea);
-                        tf.DrawString(datatype, boldFont, XBrushes.Black, new XRect(ytablea_ini + 8, ytablea_end + ypos, col1width - 5, ytableb_ini), xsf);
+                        tf.DrawString(eventDate, boldFont, XBrushes.Black, new XRect(ytablea_ini + 8, ytablea_end + ypos, col1width - 5, ytableb_ini), xsf);
 
                         // whitebrushbox at pos 1 and start write on page
                         gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col1posb_ini + space_lpar, ypos0 + ytablea_end, col2width, ymsg_tablea);
@@ -622,7 +621,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
 
                         // whitebrushbox at pos 3 and start write on page
                         gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col3posb_ini + space_lpar3, ypos0 + ytablea_end, col4width, ymsg_tablea);
-                        tf.DrawString(typeacrpq, boldFont, XBrushes.Black, new XRect(ytablea_ini + col3posb_ini + space_lpar3 - 5, ytablea_end + ypos, col4width - 5, ytableb_ini), xsf);
+                        tf.DrawString(column4Text, boldFont, XBrushes.Black, new XRect(ytablea_ini + col3posb_ini + space_lpar3 - 5, ytablea_end + ypos, col4width - 5, ytableb_ini), xsf);
 
                     }
                     else if (numrow == numrowpage)
@@ -646,11 +645,11 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                         tf.DrawString("Event\nDate", boldFont, XBrushes.White, new XRect(ytablea_ini + 15, ytablea_end, col1width, ytableb_ini), xsf);
                         tf.DrawString("Profile", boldFont, XBrushes.White, new XRect(ytablea_ini + col1posb_ini + space_lpar + 10, ytablea_end, col2width, ytableb_ini), xsf);
                         tf.DrawString(label_programnamelib, boldFont, XBrushes.White, new XRect(ytablea_ini + col2posb_ini + 2 * space_lpar2 + 10, ytablea_end, col3width, ytableb_ini), xsf);
-                        tf.DrawString(label_typeacrpq, boldFont, XBrushes.White, new XRect(ytablea_ini + col3posb_ini + 2 * space_lpar3, ytablea_end, col4width, ytableb_ini), xsf);
+                        tf.DrawString(label_column4, boldFont, XBrushes.White, new XRect(ytablea_ini + col3posb_ini + 2 * space_lpar3, ytablea_end, col4width, ytableb_ini), xsf);
 
                         // whitebrushbox at pos 0 and start write on page
                         gfx.DrawRectangle(whiteBrushbox, ytablea_ini, ypos0 + ytablea_end, col1width, ymsg_tablea);
-                        tf.DrawString(datatype, boldFont, XBrushes.Black, new XRect(ytablea_ini + 8, ytablea_end + ypos, col1width - 5, ytableb_ini), xsf);
+                        tf.DrawString(eventDate, boldFont, XBrushes.Black, new XRect(ytablea_ini + 8, ytablea_end + ypos, col1width - 5, ytableb_ini), xsf);
 
                         // whitebrushbox at pos 1 and start write on page
                         gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col1posb_ini + space_lpar, ypos0 + ytablea_end, col2width, ymsg_tablea);
@@ -662,13 +661,13 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
 
                         // whitebrushbox at pos 3 and start write on page
                         gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col3posb_ini + space_lpar3, ypos0 + ytablea_end, col4width, ymsg_tablea);
-                        tf.DrawString(typeacrpq, boldFont, XBrushes.Black, new XRect(ytablea_ini + col3posb_ini + space_lpar3 - 5, ytablea_end + ypos, col4width - 5, ytableb_ini), xsf);
+                        tf.DrawString(column4Text, boldFont, XBrushes.Black, new XRect(ytablea_ini + col3posb_ini + space_lpar3 - 5, ytablea_end + ypos, col4width - 5, ytableb_ini), xsf);
                     }
                     else if (numrow < numrowpage)
                     {
                         //  tablea
                         gfx.DrawRectangle(whiteBrushbox, ytablea_ini, ypos0 + ytablea_end, col1width, ymsg_tablea);
-                        tf.DrawString(datatype, boldFont, XBrushes.Black, new XRect(ytablea_ini + 8, ytablea_end + ypos, col1width - 5, ytableb_ini), xsf);
+                        tf.DrawString(eventDate, boldFont, XBrushes.Black, new XRect(ytablea_ini + 8, ytablea_end + ypos, col1width - 5, ytableb_ini), xsf);
 
                         //  tablea
                         gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col1posb_ini + space_lpar, ypos0 + ytablea_end, col2width, ymsg_tablea);
@@ -680,7 +679,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
 
                         // whitebrushbox at pos 3 and start write on page
                         gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col3posb_ini + space_lpar3, ypos0 + ytablea_end, col4width, ymsg_tablea);
-                        tf.DrawString(typeacrpq, boldFont, XBrushes.Black, new XRect(ytablea_ini + col3posb_ini + space_lpar3 - 5, ytablea_end + ypos, col4width - 5, ytableb_ini), xsf);
+                        tf.DrawString(column4Text, boldFont, XBrushes.Black, new XRect(ytablea_ini + col3posb_ini + space_lpar3 - 5, ytablea_end + ypos, col4width - 5, ytableb_ini), xsf);
                     }
 
 
