@@ -1425,13 +1425,13 @@ namespace ServiceIBMiMFCheck
                                 resultSet = Utility.executeQueryCheckQSYS2(selectCleanJRNRCV, statement);
 
                                 string currentAuditLibrary = string.Empty;
-                                string anarchiveAuditJournalReceiver = string.Empty;
+                                string attachedReceiverPrefix = string.Empty;
 
                                 while (resultSet.next())
                                 {
                                     currentAuditLibrary = resultSet.getString(1);
-                                    anarchiveAuditJournalReceiver = resultSet.getString(2);
-                                    anarchiveAuditJournalReceiver = Regex.Replace(anarchiveAuditJournalReceiver, @"[\d-]", string.Empty);
+                                    attachedReceiverPrefix = resultSet.getString(2);
+                                    attachedReceiverPrefix = Regex.Replace(attachedReceiverPrefix, @"[\d-]", string.Empty);
                                 }
                                 resultSet.close();
                                 statement.close();
@@ -1467,7 +1467,7 @@ namespace ServiceIBMiMFCheck
                                     dateDifferenceDaysCleanJRNRCV = java.util.concurrent.TimeUnit.DAYS.convert(dateDiffJRNRCV, java.util.concurrent.TimeUnit.MILLISECONDS);
 
                                     bool resultCleanJRNRCV = true;
-                                    if (dateDifferenceDaysCleanJRNRCV >= alarmThreshold && anarchiveAuditJournalReceiver == Regex.Replace(objectJRNRCV, @"[\d-]", string.Empty))
+                                    if (dateDifferenceDaysCleanJRNRCV >= alarmThreshold && attachedReceiverPrefix == Regex.Replace(objectJRNRCV, @"[\d-]", string.Empty))
                                     {
                                         resultCleanJRNRCV = Utility.launchAs400Command("DLTJRNRCV JRNRCV(" + currentAuditLibrary + "/" + objectJRNRCV + ") DLTOPT(*IGNINQMSG)", partition, username, password, systemCleanJRNRCV);
                                         if (resultCleanJRNRCV == true)

@@ -455,7 +455,7 @@ namespace ServiceIBMiMFCheck
             try
             {
                 TimerCheckAlarm timer = (TimerCheckAlarm)sender;
-                int tag = (int)timer.Tag; //Integer to identify the Alarm configuration settings array
+                int tag = timer.Tag; //Integer to identify the Alarm configuration settings array
 
                 LogWriter.writeLogMessage("STARTING THREAD OF LPAR WITH ID: " + listConfigurationAlarm[tag].Split(new string[] { "§?§" }, StringSplitOptions.None)[1], new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG");
 

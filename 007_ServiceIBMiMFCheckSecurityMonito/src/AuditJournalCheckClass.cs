@@ -1,4 +1,4 @@
-using com.ibm.@as400.access;
+using com.ibm.as400.access;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -405,9 +405,9 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
             else
             {
                 // Index 4 is the journal_state column in the order built by checkAuditStatus.
-                string journalStatePosition = list1[4]; 
+                string journalState = list1[4]; 
                 //check QAUDJRN status (attached to a position in the array)
-                if (journalStatePosition.Contains("*ACTIVE"))
+                if (journalState.Contains("*ACTIVE"))
                 {
                     //Check Audit Journal Configuration
                     List<string> configurationResult = AuditJournalCheckClass.checkAuditConfig(iasp);

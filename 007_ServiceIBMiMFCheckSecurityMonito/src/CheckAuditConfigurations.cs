@@ -343,7 +343,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
 
                                             string act = "oSA";
                                             string sub_type2 = "UserAccess";
-                                            int fk_lpar = 10101;
+                                            int eventId = 10101;
                                             LogWriter.writeLogMessage(sqlQuery0, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", "GET User Access from LPAR", null, lpar);
                                             Statement s = connection.createStatement();
                                             ResultSet rs = s.executeQuery(sqlQuery0);
@@ -379,7 +379,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                                                                 OldValue,Type,Type2,Lib,File_Folder,ActionOwner,other1,other2,other3,other4,other5,other6,other7,other8,other9,other10,other11,other12,other13,other14,qtyEvents,UserClassName,fk_lpar,
                                                                                 EventID,TimeWritten) VALUES ('#EVENTTYPE#', '#ACTIONTYPE#', '#PROFILE#', '#ISGROUP#', '#PROFDESC#', '#EVENTDATE#', '#SOURCEIP#', '#JOB#', '#JOBUSER#', '#JOBNBR#', '#PGMNAME#', '#PGMLIB#', '#STATUS#', '#NEWVAL#', '#OLDVAL#', '#TYPE#',
                                                                                 '#TYPE2#', '#LIB#', '#FILEFOLD#', '#ACTIONOWNER#', '#OTHER1#', '#OTHER2#', '#OTHER3#', '#OTHER4#', '#OTHER5#', '#OTHER6#', '#OTHER7#', '#OTHER8#', '#OTHER9#', '#OTHER10#', '#OTHER11#', '#OTHER12#', '#OTHER13#', '#OTHER14#', '#QTYEVENTS#', '#USERCLASS#',
-                                                                                '#LPAR#', " + fk_lpar + @", datetime('now','localtime'))";
+                                                                                '#LPAR#', " + eventId + @", datetime('now','localtime'))";
 
                                                     string sqlDate = rs.getString("DATE");
                                                     string sqlTime = rs.getString("TIME");
@@ -467,7 +467,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                                             {
                                                                 // TAB field order follows the Events column order,
                                                                 // led by the local rowid, action and event type, and
-                                                                // closed by the fixed fk_lpar value and the send
+                                                                // closed by the fixed event id and the send
                                                                 // time.
                                                                 logString = String.Join(syslogConf.tabularSeparator, new String[] {lastRowId.ToString(), act, eventType,
                                                                                                                                 profileName,isGroup,profileDescription,
@@ -475,7 +475,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                                                                                                                 jobName,jobUser,jobNbr,pgmName,pgmLib,"","","",
                                                                                                                                 typeJob,typeAccess,"","","","","","","","","","",
                                                                                                                                 "","","","","","","",
-                                                                                                                                qtyEvents,userClassName,lpar,"10101",
+                                                                                                                                qtyEvents,userClassName,lpar,eventId.ToString(),
                                                                                                                                 DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
                                                                                                                                 });
                                                             }
@@ -772,7 +772,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
 
                                             string act = "oSA";
                                             string sub_type2 = "UserAccessSwap";
-                                            int fk_lpar = 10101;
+                                            int eventId = 10101;
                                             conn99 = new SQLiteConnection(Utility.connectionStringDbSecurity);
                                             conn99.Open();
                                             SQLiteCommand sqlCmd99 = new SQLiteCommand(conn99);
@@ -796,7 +796,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                                                                 OldValue,Type,Type2,Lib,File_Folder,ActionOwner,other1,other2,other3,other4,other5,other6,other7,other8,other9,other10,other11,other12,other13,other14,qtyEvents,UserClassName,fk_lpar,
                                                                                 EventID,TimeWritten) VALUES ('#EVENTTYPE#', '#ACTIONTYPE#', '#PROFILE#', '#ISGROUP#', '#PROFDESC#', '#EVENTDATE#', '#SOURCEIP#', '#JOB#', '#JOBUSER#', '#JOBNBR#', '#PGMNAME#', '#PGMLIB#', '#STATUS#', '#NEWVAL#', '#OLDVAL#', '#TYPE#',
                                                                                 '#TYPE2#', '#LIB#', '#FILEFOLD#', '#ACTIONOWNER#', '#OTHER1#', '#OTHER2#', '#OTHER3#', '#OTHER4#', '#OTHER5#', '#OTHER6#', '#OTHER7#', '#OTHER8#', '#OTHER9#', '#OTHER10#', '#OTHER11#', '#OTHER12#', '#OTHER13#', '#OTHER14#', '#QTYEVENTS#', '#USERCLASS#',
-                                                                                '#LPAR#', " + fk_lpar + @", datetime('now','localtime'))";
+                                                                                '#LPAR#', " + eventId + @", datetime('now','localtime'))";
 
                                                     string sqlDate = rs.getString("DATE");
                                                     string sqlTime = rs.getString("TIME");
@@ -867,7 +867,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                                                                                                                 jobName,jobUser,jobNbr,pgmName,pgmLib,"","","",
                                                                                                                                 typeJob,typeAccess,"","",newUserSwapped,"","","","","","","",
                                                                                                                                 "","","","","","","",
-                                                                                                                                qtyEvents,userClassName,lpar,"10101",
+                                                                                                                                qtyEvents,userClassName,lpar,eventId.ToString(),
                                                                                                                                 DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
                                                                                                                                 });
                                                             }
@@ -1029,7 +1029,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                                                 FOR READ ONLY";
                                             string act = "oSA";
                                             string sub_type2 = "FailedLogon";
-                                            int fk_lpar = 10101;
+                                            int eventId = 10101;
                                             conn121 = new SQLiteConnection(Utility.connectionStringDbSecurity);
                                             conn121.Open();
                                             SQLiteCommand command121 = new SQLiteCommand(conn121);
@@ -1053,7 +1053,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                                                                 OldValue,Type,Type2,Lib,File_Folder,ActionOwner,other1,other2,other3,other4,other5,other6,other7,other8,other9,other10,other11,other12,other13,other14,qtyEvents,UserClassName,fk_lpar,
                                                                                 EventID,TimeWritten) VALUES ('#EVENTTYPE#', '#ACTIONTYPE#', '#PROFILE#', '#ISGROUP#', '#PROFDESC#', '#EVENTDATE#', '#SOURCEIP#', '#JOB#', '#JOBUSER#', '#JOBNBR#', '#PGMNAME#', '#PGMLIB#', '#STATUS#', '#NEWVAL#', '#OLDVAL#', '#TYPE#',
                                                                                 '#TYPE2#', '#LIB#', '#FILEFOLD#', '#ACTIONOWNER#', '#OTHER1#', '#OTHER2#', '#OTHER3#', '#OTHER4#', '#OTHER5#', '#OTHER6#', '#OTHER7#', '#OTHER8#', '#OTHER9#', '#OTHER10#', '#OTHER11#', '#OTHER12#', '#OTHER13#', '#OTHER14#', '#QTYEVENTS#', '#USERCLASS#',
-                                                                                '#LPAR#', " + fk_lpar + @", datetime('now','localtime'))";
+                                                                                '#LPAR#', " + eventId + @", datetime('now','localtime'))";
                                                     string sqlDate = rs.getString("DATE");
                                                     string sqlTime = rs.getString("TIME");
                                                     string typeFailedLogon = rs.getString("TypeFailedLogon");
@@ -1122,7 +1122,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                                                                                                                 jobName,jobUser,jobNbr,pgmName,pgmLib,"","","",
                                                                                                                                 typeFailedLogon,"","","","",device,"","","","","","",
                                                                                                                                 "","","","","","","",
-                                                                                                                                qtyEvents,userClassName,lpar,"10101",
+                                                                                                                                qtyEvents,userClassName,lpar,eventId.ToString(),
                                                                                                                                 DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
                                                                                                                                 });
                                                             }
@@ -1274,7 +1274,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                                                 FOR READ ONLY";
                                             string act = "oSA";
                                             string sub_type2 = "FailedLogonNetServer";
-                                            int fk_lpar = 10101;
+                                            int eventId = 10101;
                                             conn22 = new SQLiteConnection(Utility.connectionStringDbSecurity);
                                             conn22.Open();
                                             SQLiteCommand command = new SQLiteCommand(conn22);
@@ -1298,7 +1298,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                                                                 OldValue,Type,Type2,Lib,File_Folder,ActionOwner,other1,other2,other3,other4,other5,other6,other7,other8,other9,other10,other11,other12,other13,other14,qtyEvents,UserClassName,fk_lpar,
                                                                                 EventID,TimeWritten) VALUES ('#EVENTTYPE#', '#ACTIONTYPE#', '#PROFILE#', '#ISGROUP#', '#PROFDESC#', '#EVENTDATE#', '#SOURCEIP#', '#JOB#', '#JOBUSER#', '#JOBNBR#', '#PGMNAME#', '#PGMLIB#', '#STATUS#', '#NEWVAL#', '#OLDVAL#', '#TYPE#',
                                                                                 '#TYPE2#', '#LIB#', '#FILEFOLD#', '#ACTIONOWNER#', '#OTHER1#', '#OTHER2#', '#OTHER3#', '#OTHER4#', '#OTHER5#', '#OTHER6#', '#OTHER7#', '#OTHER8#', '#OTHER9#', '#OTHER10#', '#OTHER11#', '#OTHER12#', '#OTHER13#', '#OTHER14#', '#QTYEVENTS#', '#USERCLASS#',
-                                                                                '#LPAR#', " + fk_lpar + @", datetime('now','localtime'))";
+                                                                                '#LPAR#', " + eventId + @", datetime('now','localtime'))";
                                                     string sqlDate = rs.getString("DATE");
                                                     string sqlTime = rs.getString("TIME");
                                                     string typeFailedLogon = rs.getString("TypeFailedLogon");
@@ -1363,7 +1363,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                                                                                                                 jobName,jobUser,jobNbr,pgmName,pgmLib,"","","",
                                                                                                                                 typeFailedLogon,"","","","","","","","","",
                                                                                                                                 "","","","","","","","","",
-                                                                                                                                qtyEvents,userClassName,lpar,"10101",
+                                                                                                                                qtyEvents,userClassName,lpar,eventId.ToString(),
                                                                                                                                 DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
                                                                                                                                 });
                                                             }
@@ -1508,7 +1508,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                                                             FOR READ ONLY";
                                             string act = "oSA";
                                             string sub_type2 = "SystemValuesChanges";
-                                            int fk_lpar = 10101;
+                                            int eventId = 10101;
                                             conn221 = new SQLiteConnection(Utility.connectionStringDbSecurity);
                                             conn221.Open();
                                             SQLiteCommand command = new SQLiteCommand(conn221);
@@ -1532,7 +1532,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                                                                 OldValue,Type,Type2,Lib,File_Folder,ActionOwner,other1,other2,other3,other4,other5,other6,other7,other8,other9,other10,other11,other12,other13,other14,qtyEvents,UserClassName,fk_lpar,
                                                                                 EventID,TimeWritten) VALUES ('#EVENTTYPE#', '#ACTIONTYPE#', '#PROFILE#', '#ISGROUP#', '#PROFDESC#', '#EVENTDATE#', '#SOURCEIP#', '#JOB#', '#JOBUSER#', '#JOBNBR#', '#PGMNAME#', '#PGMLIB#', '#STATUS#', '#NEWVAL#', '#OLDVAL#', '#TYPE#',
                                                                                 '#TYPE2#', '#LIB#', '#FILEFOLD#', '#ACTIONOWNER#', '#OTHER1#', '#OTHER2#', '#OTHER3#', '#OTHER4#', '#OTHER5#', '#OTHER6#', '#OTHER7#', '#OTHER8#', '#OTHER9#', '#OTHER10#', '#OTHER11#', '#OTHER12#', '#OTHER13#', '#OTHER14#', '#QTYEVENTS#', '#USERCLASS#',
-                                                                                '#LPAR#', " + fk_lpar + @", datetime('now','localtime'))";
+                                                                                '#LPAR#', " + eventId + @", datetime('now','localtime'))";
                                                     string sqlDate = rs.getString("DATE");
                                                     string sqlTime = rs.getString("TIME");
                                                     string systemVar = rs.getString("SystemVar");
@@ -1598,7 +1598,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                                                                                                                 jobName,jobUser,jobNbr,pgmName,pgmLib,"",newConfig,oldConfig,
                                                                                                                                 systemVar,"","","","","","","","","",
                                                                                                                                 "","","","","","","","","",
-                                                                                                                                "",userClassName,lpar,"10101",
+                                                                                                                                "",userClassName,lpar,eventId.ToString(),
                                                                                                                                 DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
                                                                                                                                 });
                                                             }

@@ -443,16 +443,16 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                     string OBJLIB = string.Empty;
                     // The loop ends when a page returns no rows. The initial -1 only forces the
                     // first pass.
-                    int lastAllowedId = -1;
+                    int rowsReadInPage = -1;
                     int offset = 0;
                     // Page size comes from app settings. A missing key throws here, and a
                     // non-numeric value throws at Convert.ToInt32 below.
                     string PgObjectSize = System.Configuration.ConfigurationManager.AppSettings["PgObjectSize"].ToString();
                     SQLiteTransaction sQLiteTransaction = null; 
                     #endregion
-                    Statement connectionIBMiSecLogPoll = null;
+                    Statement statementIBMi = null;
                     //giro tutti gli oggetti 
-                    while (lastAllowedId != 0)
+                    while (rowsReadInPage != 0)
                     {
                         //sempre su sqlite
                         while ((sQLiteTransaction = Utility.isDBLocked(connSQLLite, currentLpar)) == null)
@@ -471,30 +471,30 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                         query = Utility.checkIASP(idIASP, query);
                         LogWriter.writeLogMessage(query, (new StackTrace()).GetFrame(0).GetMethod().Name, "DEBUG", "", null, "");
                         connIBMi10 = SecurityMonitoring.connectJdbcAS400(currentLpar, user, pwd, currentLpar);
-                        connectionIBMiSecLogPoll = connIBMi10.createStatement();
-                        rstIBMi10 = Utility.executeQueryCheckQSYS2(query, connectionIBMiSecLogPoll);
+                        statementIBMi = connIBMi10.createStatement();
+                        rstIBMi10 = Utility.executeQueryCheckQSYS2(query, statementIBMi);
                         // A null result set is taken to mean the query failed. One new connection
                         // and one retry are made. A second null makes rstIBMi10.next() below
                         // throw, and that is handled like any other failure on this page.
                         if (rstIBMi10 == null)
                         {
                             connIBMi10 = SecurityMonitoring.connectJdbcAS400(currentLpar, user, pwd, currentLpar);//Retry connection
-                            connectionIBMiSecLogPoll = connIBMi10.createStatement();
-                            rstIBMi10 = Utility.executeQueryCheckQSYS2(query, connectionIBMiSecLogPoll);
+                            statementIBMi = connIBMi10.createStatement();
+                            rstIBMi10 = Utility.executeQueryCheckQSYS2(query, statementIBMi);
                         }
                         LogWriter.writeLogMessage(query, (new StackTrace()).GetFrame(0).GetMethod().Name, "DEBUG", "CheckSystemObjects", null, currentLpar);
                         try
                         {
                             // The counter is reset before reading, so a page with zero rows ends
                             // the outer loop.
-                            lastAllowedId = 0;
+                            rowsReadInPage = 0;
                             // The offset advances before rows are read. On failure the method
                             // returns, so no page is read twice.
                             offset++;
                             //leggo riga per riga, oggetto per oggetto
                             while (rstIBMi10.next())
                             {
-                                lastAllowedId++;
+                                rowsReadInPage++;
                                 OBJSIZE = rstIBMi10.getString("OBJSIZE");
                                 // A null size is stored as 0 MB.
                                 if (OBJSIZE == null)
@@ -728,7 +728,6 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                         Int64 idObjInCursor = -1;
                         double diffDate = -9999;
                         double percDiffSize = -9999;
-                        string strListMail = string.Empty;
                         double objSize = -9999;
                         string timewritten_prev = string.Empty;
                         double objSize_prev = -9999;
@@ -741,7 +740,6 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                 diffDate = System.Convert.ToDouble(rstSQLite.GetValue(1).ToString());
                             if (rstSQLite.GetValue(2).ToString() != "")
                                 percDiffSize = System.Convert.ToDouble(rstSQLite.GetValue(2).ToString());
-                            strListMail = rstSQLite.GetValue(3).ToString();
                             OBJLONGSCHEMA = rstSQLite.GetValue(4).ToString();
                             OBJTEXT = rstSQLite.GetValue(5).ToString();
                             IASP_NUMBER = rstSQLite.GetValue(6).ToString();
@@ -1005,7 +1003,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                                         WHERE id_objectSize=$id_objectSize";
                 // Opens a separate server connection just for the re-checks.
                 AS400JDBCConnection connIBMi10 = SecurityMonitoring.connectJdbcAS400(currentLpar, user, pwd);
-                Statement connectionIBMiSecLogPoll = connIBMi10.createStatement();
+                Statement statementIBMi = connIBMi10.createStatement();
                 ResultSet rstIBMi10 = null;
                 string OBJLIB = string.Empty;
                 string OBJTYPE = string.Empty;
@@ -1030,11 +1028,11 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                             // The object placeholders are replaced only in the string passed to
                             // the query, so the template can be reused for the next object.
                             query = Utility.checkIASP(idIASP, query);
-                            rstIBMi10 = Utility.executeQueryCheckQSYS2(query.Replace("#OBJLIB#", OBJLIB).Replace("#OBJTYPE#", OBJTYPE).Replace("#OBJNAME#", OBJNAME), connectionIBMiSecLogPoll);
+                            rstIBMi10 = Utility.executeQueryCheckQSYS2(query.Replace("#OBJLIB#", OBJLIB).Replace("#OBJTYPE#", OBJTYPE).Replace("#OBJNAME#", OBJNAME), statementIBMi);
                             LogWriter.writeLogMessage(query.Replace("#OBJLIB#", OBJLIB).Replace("#OBJTYPE#", OBJTYPE).Replace("#OBJNAME#", OBJNAME), (new StackTrace()).GetFrame(0).GetMethod().Name, "INFO", "Check real deleted objects", null, currentLpar);
                             // Any returned row means the object still exists. Its stored values
                             // are written back with exist=1 so the DELETE in the caller keeps it.
-                            // Because the query on line 833 has the same form as queryUpdate, the
+                            // Because the OBJECT_STATISTICS query above has the same form as queryUpdate, the
                             // _prev columns shift here as well.
                             if (rstIBMi10.next())
                             {

@@ -89,9 +89,9 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                 // file target built in code.
                 XmlDocument doc = new XmlDocument();
                 doc.Load(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NLog.config"));
-                XmlNodeList gridColumnSequenceNodes = doc.GetElementsByTagName("logger");
+                XmlNodeList loggerNodes = doc.GetElementsByTagName("logger");
                 String debugLevel = "";
-                foreach (XmlNode item in gridColumnSequenceNodes)
+                foreach (XmlNode item in loggerNodes)
                 {
                     // If there are several logger elements, the last one wins. With none,
                     // debugLevel stays "" and no rule is added.
@@ -303,7 +303,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
 
                         for (int i = 0; i < listLparToCheck.Count; i++)
                         {
-                            // Fields are taken by position from the record built at 254: [2] user,
+                            // Fields are taken by position from the partition record built above: [2] user,
                             // [3] password, [4] IASP.
                             string[] strings = listLparToCheck[i].Split(new[] { "§§" }, StringSplitOptions.None);
                             string tmpLpar_id = strings[0];
@@ -556,7 +556,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                                     string valReadObjectStart_hour = reader.GetString(7);
                                     // Alarm record separated by a single '§' with nine fields; [0]
                                     // LPAR name and [8] the object check start time "HH:mm", read
-                                    // at 499.
+                                    // by the object check timer setup.
                                     string tmpString = lparName + "§" + valPercWarningDimObj + "§" + valPercCriticalDimObj + "§" + valMBWarningDimObj + "§" + valMBCriticalDimObj + "§" +
                                        valCheckNewObject + "§" + valCheckDeletedObject + "§" + valListMail + "§" + valReadObjectStart_hour;
 
@@ -810,8 +810,8 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                             // Appending "000" turns seconds into the milliseconds that
                             // System.Timers.Timer expects, e.g. "180" becomes "180000". Index
                             // order is fixed: 0 UserAccess, 1 UserAccessSwap, 2 FailedLogon, 3
-                            // FailedLogonNetServer, 4 SystemValuesChanges. The timer calls at
-                            // 1076-1088 parse the strings by this index.
+                            // FailedLogonNetServer, 4 SystemValuesChanges. The timer setups
+                            // below parse the strings by this index.
                             listIntervalSecondsCheckAlarm[0] += "000";
                             listIntervalSecondsCheckAlarm[1] += "000";
                             listIntervalSecondsCheckAlarm[2] += "000";

@@ -18,9 +18,9 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                 MimeMessage message = new MimeMessage();
                 MailKit.Net.Smtp.SmtpClient client = new MailKit.Net.Smtp.SmtpClient();
 
-                //Variable for the Name of the IBM i Computer
-                string HostNameIBMi = "";
-                HostNameIBMi = Dns.GetHostName();
+                //Name of this computer
+                string localHostName = "";
+                localHostName = Dns.GetHostName();
 
                 string[] mailAddresses = new string[0];
 
@@ -49,9 +49,9 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                 LogWriter.writeLogMessage("Sending '" + subject + "' Mail to " + mailRecipient, new StackTrace().GetFrame(0).GetMethod().Name, "INFO", "", null, lpar);
 
                 //Aggiungi Note nel body della mail
-                bodyMail += "<br/>Mail from Computer Name: #PCNAME# and IP: #IPADDRESSPC#<br/>"; //Add Name of the IBM i Computer and its IP
+                bodyMail += "<br/>Mail from Computer Name: #PCNAME# and IP: #IPADDRESSPC#<br/>"; //Add Name of this computer and its IP
                 if (user != "") bodyMail += "By IBM i Profile: " + user;
-                bodyMail = bodyMail.Replace("#PCNAME#", Environment.MachineName).Replace("#IPADDRESSPC#", Utility.getIPAddress(HostNameIBMi) + " (" + HostNameIBMi + ")");
+                bodyMail = bodyMail.Replace("#PCNAME#", Environment.MachineName).Replace("#IPADDRESSPC#", Utility.getIPAddress(localHostName) + " (" + localHostName + ")");
 
                 //Sending Mail - without attachment
                 if (pathAttachment == "")
