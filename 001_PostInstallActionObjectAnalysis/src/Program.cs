@@ -39,7 +39,6 @@ namespace PostInstallActionObjectAnalysis
                    cn.Open();
                    cm = new SQLiteCommand(cn);
 
-                   DataTable schemaTable = cn.GetSchema("Tables");
                    DataTable columnsTable = cn.GetSchema("Columns");
 
                    bool FoundColumnExist = columnsTable.Select(

@@ -18,7 +18,7 @@ namespace PostInstallAction
                 // Connection string
                 string connection = string.Empty;
                 // Old database connection string
-                string connectionClean = string.Empty;
+                string connectionOld = string.Empty;
 
                 // args[2] must be set before anything that can throw, because ScriviLog builds the
                 // log path from it, including the log call in the catch. With fewer than three
@@ -32,7 +32,6 @@ namespace PostInstallAction
                 if (args[0].Contains("CheckDB_tmp.db"))
                 {
                     // Recupera i dati del database temporaneo
-                    string tmpDBName = args[0];
                     // This keeps only the file path, for the file moves at the end. It assumes
                     // args[0] is a SQLite connection string whose only key is "DataSource=" with
                     // no trailing options; any extra key would stay in the path and the File.Move
@@ -324,12 +323,12 @@ namespace PostInstallAction
                                 // Configuration Object Filter must be aggregate: main db + _new db (old data)
 
                                 // Apre la connessione al database vecchio
-                                connectionClean = args[1];
+                                connectionOld = args[1];
 
                                 // args[1] is the connection string of the previous database. Its
                                 // table is the old, unprefixed ConfigurationObjectFilter, so that
                                 // table must exist there, or ExecuteReader throws.
-                                using (SQLiteConnection dbOld = new SQLiteConnection(connectionClean))
+                                using (SQLiteConnection dbOld = new SQLiteConnection(connectionOld))
                                 {
                                     // Open connection with old database
                                     dbOld.Open();
@@ -345,14 +344,11 @@ namespace PostInstallAction
                                         // because no transaction is open, so a failure partway
                                         // leaves the rows already copied in place.
                                         SQLiteDataReader oldReader = cmdOld.ExecuteReader();
-                                        string insertToNew = string.Empty;
                                         while (oldReader.Read())
                                         {
-                                            insertToNew = @"INSERT INTO ChkObj_ConfigurationObjectFilter (fk_lpar, objectLib, objectName, objectType, filterType, serverFilter) 
+                                            cmdTmp.CommandText = @"INSERT INTO ChkObj_ConfigurationObjectFilter (fk_lpar, objectLib, objectName, objectType, filterType, serverFilter) 
                                                                   VALUES 
                                                                   (@fk_lpar, @objectLib, @objectName, @objectType, @filterType, @serverFilter)";
-
-                                            cmdTmp.CommandText = insertToNew;
                                             // The same command object is reused for every row.
                                             // Without clearing it, AddWithValue would pile up
                                             // duplicate parameter names from earlier iterations.
