@@ -581,12 +581,14 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                     }
                     loop++;
 
-                    // Row table a (initial)
-                    if (numrow == 0)
+                    // Row table a (initial) and each page break: a new page with the header
+                    if (numrow == 0 || numrow == numrowpage)
                     {
                         /// Count number of pages in Events
                         numPageInEvents++;
                         numrow = 1;
+                        ypos = yrow2width * numrow;
+                        ypos0 = ypos - 2;
 
                         // Gray top table a
                         page = document.AddPage();
@@ -606,81 +608,23 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                         tf.DrawString("Profile", boldFont, XBrushes.White, new XRect(ytablea_ini + col1posb_ini + space_lpar + 10, ytablea_end, col2width, ytableb_ini), xsf);
                         tf.DrawString(label_programnamelib, boldFont, XBrushes.White, new XRect(ytablea_ini + col2posb_ini + 2 * space_lpar2 + 10, ytablea_end, col3width, ytableb_ini), xsf);
                         tf.DrawString(label_column4, boldFont, XBrushes.White, new XRect(ytablea_ini + col3posb_ini + 2 * space_lpar3, ytablea_end, col4width, ytableb_ini), xsf);
-
-                        // whitebrushbox at pos 0 and start write on page
-                        gfx.DrawRectangle(whiteBrushbox, ytablea_ini, ypos0 + ytablea_end, col1width, ymsg_tablea);
-                        tf.DrawString(eventDate, boldFont, XBrushes.Black, new XRect(ytablea_ini + 8, ytablea_end + ypos, col1width - 5, ytableb_ini), xsf);
-
-                        // whitebrushbox at pos 1 and start write on page
-                        gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col1posb_ini + space_lpar, ypos0 + ytablea_end, col2width, ymsg_tablea);
-                        tf.DrawString(profile, boldFont, XBrushes.Black, new XRect(ytablea_ini + col1posb_ini + space_lpar + 5, ytablea_end + ypos, col2width - 5, ytableb_ini), xsf);
-
-                        // whitebrushbox at pos 2 and start write on page              
-                        gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col2posb_ini + space_lpar2, ypos0 + ytablea_end, col3width, ymsg_tablea);
-                        tf.DrawString(programnamelib, boldFont, XBrushes.Black, new XRect(ytablea_ini + col2posb_ini + space_lpar2 + 10, ytablea_end + ypos, col3width - 5, ytableb_ini), xsf);
-
-                        // whitebrushbox at pos 3 and start write on page
-                        gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col3posb_ini + space_lpar3, ypos0 + ytablea_end, col4width, ymsg_tablea);
-                        tf.DrawString(column4Text, boldFont, XBrushes.Black, new XRect(ytablea_ini + col3posb_ini + space_lpar3 - 5, ytablea_end + ypos, col4width - 5, ytableb_ini), xsf);
-
                     }
-                    else if (numrow == numrowpage)
-                    {
-                        /// Count number of pages in Events
-                        numPageInEvents++;
-                        numrow = 1;
-                        ypos = yrow2width * numrow;
-                        ypos0 = ypos - 2;
 
-                        // Gray top table position
-                        page = document.AddPage();
-                        page.Size = PdfSharpCore.PageSize.A4;
-                        gfx = XGraphics.FromPdfPage(page);
-                        xsf = new XStringFormat();
-                        xsf.LineAlignment = XLineAlignment.Near;
-                        xsf.Alignment = XStringAlignment.Near;
-                        tf = new XTextFormatter(gfx);
-                        boldFont = new XFont("Verdana", 7, XFontStyle.Regular);
-                        gfx.DrawRectangle(grayBrushbox, ytablea_ini, ytablea_end, (double)ycol1width, space_tablea);
-                        tf.DrawString("Event\nDate", boldFont, XBrushes.White, new XRect(ytablea_ini + 15, ytablea_end, col1width, ytableb_ini), xsf);
-                        tf.DrawString("Profile", boldFont, XBrushes.White, new XRect(ytablea_ini + col1posb_ini + space_lpar + 10, ytablea_end, col2width, ytableb_ini), xsf);
-                        tf.DrawString(label_programnamelib, boldFont, XBrushes.White, new XRect(ytablea_ini + col2posb_ini + 2 * space_lpar2 + 10, ytablea_end, col3width, ytableb_ini), xsf);
-                        tf.DrawString(label_column4, boldFont, XBrushes.White, new XRect(ytablea_ini + col3posb_ini + 2 * space_lpar3, ytablea_end, col4width, ytableb_ini), xsf);
+                    // whitebrushbox at pos 0 and start write on page
+                    gfx.DrawRectangle(whiteBrushbox, ytablea_ini, ypos0 + ytablea_end, col1width, ymsg_tablea);
+                    tf.DrawString(eventDate, boldFont, XBrushes.Black, new XRect(ytablea_ini + 8, ytablea_end + ypos, col1width - 5, ytableb_ini), xsf);
 
-                        // whitebrushbox at pos 0 and start write on page
-                        gfx.DrawRectangle(whiteBrushbox, ytablea_ini, ypos0 + ytablea_end, col1width, ymsg_tablea);
-                        tf.DrawString(eventDate, boldFont, XBrushes.Black, new XRect(ytablea_ini + 8, ytablea_end + ypos, col1width - 5, ytableb_ini), xsf);
+                    // whitebrushbox at pos 1 and start write on page
+                    gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col1posb_ini + space_lpar, ypos0 + ytablea_end, col2width, ymsg_tablea);
+                    tf.DrawString(profile, boldFont, XBrushes.Black, new XRect(ytablea_ini + col1posb_ini + space_lpar + 5, ytablea_end + ypos, col2width - 5, ytableb_ini), xsf);
 
-                        // whitebrushbox at pos 1 and start write on page
-                        gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col1posb_ini + space_lpar, ypos0 + ytablea_end, col2width, ymsg_tablea);
-                        tf.DrawString(profile, boldFont, XBrushes.Black, new XRect(ytablea_ini + col1posb_ini + space_lpar + 5, ytablea_end + ypos, col2width - 5, ytableb_ini), xsf);
+                    // whitebrushbox at pos 2 and start write on page              
+                    gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col2posb_ini + space_lpar2, ypos0 + ytablea_end, col3width, ymsg_tablea);
+                    tf.DrawString(programnamelib, boldFont, XBrushes.Black, new XRect(ytablea_ini + col2posb_ini + space_lpar2 + 10, ytablea_end + ypos, col3width - 5, ytableb_ini), xsf);
 
-                        // whitebrushbox at pos 2 and start write on page
-                        gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col2posb_ini + space_lpar2, ypos0 + ytablea_end, col3width, ymsg_tablea);
-                        tf.DrawString(programnamelib, boldFont, XBrushes.Black, new XRect(ytablea_ini + col2posb_ini + space_lpar2 + 10, ytablea_end + ypos, col3width - 5, ytableb_ini), xsf);
-
-                        // whitebrushbox at pos 3 and start write on page
-                        gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col3posb_ini + space_lpar3, ypos0 + ytablea_end, col4width, ymsg_tablea);
-                        tf.DrawString(column4Text, boldFont, XBrushes.Black, new XRect(ytablea_ini + col3posb_ini + space_lpar3 - 5, ytablea_end + ypos, col4width - 5, ytableb_ini), xsf);
-                    }
-                    else if (numrow < numrowpage)
-                    {
-                        //  tablea
-                        gfx.DrawRectangle(whiteBrushbox, ytablea_ini, ypos0 + ytablea_end, col1width, ymsg_tablea);
-                        tf.DrawString(eventDate, boldFont, XBrushes.Black, new XRect(ytablea_ini + 8, ytablea_end + ypos, col1width - 5, ytableb_ini), xsf);
-
-                        //  tablea
-                        gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col1posb_ini + space_lpar, ypos0 + ytablea_end, col2width, ymsg_tablea);
-                        tf.DrawString(profile, boldFont, XBrushes.Black, new XRect(ytablea_ini + col1posb_ini + space_lpar + 5, ytablea_end + ypos, col2width - 5, ytableb_ini), xsf);
-
-                        // whitebrushbox at pos 2 and start write on page              
-                        gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col2posb_ini + space_lpar2, ypos0 + ytablea_end, col3width, ymsg_tablea);
-                        tf.DrawString(programnamelib, boldFont, XBrushes.Black, new XRect(ytablea_ini + col2posb_ini + space_lpar2 + 10, ytablea_end + ypos, col3width - 5, ytableb_ini), xsf);
-
-                        // whitebrushbox at pos 3 and start write on page
-                        gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col3posb_ini + space_lpar3, ypos0 + ytablea_end, col4width, ymsg_tablea);
-                        tf.DrawString(column4Text, boldFont, XBrushes.Black, new XRect(ytablea_ini + col3posb_ini + space_lpar3 - 5, ytablea_end + ypos, col4width - 5, ytableb_ini), xsf);
-                    }
+                    // whitebrushbox at pos 3 and start write on page
+                    gfx.DrawRectangle(whiteBrushbox, ytablea_ini + col3posb_ini + space_lpar3, ypos0 + ytablea_end, col4width, ymsg_tablea);
+                    tf.DrawString(column4Text, boldFont, XBrushes.Black, new XRect(ytablea_ini + col3posb_ini + space_lpar3 - 5, ytablea_end + ypos, col4width - 5, ytableb_ini), xsf);
 
 
                     // tablea page number
