@@ -9,7 +9,7 @@ using static Tests.GuiJobs;
 namespace Tests
 {
     /// <summary>
-    /// The console's network, performance, system, PTF, profile, schema and audit jobs (issue 6)
+    /// The console's network, performance, system, PTF, profile, schema and audit jobs
     /// run from FormMain's buttons and sections on the IBM i stand-in.
     /// </summary>
     [Collection("GUI")]

@@ -11,7 +11,7 @@ using static Tests.GuiJobs;
 namespace Tests
 {
     /// <summary>
-    /// The console's professional jobs (issue 6) run through FormMain's panels and dialogs on the
+    /// The console's professional jobs run through FormMain's panels and dialogs on the
     /// IBM i stand-in: grid rows, the CL commands it received, the files written.
     /// </summary>
     [Collection("GUI")]

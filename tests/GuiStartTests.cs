@@ -10,7 +10,7 @@ using static Tests.GuiJobs;
 namespace Tests
 {
     /// <summary>
-    /// The console's start (issue 5) through the real FormMain: login to the IBM i stand-in, refusal,
+    /// The console's start through the real FormMain: login to the IBM i stand-in, refusal,
     /// licence gates of the home, logout. Each test ends logged in with the professional flag set,
     /// the state the other GUI tests start from.
     /// </summary>

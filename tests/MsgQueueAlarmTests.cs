@@ -9,7 +9,7 @@ using static Tests.GuiJobs;
 namespace Tests
 {
     /// <summary>
-    /// Message queue and history log alarms (issue 7) through the server window that ServerWindowTests
+    /// Message queue and history log alarms through the server window that ServerWindowTests
     /// opens on its DB copies, from the server home's critical messages button.
     /// </summary>
     [Collection("GUI")]

@@ -12,7 +12,7 @@ using static Tests.GuiJobs;
 namespace Tests
 {
     /// <summary>
-    /// The server window's jobs (issue 7) through FormServerVersion and its panels, opened from the
+    /// The server window's jobs through FormServerVersion and its panels, opened from the
     /// home's server button with the server licence flag set, on copies of the three SQLite DBs.
     /// </summary>
     [Collection("GUI")]

@@ -6,7 +6,7 @@ using static Tests.GuiJobs;
 namespace Tests
 {
     /// <summary>
-    /// The console's code reading the CheckedComboBox stand-in (issue 4).
+    /// The console's code reading the CheckedComboBox stand-in.
     /// </summary>
     [Collection("GUI")]
     public class StubJoinTests
