@@ -68,7 +68,7 @@ namespace Tests
             Assert.Equal("IBMISTANDIN|ibmistandin|IBMIMF|78B1234|P10|V7R5M0|75", string.Join("|", MainFormUtils.dataSourceLogin, MainFormUtils.currentPartition,
                 MainFormUtils.usernameLogin, MainFormUtils.SysValQsrlnbr, MainFormUtils.processorGroup, MainFormUtils.releaseLevel, MainFormUtils.operatingSystemInt));
             Assert.StartsWith("ENDJOB JOB(", MainFormUtils.commandJobKillConnection);
-            Assert.Equal((long)MainFormUtils.id_currentPartition, Convert.ToInt64(Lpar("id_LPAR")));
+            Assert.Equal(MainFormUtils.id_currentPartition, Convert.ToInt64(Lpar("id_LPAR")));
             Assert.Equal("IBMIMF|ibmimf|1", Lpar("user") + "|" + CryptorEngine.Decode((string)Lpar("pwdCrypt")) + "|" + Lpar("NumUsed"));
 
             Assert.Equal(80, MainFormUtils.alertPerformanceThreshold); // none saved: the configured one

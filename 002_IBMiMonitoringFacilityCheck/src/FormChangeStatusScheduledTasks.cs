@@ -29,7 +29,6 @@ namespace IBMiMonitoringFacilityCheck
         /// through the log popup.
         /// </summary>
         public static string currentTaskStatus;
-        private string jobIdentifier;
         public static string commandJobKillConnection;
         private string command;
 

@@ -16,7 +16,6 @@ namespace IBMiMonitoringFacilityCheck
 
         private string sbsToStart;
         private string libraryToStart;
-        private string commandToStartSbs;
 
         public static bool isRefreshTable;
 

@@ -145,7 +145,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                         break;
                 }
 
-                gfx.DrawRectangle(grayBrushTitle, 20, 150, (double)ycol1width, 50);
+                gfx.DrawRectangle(grayBrushTitle, 20, 150, ycol1width, 50);
                 tf.DrawString("IBM i Monitoring Facility - Check", fhtitle, XBrushes.White, new XRect(100, 160, 500, 50), xsf);
                 tf.DrawString(collectionTypeEng, fhtitle, XBrushes.Black, new XRect(150, 260, 500, 50), xsf);
                 tf.DrawString("LPAR: " + lpar, boldFont, XBrushes.Black, new XRect(280, 355, 200, 50), xsf);
@@ -297,7 +297,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                     xsf.Alignment = XStringAlignment.Near;
 
                     grayBrushTitle = new XSolidBrush(XColor.FromArgb(82, 78, 133));       // Cell Header background
-                    gfx.DrawRectangle(grayBrushTitle, 20, 20, (double)ycol1width, 60);
+                    gfx.DrawRectangle(grayBrushTitle, 20, 20, ycol1width, 60);
 
                     tf.DrawString("Exclusion Filters description", fhtitle, XBrushes.White, new XRect(20 + 15, 20 + 1, ycol1width, 20), xsf);
                     tf.DrawString("Exclusion\nFilter Type", boldFont, XBrushes.White, new XRect(20 + 15, 20 + 30, 100, space_table), xsf);
@@ -603,7 +603,7 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                         // The header labels are filled inside the record switch, so the header
                         // shows the labels of the current collectionType. It can only be drawn
                         // after a record has been read.
-                        gfx.DrawRectangle(grayBrushbox, ytablea_ini, ytablea_end, (double)ycol1width, space_tablea);
+                        gfx.DrawRectangle(grayBrushbox, ytablea_ini, ytablea_end, ycol1width, space_tablea);
                         tf.DrawString("Event\nDate", boldFont, XBrushes.White, new XRect(ytablea_ini + 15, ytablea_end, col1width, ytableb_ini), xsf);
                         tf.DrawString("Profile", boldFont, XBrushes.White, new XRect(ytablea_ini + col1posb_ini + space_lpar + 10, ytablea_end, col2width, ytableb_ini), xsf);
                         tf.DrawString(label_programnamelib, boldFont, XBrushes.White, new XRect(ytablea_ini + col2posb_ini + 2 * space_lpar2 + 10, ytablea_end, col3width, ytableb_ini), xsf);
