@@ -16,8 +16,8 @@ namespace IBMiMonitoringFacilityCheck
         }
         /// <summary>
         /// A comma-joined list of calendar ids from the last accepted association dialog. It is
-        /// static, so it is shared by every instance of this panel and kept between sections until
-        /// the dialog is accepted again.
+        /// static, so it is shared by every instance of this panel. HealthStateAlarmHomePanel
+        /// clears it each time a section opens.
         /// </summary>
         public static string listCalendarIDToSave;
 
@@ -727,8 +727,8 @@ namespace IBMiMonitoringFacilityCheck
                                 queryToExecute = @"INSERT INTO ConfigurationAlarm (AlarmName,fk_LPAR,fk_AlarmType,Var01,Var02,Var03,Var04,Var05,Var06,Var11) 
                                 VALUES (@ALARMNAME," + MainFormUtils.id_currentPartition + "," + (int)AlarmType.ALARM_TYPE_ASP + ",@THRESHOLD,@SECONDSCYCLE,@NUMBERCYCLE,@ACTIONTYPE,@MAILLIST,@NUMALARMBEFOREACTION,@LISTCALENDAR)";
                                 // An insert always writes listCalendarIDToSave. If no calendar was
-                                // ever associated it is null, and addAlarmParameters turns it into
-                                // "".
+                                // associated since the section opened it is null, and
+                                // addAlarmParameters turns it into "".
                                 addAlarmParameters(Utility.formServer.sqliteCommand, alarmNameToSave.ToUpper(), thresholdToSave, secondsToSave, numberCycleToSave, actionTypeToSave, mailListToSave, numberAlarmBeforeActionToSave, listCalendarIDToSave);
                                 LogWriter.writeLogMessage(queryToExecute, new StackTrace().GetFrame(0).GetMethod().Name, "DEBUG", "Query INSERT ConfigurationAlarm ASP");
 
