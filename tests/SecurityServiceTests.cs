@@ -170,6 +170,24 @@ namespace Tests
             Assert.Equal("0,1", Sql(oa, "select group_concat(exist) from (select exist from ObjectSize where fk_LPAR='OTHER' order by OBJNAME)"));
         }
 
+        // Exclusion rules that name only a type: on the server (*FILE is not read) and locally (*LIB raises no alert).
+        [Fact]
+        public void ObjectCheckExcludesATypeWithAllNamesAndLibraries()
+        {
+            string oa = Utility.connectionStringDbObjectAnalysis;
+            Sql(Utility.connectionStringLicenseKeys, "insert into ChkObj_ConfigurationObjectFilter (fk_LPAR, objectLib, objectName, objectType, filterType, serverFilter) values (@p0, '*ALL', '*ALL', '*FILE', 'EQUAL', 1), (@p0, '*ALL', '*ALL', '*LIB', 'EQUAL', 0)", Lpar);
+            var alarm = new List<string> { Lpar + "§10§-9999§-9999§-9999§1§1§" + Rcpt + "§06:00" };
+            new CheckSystemObjects().getSystemObjects(Lpar, alarm, new List<string> { Creds });
+            Assert.True(Count(oa, "select count(*) from ObjectSize where fk_LPAR=@p0", Lpar) > 2);
+            Assert.Equal(0, Count(oa, "select count(*) from ObjectSize where fk_LPAR=@p0 and OBJTYPE='*FILE'", Lpar));
+
+            Sql(oa, "insert into ObjectSize (fk_LPAR, OBJLIB, OBJNAME, OBJTYPE, IASP_NUMBER, OBJSIZE_MB, exist) values (@p0, 'GONELIB', 'GONEPGM', '*PGM', '0', '1', 0), (@p0, 'QSYS', 'GONELIB', '*LIB', '0', '1', 0)", Lpar);
+            new CheckSystemObjects().getSystemObjects(Lpar, alarm, new List<string> { Creds });
+            string deleted = Mails(1).Single(m => m.Contains("DELETED OBJECTS"));
+            Assert.Contains("GONELIB/GONEPGM", deleted);
+            Assert.DoesNotContain("QSYS/GONELIB", deleted);
+        }
+
         // Daily through the report timer's path, with the PDF attached; weekly directly, without.
         [Theory]
         [InlineData("Daily", "1")]

@@ -181,13 +181,14 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                         {
                             // Each rule adds one negated group. For type *FILE, STARTWITH, name
                             // ABC and lib *ALL, this yields: and not ( (OBJTYPE='*FILE') and
-                            // (OBJNAME like 'ABC%') ). A *ALL type with *ALL name and *ALL lib
+                            // (OBJNAME like 'ABC%') ), and for type *FILE alone: and not (
+                            // (OBJTYPE='*FILE') ). A *ALL type with *ALL name and *ALL lib
                             // leaves "not ()" with nothing inside. Any filterType other than the
-                            // three cases below behaves the same way.
+                            // three cases below adds no name or library condition.
                             strWhere += " and not (";
-                            if (objType != "*ALL")
-                                strWhere += " (OBJTYPE='" + objType + "') and ";
                             string filterApply = "";
+                            if (objType != "*ALL")
+                                filterApply += " (OBJTYPE='" + objType + "') ";
                             switch (filterType)
                             {
                                 case "STARTWITH":
@@ -245,9 +246,9 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                         else if (serverFilter == 0)
                         {
                             notWhere += " and not (";
-                            if (objType != "*ALL")
-                                notWhere += " (OBJTYPE='" + objType + "') and ";
                             string filterApply = "";
+                            if (objType != "*ALL")
+                                filterApply += " (OBJTYPE='" + objType + "') ";
                             switch (filterType)
                             {
                                 case "STARTWITH":
@@ -1066,7 +1067,8 @@ namespace ServiceIBMiMFCheckSecurityMonitoring
                     }
                     catch (Exception e) { LogWriter.writeLogMessage(e.Message, (new StackTrace()).GetFrame(0).GetMethod().Name, "INFO", "Exception: Ciclo tra gli oggetti da controllare", null, currentLpar); }
                 }
-                rstIBMi10.close();
+                // Null when no object had a library or the last re-check query failed.
+                rstIBMi10?.close();
                 connIBMi10.close();
                 // Only objects confirmed missing remain in the caller's list.
                 lst_objectsToErase.RemoveAll(obj => obj.eraseFromList);
