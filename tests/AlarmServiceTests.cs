@@ -5,7 +5,9 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using MimeKit;
+using Npgsql;
 using ServiceIBMiMFCheck;
 using Xunit;
 using static Tests.SqliteHelpers;
@@ -13,8 +15,13 @@ using Svc = ServiceIBMiMFCheck.IBMiMonitoringFacilityCheck;
 
 namespace Tests
 {
+    // Run after the others, with nothing beside them: one test counts the stand-in's connections.
+    [CollectionDefinition("Alone", DisableParallelization = true)]
+    public class AloneCollection { }
+
     // The alarm service (006): each check run as its timer's tick runs it, on this class's own copy of
     // CheckDB.db, the IBM i stand-in and the local SMTP server; OnStart up to the licence refusal.
+    [Collection("Alone")]
     public class AlarmServiceTests
     {
         static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
@@ -105,7 +112,9 @@ namespace Tests
             int asp = Alarm(1, 1, "50", "1", "2");
             int iasp = Alarm(1, 2, "20", "1", "");
             Tick(asp);
-            Tick(iasp);
+            GuiJobs.StandIn("insert into qsys2.asp_info values (34, 'IASP02', 'PRIMARY', 524288, 471859) returning 1"); // a second IASP, 10% full, read last
+            try { Tick(iasp); }
+            finally { GuiJobs.StandIn("delete from qsys2.asp_info where asp_number = 34 returning 1"); }
             string mail = Mails(asp).Single();
             Assert.Contains("Check Server - IBMISTANDIN - Test" + asp + " Alarm", mail);
             Assert.Contains("The SYSBAS of IBMISTANDIN is occupied at 62.3%", mail);
@@ -115,6 +124,32 @@ namespace Tests
             Tick(asp);
             Assert.Equal(2, Mails(asp).Count);
             Assert.Contains("The IASP IASP01 (33) of IBMISTANDIN is occupied at 23%", Mails(iasp).Single());
+        }
+
+        // The stand-in's connections once the pools have let theirs go.
+        static int Backends()
+        {
+            NpgsqlConnection.ClearAllPools();
+            int last = int.MaxValue, now;
+            while ((now = int.Parse(GuiJobs.StandIn("select count(*) from pg_stat_activity where datname = current_database()")[0])) < last)
+            {
+                last = now;
+                Thread.Sleep(200);
+            }
+            return now;
+        }
+
+        [Fact]
+        public void AlarmOutsideItsCalendarIsSkippedAndClosesItsConnection()
+        {
+            object cal = Sql(Db, "insert into Calendar (name, mon, hStart_mon, hEnd_mon, tue, hStart_tue, hEnd_tue, wed, hStart_wed, hEnd_wed, thu, hStart_thu, hEnd_thu, "
+                + "fri, hStart_fri, hEnd_fri, sat, hStart_sat, hEnd_sat, sun, hStart_sun, hEnd_sun) values ('Never'" + string.Concat(Enumerable.Repeat(", 0, '00:00', '23:59'", 7))
+                + "); select last_insert_rowid()");
+            int asp = Alarm(1, 1, "0", "1", "", "", "", "", "", cal.ToString());
+            int before = Backends();
+            for (int i = 0; i < 3; i++) Tick(asp);
+            Assert.Empty(Mails(asp));
+            Assert.True(Backends() <= before);
         }
 
         [Fact]

@@ -552,6 +552,8 @@ namespace ServiceIBMiMFCheck
                                 resultSet = Utility.executeQueryCheckQSYS2(query3, statement);
                                 while (resultSet.next())
                                 {
+                                    // With several IASPs the fullest one is kept and checked.
+                                    if (resultSet.getDouble("percIASPCapacity") < percIASPCapacity) continue;
                                     percIASPCapacity = resultSet.getDouble("percIASPCapacity");
                                     totalIASPCapacityMB = resultSet.getInt("totalCapacityMB");
                                     totalIASPCapacityAvailableMB = resultSet.getInt("totalCapacityAvailableMB");
@@ -1571,6 +1573,10 @@ namespace ServiceIBMiMFCheck
 
                     }
                 }
+                // Outside its calendar the alarm is not checked, and the connection opened for the
+                // server's time is closed.
+                else if (connAS400 != null)
+                    connAS400.close();
             }
             catch (Exception e)
             {

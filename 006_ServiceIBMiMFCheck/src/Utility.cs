@@ -62,9 +62,9 @@ namespace ServiceIBMiMFCheck
                         throw;
 
                 }
+                // Any other failure reaches the caller as it is.
+                throw;
             }
-            // Reached only if a non-SQL0204 exception is swallowed; callers must handle null.
-            return null;
         }
 
         /// <summary>
