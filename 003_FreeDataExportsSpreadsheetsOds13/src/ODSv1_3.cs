@@ -230,6 +230,9 @@ namespace FreeDataExports.Spreadsheets.Ods1_3
         private void InitializeDocumentVariables()
         {
             CellCount = 0;
+            // A later call starts again without the Errors sheet and messages of the one before.
+            Worksheets.Remove(ErrorsSheet);
+            Errors.Clear();
             for (int w = 0; w < this.Worksheets.Count; w++)
             {
                 for(int r = 0; r < Worksheets[w].Rows.Count; r++)
@@ -255,9 +258,10 @@ namespace FreeDataExports.Spreadsheets.Ods1_3
         }
 
         /// <summary>
-        /// Messages accumulate each time InitializeDocumentVariables runs.
+        /// Messages of the last InitializeDocumentVariables run.
         /// </summary>
         private List<string> Errors { get; set; }
+        private Worksheet ErrorsSheet { get; set; }
         /// <summary>
         /// Gets all the errors that the document generated.  
         /// This allows you to display and handler them in your application.
@@ -302,6 +306,7 @@ namespace FreeDataExports.Spreadsheets.Ods1_3
 
                 sheet.TabColor = "#FF3838";
                 Worksheets.Add(sheet);
+                ErrorsSheet = sheet;
             }
         }
 
@@ -1270,17 +1275,17 @@ namespace FreeDataExports.Spreadsheets.Ods1_3
                             new XAttribute(table + "name", Worksheets[i].Name),
                             new XAttribute(table + "style-name", $"ta{ i + 1 }"));
 
-                    // Column style names restart at "co1" for each sheet. A later sheet with the
-                    // same column position adds another "coN" entry with its own width.
+                    // Column style names carry the sheet's number, e.g. "co2_1" for the first
+                    // column of the second sheet, so each sheet keeps its own widths.
                     if (Worksheets[i].GetColumnCount() > 0)
                     {
                         for (int c = 0; c < Worksheets[i].GetColumnWidths().Count; c++)
                         {
                             // Each column gets a style holding its width, and the table-column
-                            // element refers to it by the same "co{c+1}" name.
+                            // element refers to it by the same "co{i+1}_{c+1}" name.
                             columnWidths.Add(
                                 new XElement(style + "style",
-                                    new XAttribute(style + "name", $"co{c + 1}"),
+                                    new XAttribute(style + "name", $"co{i + 1}_{c + 1}"),
                                     new XAttribute(style + "family", "table-column"),
                                     new XElement(style + "table-column-properties",
                                         new XAttribute(fo + "break-before", "auto"),
@@ -1290,7 +1295,7 @@ namespace FreeDataExports.Spreadsheets.Ods1_3
                                 );
 
                             sheet.Add(new XElement(table + "table-column",
-                                new XAttribute(table + "style-name", $"co{c + 1}"),
+                                new XAttribute(table + "style-name", $"co{i + 1}_{c + 1}"),
                                 new XAttribute(table + "default-cell-style-name", "Default")));
                         }
                     }
@@ -1658,7 +1663,7 @@ namespace FreeDataExports.Spreadsheets.Ods1_3
                     def.Index = 8;
                     def.Name = "N51";
                     def.DataType = DataType.DateTime24;
-                    def.Element = new XElement(number + "time-style",
+                    def.Element = new XElement(number + "date-style",
                         new XAttribute(style + "name", "N51"),
                         new XAttribute(number + "automatic-order", "true"),
                         new XElement(number + "month", new XAttribute(number + "style", "long")),
