@@ -73,6 +73,14 @@ namespace Tests
 
         static string Rcpt(int alarm) { return "alarm" + alarm + "-" + Token + "@localhost"; }
 
+        // A Calendar row with every day on (1) or off (0) from 00:00 to 23:59; its id.
+        static string Calendar(string name, int day)
+        {
+            return Sql(Db, "insert into Calendar (name, mon, hStart_mon, hEnd_mon, tue, hStart_tue, hEnd_tue, wed, hStart_wed, hEnd_wed, thu, hStart_thu, hEnd_thu, "
+                + "fri, hStart_fri, hEnd_fri, sat, hStart_sat, hEnd_sat, sun, hStart_sun, hEnd_sun) values (@p0" + string.Concat(Enumerable.Repeat(", @p1, '00:00', '23:59'", 7))
+                + "); select last_insert_rowid()", name, day).ToString();
+        }
+
         // A ConfigurationAlarm row (Var02 60 s, Var04 mail to this alarm's own recipient) and its entry
         // in the service's lists, as OnStart makes them for a licensed partition.
         static int Alarm(int lpar, int type, string var01, string var03, string var06, params string[] var07to11)
@@ -142,10 +150,8 @@ namespace Tests
         [Fact]
         public void AlarmOutsideItsCalendarIsSkippedAndClosesItsConnection()
         {
-            object cal = Sql(Db, "insert into Calendar (name, mon, hStart_mon, hEnd_mon, tue, hStart_tue, hEnd_tue, wed, hStart_wed, hEnd_wed, thu, hStart_thu, hEnd_thu, "
-                + "fri, hStart_fri, hEnd_fri, sat, hStart_sat, hEnd_sat, sun, hStart_sun, hEnd_sun) values ('Never'" + string.Concat(Enumerable.Repeat(", 0, '00:00', '23:59'", 7))
-                + "); select last_insert_rowid()");
-            int asp = Alarm(1, 1, "0", "1", "", "", "", "", "", cal.ToString());
+            string cal = Calendar("Never", 0);
+            int asp = Alarm(1, 1, "0", "1", "", "", "", "", "", cal);
             int before = Backends();
             for (int i = 0; i < 3; i++) Tick(asp);
             Assert.Empty(Mails(asp));
@@ -178,11 +184,9 @@ namespace Tests
         [Fact]
         public void MessageQueueAndHistoryLogMailNewMessagesOnceAndKeepTheirCalendar()
         {
-            object cal = Sql(Db, "insert into Calendar (name, mon, hStart_mon, hEnd_mon, tue, hStart_tue, hEnd_tue, wed, hStart_wed, hEnd_wed, thu, hStart_thu, hEnd_thu, "
-                + "fri, hStart_fri, hEnd_fri, sat, hStart_sat, hEnd_sat, sun, hStart_sun, hEnd_sun) values ('Always'" + string.Concat(Enumerable.Repeat(", 1, '00:00', '23:59'", 7))
-                + "); select last_insert_rowid()");
-            int msgq = Alarm(1, 4, "80", "1", "2000-01-01 00:00:00.000000", "", "", "", "", cal.ToString());
-            int hst = Alarm(1, 5, "80", "1", "2000-01-01 00:00:00.000000", "", "", "", "", cal.ToString());
+            string cal = Calendar("Always", 1);
+            int msgq = Alarm(1, 4, "80", "1", "2000-01-01 00:00:00.000000", "", "", "", "", cal);
+            int hst = Alarm(1, 5, "80", "1", "2000-01-01 00:00:00.000000", "", "", "", "", cal);
             Tick(msgq);
             Tick(hst);
             string mail = Mails(msgq).Single();
@@ -195,14 +199,14 @@ namespace Tests
             foreach (int i in new[] { msgq, hst })
             {
                 string[] entry = Svc.listConfigurationAlarm[i].Split(new[] { "§?§" }, StringSplitOptions.None);
-                Assert.Equal(cal.ToString(), entry[14]);
+                Assert.Equal(cal, entry[14]);
                 Assert.Equal(entry[9], Sql(Db, "select Var06 from ConfigurationAlarm where id_configurationAlarm = @p0", entry[0]));
             }
             Tick(msgq);
             Assert.Single(Mails(msgq));
             foreach (string id in new[] { "CPF*", "*0907", "*F09*" })
             {
-                int wild = Alarm(1, 4, "80", "1", "2000-01-01 00:00:00.000000", id, "", "", "", cal.ToString());
+                int wild = Alarm(1, 4, "80", "1", "2000-01-01 00:00:00.000000", id, "", "", "", cal);
                 Tick(wild);
                 mail = Mails(wild).Single();
                 Assert.Contains("Message ID: CPF0907", mail);
